@@ -418,18 +418,18 @@ public class EnemyMng : MonoBehaviour {
 			if (enemyTime > TimeMng.m_playTime)
 			{
 				//시간 연장했는데 상대가 쏜딜. 내가 진 경우.
-				Singleton<DBControllerRefer>.Instance.SendBattleAction(DBControllerRefer.EVENTTYPE.ENEMY_WIN, fRate);
+				Singleton<DBControllerRefer>.Instance.SendBattleAction((int)EnemyMng.ENEMY_ACTION.WIN, fRate);
 			}
 			else
 			{
 				//timeover전에 쏜거라서 무효.
-				Singleton<DBControllerRefer>.Instance.SendBattleAction(DBControllerRefer.EVENTTYPE.ENEMY_SHOOT, fRate);	
+				Singleton<DBControllerRefer>.Instance.SendBattleAction((int)EnemyMng.ENEMY_ACTION.LOSE, fRate);	
 			}
 		}
 		else
 		{
 			//바로 쏜 경우
-			Singleton<DBControllerRefer>.Instance.SendBattleAction(DBControllerRefer.EVENTTYPE.ENEMY_SHOOT, fRate);
+			Singleton<DBControllerRefer>.Instance.SendBattleAction((int)EnemyMng.ENEMY_ACTION.LOSE, fRate);
 			ShootAction();
 		}
     }

@@ -6,6 +6,7 @@ using System.Collections;
 /// then shows the hand over it unless the enemy is dead.
 /// </summary>
 public class EnemyParts : MonoBehaviour {
+    public enum PARTS { TRIGGER, SQUEEZE, HANDLE, SLIDE }
     public SpriteRenderer m_sprite;
 
     private Vector3 m_vInitPos;

@@ -254,7 +254,7 @@ public class GameMng : MonoBehaviour
 	/// <summary>
 	/// Unlike the plain message box, no null check follows creation, so the UI camera must exist.
 	/// </summary>
-	public void ShowMessageBoxResourceOK(string str, MessageBoxResource.TYPE type, int nValue, GameObject obj, string func)
+	public void ShowMessageBoxResourceOK(string str, MessageBoxResource.TYPE type, int nValue, GameObject obj = null, string func = "")
 	{
 		if (m_MessageBoxResource == null)
 			AddMessageBoxResource();
@@ -530,7 +530,7 @@ public class GameMng : MonoBehaviour
             if (GetInstance().GetSceneType() == SCENE_TYPE.Battle ||
                 GetInstance().GetSceneType() == SCENE_TYPE.VsUI)
             {
-                if (PlayUI.m_playType == PlayUI.PLAY_TYPE.GAME ||
+                if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE ||
                     PlayUI.m_playType == PlayUI.PLAY_TYPE.MAKE_GHOST ||
                     PlayUI.m_playType == PlayUI.PLAY_TYPE.TIMEATTACK ||
                     PlayUI.m_playType == PlayUI.PLAY_TYPE.MINI)
@@ -543,7 +543,7 @@ public class GameMng : MonoBehaviour
                     }
                 }
 
-                if (PlayUI.m_playType == PlayUI.PLAY_TYPE.GAME)
+                if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE)
                 {
                     TimeMng.SetPause();
                 }
@@ -560,7 +560,7 @@ public class GameMng : MonoBehaviour
         {
             // Time resumes here except in a local-play battle, which stays paused until resumed
             // from its own pause state.
-            if (!((PlayUI.m_playType == PlayUI.PLAY_TYPE.GAME ||
+            if (!((PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE ||
                 PlayUI.m_playType == PlayUI.PLAY_TYPE.MAKE_GHOST ||
                 PlayUI.m_playType == PlayUI.PLAY_TYPE.TIMEATTACK ||
                 PlayUI.m_playType == PlayUI.PLAY_TYPE.MINI) &&

@@ -264,7 +264,7 @@ public class GunTable : Singleton<GunTable> {
     /// </summary>
     public void RunLoadSound() {
         int nGunID;
-        if (PlayUI.m_playType == PlayUI.PLAY_TYPE.STORY) {
+        if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE) {
             nGunID = AiTable.Instance.m_curLevelData.m_aiGunID;
         }
         else {
@@ -281,7 +281,7 @@ public class GunTable : Singleton<GunTable> {
 
     public void RunShootFire() {
         int nGunID;
-        if (PlayUI.m_playType == PlayUI.PLAY_TYPE.STORY) {
+        if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE) {
             nGunID = AiTable.Instance.m_curLevelData.m_aiGunID;
         }
         else {

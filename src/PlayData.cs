@@ -83,7 +83,7 @@ public class PlayData : Singleton<PlayData> {
     {
         // Both sides start with the same heart count; for any play type other than those listed,
         // the counts keep their last values.
-        if(PlayUI.m_playType == PlayUI.PLAY_TYPE.AI)
+        if(PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE)
         {
             // Requires AiTable's current level data to be set before an AI match starts.
             m_playerHeartCount = Singleton<AiTable>.Instance.m_curLevelData.m_winCount;

@@ -181,7 +181,7 @@ public class PlayMng : MonoBehaviour {
                 Singleton<PvpData>.Instance.m_charData.m_levelup_hp *
                 Singleton<PvpData>.Instance.GetEnemyCharLevel());
         }
-        else if (PlayUI.m_playType == PlayUI.PLAY_TYPE.SINGLE)
+        else if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE)
         {
             // This value holds hp, not a level. It uses the same formula with the AI level's
             // character and level.
@@ -199,7 +199,7 @@ public class PlayMng : MonoBehaviour {
         }
         else
         {
-            // Modes other than PVP, GHOST, FOLLOW and SINGLE use a fixed 50 damage and 50 hp.
+            // Modes other than PVP, GHOST, FOLLOW and PVE use a fixed 50 damage and 50 hp.
             Singleton<EnemyData>.Instance.SetGunDamage(50);
             Singleton<EnemyData>.Instance.SetHP(50);
         }
@@ -499,13 +499,13 @@ public class PlayMng : MonoBehaviour {
             Singleton<VibrateMng>.Instance.Run(VibrateMng.TimeType.Shoot);
 
             // The enemy's fire sound comes from the PvP gun data in PVP and GHOST and from the AI
-            // level's gun in SINGLE. Other modes play no fire sound.
+            // level's gun in PVE. Other modes play no fire sound.
             if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVP ||
                 PlayUI.m_playType == PlayUI.PLAY_TYPE.GHOST)
             {
                 Singleton<PvpData>.Instance.m_gunData.PlaySound_Fire();
             }
-            else if(PlayUI.m_playType == PlayUI.PLAY_TYPE.SINGLE)
+            else if(PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE)
             {
                 Singleton<GunTable>.Instance.GetGun(Singleton<AiTable>.Instance.m_curLevelData.m_aiGunID).PlaySound_Fire();
             }

@@ -819,8 +819,8 @@ public class PlayUI : MonoBehaviour
             SoundMng.sharedManager.PlaySound("Error");
 
             // The error sound always plays, but the miss banner is shown only before the player
-            // reaches FIREREADY.
-            if (PlayMng.GetInstance().m_playerState < PlayMng.PLAYER_STATE.FIREREADY)
+            // reaches TARGETING.
+            if (PlayMng.GetInstance().m_playerState < PlayMng.PLAYER_STATE.TARGETING)
             {
                 m_tweenEnemyAsmMiss.ResetToBeginning();
                 m_tweenEnemyAsmMiss.enabled = true;

@@ -67,7 +67,7 @@ public class RecordUI : UiBase
 		HomeUI.UpdateCountryFlag(m_CountrySprite, Singleton<PlayData>.Instance.nationalCode);
 		
 		m_Title[(int)TITLE.SERVER].text = Singleton<StringMng>.Instance.Get(STRING.LOGIN_SERVER);
-		m_Title[(int)TITLE.ID].text = Singleton<StringMng>.Instance.Get(STRING.ID);
+		m_Title[(int)TITLE.ID].text = Singleton<StringMng>.Instance.Get(STRING.USER_ID);
 		m_Title[(int)TITLE.RANK].text = Singleton<StringMng>.Instance.Get(STRING.RANK);
 		m_Title[(int)TITLE.BR].text = Singleton<StringMng>.Instance.Get(STRING.BATTLE_RANK);
 		m_Title[(int)TITLE.BP].text = Singleton<StringMng>.Instance.Get(STRING.BATTLE_POINT);

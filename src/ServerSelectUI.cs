@@ -9,7 +9,7 @@ public class ServerSelectUI : UiBase {
 	public override void OnEnable() {
 		// In the title scene the base handlers and toggle sync are skipped; the fade-in still
 		// plays.
-		if (GameMng.GetInstance().GetSceneType() != GameMng.SceneType.TITLE)
+		if (GameMng.GetInstance().GetSceneType() != GameMng.SCENE_TYPE.Title)
 		{
 			base.OnEnable();
 			InitToggle();
@@ -19,7 +19,7 @@ public class ServerSelectUI : UiBase {
 	}
 	
 	public override void OnDisable() {
-		if (GameMng.GetInstance().GetSceneType() != GameMng.SceneType.TITLE)
+		if (GameMng.GetInstance().GetSceneType() != GameMng.SCENE_TYPE.Title)
 		{
 			base.OnDisable();
 		}
@@ -48,7 +48,7 @@ public class ServerSelectUI : UiBase {
 	public void OnOK() {
 		
 		// In the title scene the choice is saved and login starts without confirmation.
-		if (GameMng.m_sceneType == GameMng.SceneType.TITLE)
+		if (GameMng.m_sceneType == GameMng.SCENE_TYPE.Title)
 		{
 			SaveServerType();
 			Title.GetInstance().LoginCheck();

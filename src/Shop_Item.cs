@@ -89,14 +89,14 @@ public class Shop_Item : MonoBehaviour
     }
 
     /// <summary>
-    /// COIN and BULLET are checked only against crystal. GUN also needs the rank derived from pvp
+    /// GOLD and BULLET are checked only against crystal. GUN also needs the rank derived from pvp
     /// count to reach buyGrade. After that, the first nonzero price among gold and order is the one
     /// checked, with crystal as the fallback. Example: price_gold 0 and price_order 500 compares
     /// m_orderMoney against 500.
     /// </summary>
     bool EnoughMoney()
     {
-        if (shopData.type == ShopTable.Shop_Type.COIN
+        if (shopData.type == ShopTable.Shop_Type.GOLD
             || shopData.type == ShopTable.Shop_Type.BULLET)
         {
             if (Singleton<ResouceDB>.Instance.m_cash < shopData.price_cristal)

@@ -159,7 +159,7 @@ public class TargetMng : MonoBehaviour
 		int nCurveID = 0;
 
 		// The tutorial in normal mode always uses the first curve.
-		if (PlayUI.m_playType == PlayUI.PLAY_TYPE.NORMAL && Singleton<PlayData>.Instance.m_bIsTutorial) {
+		if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE && Singleton<PlayData>.Instance.m_bIsTutorial) {
 			nCurveID = 0;
 		}
 		else {
@@ -318,7 +318,7 @@ public class TargetMng : MonoBehaviour
 				float nRate = 0.0f;
 				if (CheckSucess (ref nRate)) {
 					if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVP || PlayUI.m_playType == PlayUI.PLAY_TYPE.FOLLOW) {
-						Singleton<DBControllerRefer>.Instance.SendBattleAction ((int)BATTLE_ACTION_TYPE.TARGETING, nRate, 0);
+						Singleton<DBControllerRefer>.Instance.SendBattleAction ((int)BattleActionDataTables.BATTLE_ACTION_TYPE.TARGETING, nRate, 0);
 					}
 					bFireSucess = true;
 					PlayUI.GetInstance ().On_FireSucess (nRate);
@@ -339,7 +339,7 @@ public class TargetMng : MonoBehaviour
 					StartCoroutine (ShowMiss ());
 					ShowReload ();
 					if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVP || PlayUI.m_playType == PlayUI.PLAY_TYPE.FOLLOW) {
-						Singleton<DBControllerRefer>.Instance.SendBattleAction ((int)BATTLE_ACTION_TYPE.TARGET_MISS, 0, 0);
+						Singleton<DBControllerRefer>.Instance.SendBattleAction ((int)BattleActionDataTables.BATTLE_ACTION_TYPE.TARGET_MISS, 0, 0);
 					}
 				}
 			}

@@ -141,7 +141,7 @@ public class UIVS : MonoBehaviour
             m_enemyConturyIcon.gameObject.SetActive(true);
             HomeUI.UpdateCountryFlag(m_enemyConturyIcon, Singleton<PvpData>.Instance.m_enemyNationalCode);
         }
-        else if (PlayUI.m_playType == PlayUI.PLAY_TYPE.AI)
+        else if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE)
         {
             // In AI matches the point field shows the stage number instead, so its caption is
             // replaced.
@@ -292,7 +292,7 @@ public class UIVS : MonoBehaviour
     {        
         // In the tutorial AI match the player's identity is masked with placeholder text and the
         // default icon, shown at grade 0.
-        if (PlayUI.m_playType == PlayUI.PLAY_TYPE.AI && Singleton<PlayData>.Instance.m_bIsTutorial == true)
+        if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE && Singleton<PlayData>.Instance.m_bIsTutorial == true)
         {
             m_playerName.text = "???";
             m_playerRank.text = "???";

@@ -59,7 +59,7 @@ public class UiBase : MonoBehaviour
         {
             // In single-player battle modes, back first pauses the game, and while paused it
             // closes the top panel instead of offering to leave.
-            if (PlayUI.m_playType == PlayUI.PLAY_TYPE.VS_MY_GHOST
+            if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVE
             || PlayUI.m_playType == PlayUI.PLAY_TYPE.MAKE_GHOST
             || PlayUI.m_playType == PlayUI.PLAY_TYPE.TIMEATTACK
             || PlayUI.m_playType == PlayUI.PLAY_TYPE.MINI)

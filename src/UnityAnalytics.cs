@@ -38,7 +38,7 @@ public class UnityAnalytics : Singleton<UnityAnalytics>
 	public void Purchase(string name)
 	{
 		// Purchases with no type set are not reported.
-		if( GameMng.GetInstance().m_purchaseType == GameMng.E_PURCHASETYPE.NONE ) return;
+		if( GameMng.GetInstance().m_purchaseType == global::Purchase.PurchaseType.NONE ) return;
 
 		string eventName = "purchase";
 

@@ -327,18 +327,18 @@ public class UserResponseController : Singleton<UserResponseController>
 			case UserRequestController.REQ_TYPE.Gun:
                 Singleton<ResouceDB>.Instance.SetGun(item_id);
 				Singleton<PlayerData>.Instance.SetGunData(item_id);
-                Singleton<UpdateFlag>.Instance.GunSelectUpdate();
+                Singleton<UpdateFlag>.Instance.GunSelectUpdate(true);
 				GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1075));
 				break;
 			case UserRequestController.REQ_TYPE.Char:
                 Singleton<ResouceDB>.Instance.SetChar(item_id);
 				Singleton<PlayerData>.Instance.SetCharData(item_id);
-                Singleton<UpdateFlag>.Instance.CharSelectUpdate();
+                Singleton<UpdateFlag>.Instance.CharSelectUpdate(true);
 				GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1075));
 				break;
 			case UserRequestController.REQ_TYPE.Icon:
                 Singleton<ResouceDB>.Instance.SetIcon(item_id);
-                Singleton<UpdateFlag>.Instance.IconSelectUpdata();
+                Singleton<UpdateFlag>.Instance.IconSelectUpdata(true);
 		        GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1075));
 				break;
 			default:
@@ -427,7 +427,7 @@ public class UserResponseController : Singleton<UserResponseController>
         if (error_code == 0)
         {
             Singleton<StatusMng>.Instance.SetValue(reload_speed, aim_speed, aim_size, parts_speed, stat_sum);
-            Singleton<UpdateFlag>.Instance.StatusUpdate();
+            Singleton<UpdateFlag>.Instance.StatusUpdate(true);
             GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1075));
         }
 
@@ -452,7 +452,7 @@ public class UserResponseController : Singleton<UserResponseController>
         {
             Singleton<ResouceDB>.Instance.SetGold(gold);
             Singleton<StatusMng>.Instance.SetValue(reload_speed, aim_speed, aim_size, parts_speed, stat_point);
-            Singleton<UpdateFlag>.Instance.StatusUpdate();
+            Singleton<UpdateFlag>.Instance.StatusUpdate(true);
             GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1075));
         }
         else if (error_code == 102)
@@ -524,7 +524,7 @@ public class UserResponseController : Singleton<UserResponseController>
 		   || GameMng.GetInstance().GetSceneType() == GameMng.SCENE_TYPE.TimeAttack_Result
 		   || GameMng.GetInstance().GetSceneType() == GameMng.SCENE_TYPE.Follow_ResultUI)
         {
-            Singleton<UpdateFlag>.Instance.ResultActionPoint();
+            Singleton<UpdateFlag>.Instance.ResultActionPoint(true);
         }
 
 		DBController.GetInstance().Disconnect();
@@ -832,7 +832,7 @@ public class UserResponseController : Singleton<UserResponseController>
         }
         else
         {
-            if (PVPUI.start_PVP_TYPE == PVPUI.PVP_TYPE.RANK)
+            if (PVPUI.start_PVP_TYPE == PVPUI.PVP_TYPE.RANKING_MATCH)
             {
                 Singleton<DBControllerRefer>.Instance.GoBattleLobby();
             }
@@ -1064,8 +1064,8 @@ public class UserResponseController : Singleton<UserResponseController>
         Singleton<GhostData>.Instance.SetMadeGhostTime(data.m_gost_guntime);
         Singleton<TimeAttack>.Instance.BestTotalTime(data.m_TimeAttack_time);
         Singleton<TimeAttack>.Instance.BestRecordTime(data.m_TimeAttack_first_time , data.m_TimeAttack_second_time , data.m_TimeAttack_Third_time , data.m_TimeAttack_fourth_time);
-        // m_stat_sum is passed as m_stat_point, the same slot ResponseStatReset fills with
+        // m_stat_sum is passed as _remainPoint, the same slot ResponseStatReset fills with
         // stat_point.
-        Singleton<StatusMng>.Instance.SetValue(m_reload_speed: data.m_reroad_speed, m_aim_speed:data.m_aim_speed, m_aim_size:data.m_aim_size, m_parts_speed:data.m_parts_speed, m_stat_point: data.m_stat_sum);
+        Singleton<StatusMng>.Instance.SetValue(_reloadSpeed: data.m_reroad_speed, _aimSpeed:data.m_aim_speed, _aimSize:data.m_aim_size, _partSpeed:data.m_parts_speed, _remainPoint: data.m_stat_sum);
     }
 }

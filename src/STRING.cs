@@ -1,0 +1,41 @@
+/// <summary>
+/// stringtable 의 문자열 id. StringMng.Get(int, ...) 에 그대로 넘긴다.
+/// </summary>
+public class STRING
+{
+	// 기록(RecordUI) 항목 이름
+	public const int NATION = 1086;
+	public const int LOGIN_SERVER = 1087;
+	public const int USER_ID = 1088;
+	public const int RANK = 1089;
+	public const int BATTLE_RANK = 1090;
+	public const int BATTLE_POINT = 1091;
+	public const int BATTLE_COUNT = 1092;
+	public const int WIN_COUNT = 1093;
+	public const int WIN_RATE = 1094;
+	public const int B_WIN = 1095;
+	public const int TIMEATTACK_BEST = 1096;
+	public const int RMB_RECORD = 1097;
+	public const int MAX_GET_CASH = 1098;
+	public const int TITLE_TOTAL_STATUS_POINT = 1099;
+
+	// 결과 화면
+	public const int WL_REVIEW = 1100;
+	public const int WL_CAMPAIGNCLEAR = 1103;
+	public const int RESULT_POINT_MSG = 1106;
+
+	// 인앱 결제가 완료되지 않음
+	public const int PURCHASE_FAIL = 1113;
+
+	// 서버 응답 메시지
+	public class ID
+	{
+		public const int ST_CampaignStartErr = 1107;
+		public const int ST_Follow_Not_Exist = 1109;	// %s 이름
+		public const int ST_Common_Err_Code = 1110;
+		public const int ST_Follow_Full = 1118;
+		public const int ST_DuplicateName = 1119;
+		public const int ST_Follow_Exist = 1068;		// %s 이름
+		public const int ST_MiniGameErr = 1135;			// %s 남은 시간
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// 친구 초대 문구 공유. 안드로이드 액티비티의 shareText 가 공유 창을 띄운다.
+/// </summary>
+public class ShareApp : Singleton<ShareApp>
+{
+	const string STORE_URL = "https://play.google.com/store/apps/details?id=APP_ID_PLACEHOLDER";
+
+	public void shareText()
+	{
+		string text = string.Format("{0} : {1}", Singleton<ResouceDB>.Instance.m_userID, STORE_URL);
+
+		AndroidJavaClass playerClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject activity = playerClass.GetStatic<AndroidJavaObject>("currentActivity");
+		activity.Call("shareText", text);
+	}
+}
