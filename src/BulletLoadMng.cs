@@ -48,9 +48,6 @@ public class BulletLoadMng : MonoBehaviour
 		PlayMng.GetInstance().Targeting();
 
 		if (Singleton<PlayData>.Instance.m_bIsTutorial)
-		{
-			TutorialMng.GetInstance().EnableBulletLoadArrow(false);
-			TutorialMng.GetInstance().EnableTargetArrow(true);
-		}
+			TutorialMng.GetInstance().ShowDialLogue();
 	}
 }

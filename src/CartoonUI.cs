@@ -2,8 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// 새 유저의 만화 씬. 처음(PlayData.m_cartoonNum == 0)에는 만화 페이지를 넘긴 뒤 튜토리얼 대전(VsUI → Battle)으로 가고,
-/// 대전이 끝나 돌아오면(m_cartoonNum == 1) 닉네임을 받는다. 가입이 끝나면(ShowLastDialogue) 마지막 대사 뒤 메인으로.
+/// 새 유저의 만화 씬. 처음(PlayData.m_cartoonNum == 0)에는 만화 페이지(마지막 페이지 앞까지)를 넘긴 뒤 튜토리얼 대전
+/// (VsUI → Battle)으로 가고, 대전이 끝나 돌아오면(m_cartoonNum == 1) 닉네임을 받는다.
+/// 가입이 끝나면(ShowLastDialogue) 마지막 페이지와 대사 뒤 메인으로.
 /// 화면 터치는 OnNext, 닉네임 확인 버튼은 OnNameOK (입력칸 m_Input 의 값).
 /// </summary>
 public class CartoonUI : MonoBehaviour
@@ -18,10 +19,11 @@ public class CartoonUI : MonoBehaviour
 
 	const int TALK_NAME = 100;			// 닉네임을 묻는 대사 (TutorialTalk)
 	const int TALK_BANWORD = 101;		// 쓸 수 없는 닉네임
+	const int TALK_WELCOME = 102;		// 가입 뒤 마지막 대사
 	const int NAME_MIN = 2;
 	const int NAME_MAX = 10;
 
-	public GameObject[] m_CartoonList;	// 만화 페이지 (차례대로)
+	public GameObject[] m_CartoonList;	// 만화 페이지 (차례대로, 마지막은 가입 뒤)
 	public UILabel m_TalkLabel;
 	public GameObject m_NameInput;		// 닉네임 입력 창
 	public UIInput m_Input;
@@ -72,7 +74,7 @@ public class CartoonUI : MonoBehaviour
 	{
 		if (m_state == STATE.CARTOON)
 		{
-			if (m_page + 1 < m_CartoonList.Length)
+			if (m_page + 1 < m_CartoonList.Length - 1)
 			{
 				ShowPage(m_page + 1);
 			}
@@ -134,12 +136,13 @@ public class CartoonUI : MonoBehaviour
 		Singleton<PlayData>.Instance.RegUserName(name);
 	}
 
-	/// <summary>가입 완료 (ResponseResigterUserDatadb): 튜토리얼 마지막 대사를 보여주고 터치하면 메인으로.</summary>
+	/// <summary>가입 완료 (ResponseResigterUserDatadb): 만화의 마지막 페이지와 대사를 보여주고 터치하면 메인으로.</summary>
 	public void ShowLastDialogue()
 	{
 		GameMng.GetInstance().HideLoadingIndicator();
 		m_NameInput.SetActive(false);
-		m_TalkLabel.text = Singleton<TutorialDialogueTable>.Instance.GetLastDialouge();
+		ShowPage(m_CartoonList.Length - 1);
+		m_TalkLabel.text = Singleton<TutorialDialogueTable>.Instance.GetTalkBoxDialogue(TALK_WELCOME);
 		m_state = STATE.LAST;
 	}
 }

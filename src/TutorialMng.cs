@@ -2,10 +2,11 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// 튜토리얼 대전 진행. 대사는 TutorialDialogueTable 의 단계(0 ~ 마지막-1)를 차례로 보여주고,
-/// 마지막 단계는 가입 뒤 CartoonUI 가 보여준다. 대사창 터치(OnNext)로 다음 진행:
+/// 튜토리얼 대전 진행. 대사는 TutorialDialogueTable 의 단계를 차례로 보여주고(마지막 단계는 이긴 때),
+/// 대사창 터치(OnNext)로 다음 진행:
 ///  대전 시작 → 라운드 시작(PlayUI.On_Start) / 조립 시작 → 첫 조합 안내 / 첫 조합 → 나머지 조합 안내 /
-///  조립 완료 → 장전(PlayMng.EndAssemble) + 장전 화살표 / 적 쓰러뜨림 → 만화 씬(닉네임 입력)으로.
+///  조립 완료 → 장전(PlayMng.EndAssemble) + 장전 화살표 / 장전 끝(BulletLoadMng) → 조준 화살표 /
+///  적 쓰러뜨림 → 만화 씬(닉네임 입력)으로.
 /// 조합은 부품표에서 순서대로 한 쌍씩 안내한다 (PartsMng.SetTutorialData: 그 두 부품만 터치 가능, 손가락 표시).
 /// </summary>
 public class TutorialMng : MonoBehaviour
@@ -17,6 +18,7 @@ public class TutorialMng : MonoBehaviour
 		ASSEMBLE,	// 조립 시작 대사, 터치하면 첫 조합 안내
 		JOIN,		// 첫 조합 뒤 대사, 터치하면 다음 조합 안내
 		COMPLETE,	// 조립 완료 대사, 터치하면 장전
+		AIM,		// 조준 대사, 터치하면 닫기만
 		WIN,		// 적을 쓰러뜨린 대사, 터치하면 만화 씬
 	}
 
@@ -108,7 +110,7 @@ public class TutorialMng : MonoBehaviour
 
 	/// <summary>
 	/// 튜토리얼 진행 지점마다 불린다: 대전 시작(PlayUI.Start), 조립 시작(PlayMng.GameStart),
-	/// 안내한 조합 완성(PartsMng), 조립 완료(PartsMng), 적 쓰러뜨림(PlayUI.FireSucess).
+	/// 안내한 조합 완성(PartsMng), 조립 완료(PartsMng), 장전 끝(BulletLoadMng), 적 쓰러뜨림(PlayUI.FireSucess).
 	/// </summary>
 	public void ShowDialLogue()
 	{
@@ -124,8 +126,13 @@ public class TutorialMng : MonoBehaviour
 		else if (Singleton<EnemyData>.Instance.m_hp <= 0)
 		{
 			EnableTargetArrow(false);
-			// 마지막 대사는 가입 뒤 CartoonUI 몫이라 그 바로 앞 대사
-			Show(STEP.WIN, Singleton<TutorialDialogueTable>.Instance.GetLastDialougeNum() - 1);
+			Show(STEP.WIN, Singleton<TutorialDialogueTable>.Instance.GetLastDialougeNum());
+		}
+		else if (PlayMng.GetInstance().GetState() >= PlayMng.PLAYER_STATE.TARGETING)
+		{
+			EnableBulletLoadArrow(false);
+			EnableTargetArrow(true);
+			Show(STEP.AIM, m_dialogue++);
 		}
 		else if (!m_bAssemble)
 		{
@@ -155,11 +162,12 @@ public class TutorialMng : MonoBehaviour
 
 	void Show(STEP step, int dialogue)
 	{
-		// 마지막 대사(가입 뒤)는 쓰지 않는다
-		int last = Singleton<TutorialDialogueTable>.Instance.GetLastDialougeNum() - 1;
+		// 마지막 대사는 이긴 때만 쓴다
+		int last = Singleton<TutorialDialogueTable>.Instance.GetLastDialougeNum();
+		if (step != STEP.WIN && dialogue >= last)
+			dialogue = last - 1;
 		m_step = step;
-		m_TalkBox.transform.FindChild("Label").GetComponent<UILabel>().text =
-			Singleton<TutorialDialogueTable>.Instance.GetDialogue(dialogue < last ? dialogue : last);
+		m_TalkBox.transform.FindChild("Label").GetComponent<UILabel>().text = Singleton<TutorialDialogueTable>.Instance.GetDialogue(dialogue);
 		m_TalkBox.SetActive(true);
 	}
 

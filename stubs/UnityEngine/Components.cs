@@ -1,4 +1,6 @@
 // Stand-in for the Unity engine: built-in components and assets as plain state holders (Camera, Animator, audio, renderers, colliders, UI.Image).
+using System;
+using System.Collections.Generic;
 namespace UnityEngine
 {
     public class ScriptableObject : Object { }
@@ -34,7 +36,16 @@ namespace UnityEngine
     {
         internal string state;
         public float speed { get; set; } = 1;
-        public void Play(string stateName) => state = stateName;
+        // Stand-in only: the clips' animation events (scene data the project does not hold), set by the scene table.
+        // Playing a state sends each of its methods to this object after its time, as Unity's animation events do.
+        public readonly List<(string state, float time, string method)> events = new List<(string, float, string)>();
+        public void Play(string stateName)
+        {
+            state = stateName;
+            foreach (var e in events)
+                if (e.state == stateName)
+                    Engine.Later(e.time / Math.Max(speed, 0.01f), () => { if (this && enabled && state == e.state) gameObject.SendMessage(e.method, SendMessageOptions.DontRequireReceiver); });
+        }
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) => new AnimatorClipInfo[0];
     }
 

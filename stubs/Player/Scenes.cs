@@ -1,0 +1,211 @@
+// Stands in for the game's Unity scenes (the .unity files): the objects each scene holds and the inspector values the code needs.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+// Adding a component gives each null inspector field a blank placeholder (a child named after the field), so the
+// table holds only what those cannot give: the objects the code finds by type or name, arrays of the right length,
+// settings, the prefabs' components, and objects that must start inactive. It reuses placeholders where it can.
+public static class Scenes
+{
+	public static readonly Dictionary<string, Action> Table = new Dictionary<string, Action>
+	{
+		["Title"] = () =>
+		{
+			// The persistent objects (GameMng.ReStart destroys both before it reloads Title).
+			GameObject m = Go("Manager", typeof(Manager), typeof(GameMng), typeof(DBController), typeof(GooglePlayMng),
+				typeof(UserRequestController), typeof(PVPRequestController), typeof(CamPaignRequestController),
+				typeof(FollowRequestController), typeof(MiniGameRequestController), typeof(TimeMng), typeof(ActionPointTimer),
+				typeof(GhostTimer), typeof(MiniGameTimer), typeof(UnityAds), typeof(OfferWallMng), typeof(AndroidMng),
+				typeof(NotificationMng), typeof(HackingEventMng), typeof(ResourceChkMng), typeof(Fading), typeof(IosMng), typeof(TStoreMng));
+			GameMng g = m.GetComponent<GameMng>();
+			g.serverType = DBController.ServerType.SolvaLin_PC;
+			g.version = "1.0.0";
+			// The prefabs: the placeholders moved under an inactive holder, so only their copies run.
+			Transform assets = Off("Manager/Prefabs").transform;
+			GameObject Prefab(GameObject p, params Type[] comps) { p.transform.parent = assets; return Add(p, comps); }
+			Prefab(g.prefabExitMsgBox, typeof(MessageBoxExit), typeof(TweenAlpha));
+			Prefab(g.prefabMessageBox, typeof(MessageBox), typeof(TweenAlpha));
+			Prefab(g.prefabMessageBoxResource, typeof(MessageBoxResource), typeof(TweenAlpha));
+			Prefab(g.prefabServerSelectUI, typeof(ServerSelectUI), typeof(TweenAlpha)).GetComponent<ServerSelectUI>().toggleList =
+				Row<UIToggle>(g.prefabServerSelectUI, Names(typeof(DBController.LIVE_SERVER), 4));  // named after the regions
+			Prefab(g.prefabLoadingIndicator, typeof(LoadingIndicator));
+			RecordUI rec = Prefab(g.prefabRecordUI, typeof(RecordUI), typeof(TweenAlpha)).GetComponent<RecordUI>();
+			rec.m_Title = Row<UILabel>(g.prefabRecordUI, Num("m_Title", 13));  // RecordUI.TITLE order
+			rec.m_Desc = Row<UILabel>(g.prefabRecordUI, Num("m_Desc", 13));
+			Prefab(g.prefabShowURL, typeof(WebView));
+			// Login addresses: every server type and live region points at the server stand-in.
+			DBController db = m.GetComponent<DBController>();
+			foreach (string f in new[] { "serverLoginIP", "liveServerLoginIP" }) Set(db, f, Enumerable.Repeat(Player.Host, 4).ToArray());
+			foreach (string f in new[] { "serverLoginPort", "liveServerLoginPort" }) Set(db, f, Enumerable.Repeat((ushort)Player.Port, 4).ToArray());
+			m.GetComponent<OfferWallMng>().HandlerName = "Manager";
+
+			// DocsRoot reports its load to the components on its own object, so DocLoadMng joins the root DocsPinSetting names.
+			GameObject d = Go("DocsPin", typeof(DocsPinSetting));
+			Add(d.GetComponent<DocsPinSetting>().root.gameObject, typeof(DocLoadMng));
+			UnityEngine.Object.DontDestroyOnLoad(d);
+
+			Ui("Title", typeof(Title));
+		},
+
+		["MainUI"] = () =>
+		{
+			MainUI main = Ui("MainUI", typeof(MainUI)).GetComponent<MainUI>();
+			string[] types = Names(typeof(MainUI.UITYPE), (int)MainUI.UITYPE.MAX);
+			main.m_BtnList = types.Select(t => Go("UI/MainUI/Btn" + t + "/Icon").transform.parent.gameObject).ToArray();
+			// The tab panels in UITYPE order, inactive until shown (null: the code has no class for that screen).
+			Type[] panels = { typeof(HomeUI), typeof(CampaginUI), typeof(MiniGameUI), typeof(PVPUI), typeof(ShopUI), typeof(FollowUI),
+				typeof(OptionUI), typeof(RankingUI), typeof(GunChangeUI), typeof(CharChangeUI), typeof(MailUI), null, null, typeof(StatusUI), null };
+			main.m_UiObjectList = types.Select((t, i) => Off("UI/" + (panels[i] == null ? t : panels[i].Name), panels[i])).ToArray();
+
+			GameObject home = Go("UI/HomeUI");
+			home.GetComponent<HomeUI>().m_LinkButtons = Row<TweenPosition>(home, Num("m_LinkButtons", 3), typeof(UISprite));
+			Go("UI/HomeUI/m_LinkButtons0/Effect");
+			Go("UI/MiniGameUI").GetComponent<MiniGameUI>().m_CountSprite = Row<UISprite>(Go("UI/MiniGameUI"), Num("m_CountSprite", 3));
+			Go("UI/PVPUI").GetComponent<PVPUI>().SelectArray = Names(typeof(PVPUI.PVP_TYPE), 4)
+				.Select(t => Go("UI/PVPUI/" + t + "/Back2", typeof(TweenPosition)).transform.parent.gameObject).ToArray();
+			Go("UI/ShopUI").GetComponent<ShopUI>().toggleList =
+				Row<UIToggle>(Go("UI/ShopUI"), Names(typeof(ShopTable.Shop_Type), (int)ShopTable.Shop_Type.PREMIUM_CHAR + 1));
+			Go("UI/StatusUI").GetComponent<StatusUI>().statusList = Row<Status_Item>(Go("UI/StatusUI"), Num("statusList", 4));
+		},
+
+		["Battle"] = () =>
+		{
+			PlayUI play = Ui("PlayUI", typeof(PlayUI)).GetComponent<PlayUI>();
+			play.m_MuzzleParents = Row<Transform>(play.gameObject, Num("m_MuzzleParents", 4));
+			Add(Inactive(play.m_Pause), typeof(PauseUI));
+			Add(Inactive(play.m_TalkBox), typeof(EnemyTalk));  // the enemy's line after a round
+
+			PlayMng pm = Go("UI/PlayMng", typeof(PlayMng)).GetComponent<PlayMng>();
+			// The aim animation, whose event on PlayUI's object starts the aiming.
+			Animator aim = Go("UI/PlayMng/FireButton", typeof(FireButton)).GetComponent<FireButton>().FireAni = play.gameObject.AddComponent<Animator>();
+			aim.events.Add(("TakeAim", 1f, "ReadyFire"));
+			Add(Inactive(pm.m_BloodEffect), typeof(Animator));
+			pm.m_roundToStart.m_ObjList = Row(pm.m_roundToStart.gameObject, Names(typeof(RoundToStart.IMAGE_TYPE), 4));
+
+			TargetMng target = Go("UI/TargetMng", typeof(TargetMng)).GetComponent<TargetMng>();
+			target.MarkerCurveList = Row(Off("UI/TargetMng/Prefabs"), Num("Marker", TargetMng.CurveMax),
+				typeof(TweenPosition), typeof(Marker), typeof(SphereCollider));
+			Vector3[] from = { new Vector3(-300, 300, 0), new Vector3(300, -300, 0) };  // where the two markers start
+			target.vPosType1 = target.vPosType2 = target.vPosType3 = target.vPosType4 = from;
+
+			EnemyMng enemy = Go("EnemyMng", typeof(EnemyMng)).GetComponent<EnemyMng>();
+			enemy.m_EnemyPartsList = Row<EnemyParts>(enemy.gameObject, Num("m_EnemyPartsList", 4));  // an enemy gun's 4 parts
+			Inactive(enemy.m_DisconnectEnemy.gameObject);
+
+			// Up to 10 parts on the table at the start; dummyN holds the places for N parts.
+			PartsMng parts = Go("PartsMng", typeof(PartsMng)).GetComponent<PartsMng>();
+			parts.partsList = Row<GunTouch>(parts.gameObject, Num("partsList", 10), typeof(Animator));
+			parts.dummy7 = Row<Transform>(parts.gameObject, Num("dummy7_", 7));
+			parts.dummy8 = Row<Transform>(parts.gameObject, Num("dummy8_", 8));
+			parts.dummy9 = Row<Transform>(parts.gameObject, Num("dummy9_", 9));
+			parts.dummy10 = Row<Transform>(parts.gameObject, Num("dummy10_", 10));
+			Go("PartGenerator", typeof(PartGenerator)).GetComponent<PartGenerator>().PartsList = parts.partsList;
+
+			HeartMng heart = Go("UI/HeartMng", typeof(HeartMng)).GetComponent<HeartMng>();
+			heart.PlayerHeart = Row(heart.gameObject, Num("PlayerHeart", 3), typeof(Animator));
+			heart.EnemyHeart = Row(heart.gameObject, Num("EnemyHeart", 3), typeof(Animator));
+
+			Go("UI/HelperMng", typeof(HelperMng));
+			Go("UI/TutorialMng", typeof(TutorialMng));
+			Go("EnemyCharControl", typeof(EnemyCharControl));
+		},
+
+		["VsUI"] = () => Ui("UIVS", typeof(UIVS), typeof(Animator)),
+		["CartoonUI"] = () =>
+		{
+			CartoonUI c = Ui("CartoonUI", typeof(CartoonUI)).GetComponent<CartoonUI>();
+			c.m_CartoonList = Row(c.gameObject, Num("m_CartoonList", 3));  // the cartoon's pages
+		},
+		["WaitingRoom"] = () => Ui("WaitingRoom", typeof(WaitingRoom)),
+		["WaitingRoomFriend"] = () => Ui("WaitingRoomFriend", typeof(WaitingRoomFriend)),
+		["ResultUI"] = () => Go("UI", typeof(Camera), typeof(UICamera)),
+		["PVP_ResultUI"] = () => Ui("ResultUI_PVP", typeof(ResultUI_PVP)),
+		["GhostMake_ResultUI"] = () => Ui("ResultUI_GhostMake", typeof(ResultUI_GhostMake)),
+		["Result_Campaign"] = () => Ui("ResultUI_Campaign", typeof(ResultUI_Campaign)),
+		["Follow_ResultUI"] = () => Ui("ResultUI_Follow", typeof(ResultUI_Follow)),
+		["MiniGame_Result"] = () => Ui("ResultUI_MiniGame", typeof(ResultUI_MiniGame)),
+		["TimeAttack_Result"] = () =>
+		{
+			Result_TimeAttack r = Ui("Result_TimeAttack", typeof(Result_TimeAttack)).GetComponent<Result_TimeAttack>();
+			r.m_labelRound = Row<UILabel>(r.gameObject, Num("m_labelRound", 4));
+			r.m_labelBefore = Row<UILabel>(r.gameObject, Num("m_labelBefore", 5));
+			r.m_Best = Row(r.gameObject, Num("m_Best", 5));  // rounds 1-4, then the total
+		},
+	};
+
+	static readonly Dictionary<string, GameObject> made = new Dictionary<string, GameObject>();
+
+	// The engine's scene loader: builds the named scene from the table.
+	public static void Build(string scene)
+	{
+		made.Clear();
+		Action build;
+		if (Table.TryGetValue(scene, out build)) build();
+		else Debug.LogError("Player: no scene named " + scene);
+	}
+
+	// The object at the path (its parents made as needed), with the components added.
+	static GameObject Go(string path, params Type[] comps)
+	{
+		GameObject go;
+		if (!made.TryGetValue(path, out go))
+		{
+			int cut = path.LastIndexOf('/');
+			made[path] = go = new GameObject(path.Substring(cut + 1));
+			if (cut > 0) go.transform.parent = Go(path.Substring(0, cut)).transform;
+		}
+		return Add(go, comps);
+	}
+
+	static GameObject Add(GameObject go, params Type[] comps)
+	{
+		foreach (Type t in comps) if (t != null && t != typeof(Transform)) go.AddComponent(t);
+		return go;
+	}
+
+	static GameObject Off(string path, params Type[] comps) { return Inactive(Go(path, comps)); }
+
+	static GameObject Inactive(GameObject go)
+	{
+		go.SetActive(false);
+		return go;
+	}
+
+	// The scene's NGUI root: the UI camera GameMng puts its dialogs under, with the scene's panel under it.
+	static GameObject Ui(string panel, params Type[] comps)
+	{
+		Go("UI", typeof(Camera), typeof(UICamera));
+		return Go("UI/" + panel, comps);
+	}
+
+	// Children of the parent (a table object or a placeholder), one per name, with the components: an inspector array.
+	static GameObject[] Row(GameObject parent, IEnumerable<string> names, params Type[] comps)
+	{
+		return names.Select(n =>
+		{
+			GameObject go = new GameObject(n);
+			go.transform.parent = parent.transform;
+			made[Engine.PathOf(go)] = go;
+			return Add(go, comps);
+		}).ToArray();
+	}
+
+	static T[] Row<T>(GameObject parent, IEnumerable<string> names, params Type[] more) where T : Component
+	{
+		return Row(parent, names, more.Prepend(typeof(T)).ToArray()).Select(g => g.GetComponent<T>()).ToArray();
+	}
+
+	// The enum's names for the values 0..n-1, in value order.
+	static string[] Names(Type e, int n) { return Enumerable.Range(0, n).Select(i => Enum.GetName(e, i)).ToArray(); }
+
+	static string[] Num(string name, int n) { return Enumerable.Range(0, n).Select(i => name + i).ToArray(); }
+
+	// A private [SerializeField] setting.
+	static void Set(object o, string field, object value)
+	{
+		o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
+	}
+}
