@@ -35,6 +35,7 @@ public static class Player
 		Engine.Language = Language;
 		Engine.Reset();  // also reads the PlayerPrefs of the data folder
 		Engine.SceneLoader = name => { Scene = name; Scenes.Build(name); };
+		Engine.Prefabs = Scenes.Prefabs;
 		Engine.LoadScene("Title");
 	}
 

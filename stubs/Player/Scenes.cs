@@ -136,6 +136,23 @@ public static class Scenes
 		},
 	};
 
+	// The Resources prefabs that have components (the engine makes each on a blank placeholder prefab; other paths stay blank).
+	public static readonly Dictionary<string, Action<GameObject>> Prefabs = new Dictionary<string, Action<GameObject>>
+	{
+		["Prefab/AttendanceCheckUI"] = p =>
+		{
+			AttendanceCheckUI a = Add(p, typeof(AttendanceCheckUI), typeof(TweenAlpha)).GetComponent<AttendanceCheckUI>();
+			a.ReciveEnable = Row(p, Num("ReciveEnable", 7));  // a week's days
+			a.ReciveCheck = Row(p, Num("ReciveCheck", 7));
+		},
+		["Prefab/UI/GradeTableUI"] = p => Add(p, typeof(GradeTableUI), typeof(TweenAlpha)),
+		["Prefab/UI/FlagChangeUI"] = p => Add(p, typeof(FlagChangeUI), typeof(TweenAlpha)),
+		["Prefab/UI/GunChangeDetail"] = p => Add(p, typeof(GunChangeDetail), typeof(TweenAlpha)),
+		["Prefab/UI/PVPInfoDetail"] = p => Add(p, typeof(PVPInfoDetail), typeof(TweenAlpha)),
+		["Prefab/UI/GunUpgradeUI"] = p => Add(p, typeof(GunUpgradeUI), typeof(TweenAlpha)),
+		["Prefab/UI/CharUpgradeUI"] = p => Add(p, typeof(CharUpgradeUI), typeof(TweenAlpha)),
+	};
+
 	static readonly Dictionary<string, GameObject> made = new Dictionary<string, GameObject>();
 
 	// The engine's scene loader: builds the named scene from the table.

@@ -252,6 +252,18 @@ namespace UnityEngine
             return o;
         }
 
+        // Resources prefabs whose components are scene data the project doesn't hold: the Player's table makes them on a
+        // blank placeholder prefab (path -> maker); the other paths stay blank.
+        public static Dictionary<string, Action<GameObject>> Prefabs = new Dictionary<string, Action<GameObject>>();
+
+        internal static Object Prefab(string path, Type t, string name)
+        {
+            if (!Prefabs.TryGetValue(path ?? "", out var make) || !(t == typeof(GameObject) || t == typeof(Object) || typeof(Component).IsAssignableFrom(t))) return null;
+            var g = new GameObject(name) { _asset = true, _ph = true };
+            make(g);
+            return t == typeof(GameObject) || t == typeof(Object) ? g : g.GetComponents<Component>().FirstOrDefault(t.IsInstanceOfType) ?? g.AddComponent(t);
+        }
+
         internal static void PurgeAssets()
         {
             objects.RemoveAll(g => g._tr.root._go._asset);

@@ -85,7 +85,7 @@ namespace UnityEngine
         static string Last(string path) => (path ?? "").Split('/').Last();
         public static Object Load(string path) => Load(path, typeof(GameObject));
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
-        public static Object Load(string path, Type systemTypeInstance) => Engine.Blank(systemTypeInstance, Last(path));
+        public static Object Load(string path, Type systemTypeInstance) => Engine.Prefab(path, systemTypeInstance, Last(path)) ?? Engine.Blank(systemTypeInstance, Last(path));
         public static Object[] LoadAll(string path, Type systemTypeInstance) => new Object[0];
         public static void UnloadUnusedAssets() => Engine.PurgeAssets();
     }
