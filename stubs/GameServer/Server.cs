@@ -19,7 +19,8 @@ namespace GameServer
 		public string Host = "127.0.0.1";
 		public int LoginPort, GamePort;
 		public double PairDelay = 2.5;   // s between pairing and the P2P group (the client must be in its waiting room)
-		public double BotWait = 5;       // s alone in the PvP lobby before a fake peer is matched; < 0 never
+		public double BotWait = 5;
+		public bool VerifyMode;          // answers login with ios_check (the store's review build)       // s alone in the PvP lobby before a fake peer is matched; < 0 never
 
 		readonly NetServer net = new NetServer();
 		readonly SyncNetworkC2S.Stub stub = new SyncNetworkC2S.Stub();
@@ -219,7 +220,7 @@ namespace GameServer
 			{
 				bool known = records.ContainsKey(id ?? "");
 				if (known) R(id, h);
-				p.ResponseUserLogin(h, Ctx, known ? 1 : 0, 0, lastVer, new Dictionary<int, CRemoteNoticeData_S>(), false, id);
+				p.ResponseUserLogin(h, Ctx, known ? 1 : 0, 0, lastVer, new Dictionary<int, CRemoteNoticeData_S>(), VerifyMode, id);
 				return true;
 			};
 			s.RequestUserData = (h, c, id, pay) => { SendUserData(h, R(id, h), 0, false); return true; };
@@ -341,11 +342,13 @@ namespace GameServer
 				p.ResponseQuestSend(h, Ctx, quest, ok ? 0 : 1);
 				return true;
 			};
-			// A coupon code is a LetterTable id, good once per player.
+			// A coupon code is a LetterTable id, optionally with its last day ("9007-20261231"), good once per player.
 			s.RequestCouponSend = (h, c, id, code) =>
 			{
 				Record r = R(id, h);
-				int e = !int.TryParse(code, out int letter) || !Docs.Has("LetterTable", letter) ? 700 : r.coupons.Contains(code) ? 701 : 0;
+				string[] part = (code ?? "").Split('-');
+				bool ended = part.Length > 1 && DateTime.TryParseExact(part[1], "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out DateTime last) && last < DateTime.UtcNow.Date;
+				int e = !int.TryParse(part[0], out int letter) || !Docs.Has("LetterTable", letter) ? 700 : r.coupons.Contains(code) ? 701 : ended ? 702 : 0;
 				if (e == 0) { r.coupons.Add(code); r.AddGift(letter); }
 				p.ResponseCouponSend(h, Ctx, e);
 				return true;

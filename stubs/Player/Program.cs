@@ -15,6 +15,8 @@ public static class Player
 	public static int Port = int.Parse(Env("LOGIN_PORT", "33336"));
 	public static string PlayerId = Env("PLAYER_ID", "player1");
 	public static string DataDir = Env("DATA_DIR", "data");
+	public static DBController.ServerType ServerType = (DBController.ServerType)Enum.Parse(typeof(DBController.ServerType), Env("SERVER_TYPE", "SolvaLin_PC"));
+	public static bool PhoneGranted = Env("PHONE_PERMISSION", "GRANTED") == "GRANTED";
 	public static SystemLanguage Language = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), Env("LANGUAGE", "English"), true);
 
 	// The scene loaded last.
@@ -33,6 +35,7 @@ public static class Player
 		Engine.DataFolder = dataDir;
 		Engine.PlayerId = playerId;
 		Engine.Language = Language;
+		Engine.PhoneGranted = PhoneGranted;
 		Engine.Reset();  // also reads the PlayerPrefs of the data folder
 		Engine.SceneLoader = name => { Scene = name; Scenes.Build(name); };
 		Engine.Prefabs = Scenes.Prefabs;
@@ -46,7 +49,12 @@ public static class Player
 		if (go == null) return false;
 		UIButton button = go.GetComponent<UIButton>();
 		if (button != null && !button.isEnabled) { Debug.Log("Player: " + path + " is disabled"); return false; }
+		// A number goes to a method that takes an int (typed input is text).
+		int n;
+		bool num = int.TryParse(arg, out n) && go.GetComponents<MonoBehaviour>().Any(c => c.GetType().GetMethods(System.Reflection.BindingFlags.Instance
+			| System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Any(m => m.Name == method && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(int)));
 		if (arg == null) go.SendMessage(method);
+		else if (num) go.SendMessage(method, n);
 		else go.SendMessage(method, arg);
 		return true;
 	}

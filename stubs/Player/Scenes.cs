@@ -21,7 +21,7 @@ public static class Scenes
 				typeof(GhostTimer), typeof(MiniGameTimer), typeof(UnityAds), typeof(OfferWallMng), typeof(AndroidMng),
 				typeof(NotificationMng), typeof(HackingEventMng), typeof(ResourceChkMng), typeof(Fading), typeof(IosMng), typeof(TStoreMng));
 			GameMng g = m.GetComponent<GameMng>();
-			g.serverType = DBController.ServerType.SolvaLin_PC;
+			g.serverType = Player.ServerType;
 			g.version = "1.0.0";
 			// The prefabs: the placeholders moved under an inactive holder, so only their copies run.
 			Transform assets = Off("Manager/Prefabs").transform;
@@ -146,7 +146,7 @@ public static class Scenes
 			a.ReciveCheck = Row(p, Num("ReciveCheck", 7));
 		},
 		["Prefab/UI/GradeTableUI"] = p => Add(p, typeof(GradeTableUI), typeof(TweenAlpha)),
-		["Prefab/UI/FlagChangeUI"] = p => Add(p, typeof(FlagChangeUI), typeof(TweenAlpha)),
+		["Prefab/UI/FlagChangeUI"] = p => Add(Add(p, typeof(FlagChangeUI), typeof(TweenAlpha)).GetComponent<FlagChangeUI>().m_ListView.itemPrefab, typeof(FlagItem)),
 		["Prefab/UI/GunChangeDetail"] = p => Add(p, typeof(GunChangeDetail), typeof(TweenAlpha)),
 		["Prefab/UI/PVPInfoDetail"] = p => Add(p, typeof(PVPInfoDetail), typeof(TweenAlpha)),
 		["Prefab/UI/GunUpgradeUI"] = p => Add(p, typeof(GunUpgradeUI), typeof(TweenAlpha)),

@@ -17,12 +17,12 @@ namespace UnityEngine
             switch (methodName)
             {
                 case "checkPermission":
-                    Answer("SetPermissionCheck", "true");
-                    Answer("Set_ReadPhone_Permission", "GRANTED");
+                    Answer("SetPermissionCheck", Engine.PhoneGranted ? "true" : "false");
+                    Answer("Set_ReadPhone_Permission", Engine.PhoneGranted ? "GRANTED" : "DENIED");
                     Answer("Set_GetAccount_Permission", "GRANTED");
                     break;
                 case "requestPermission": Answer("RequestPermissionsResult", "true"); break;
-                case "requestPermissionPhoneState": Answer("RequestPermissionsPhoneStateResult", "0"); break;
+                case "requestPermissionPhoneState": Engine.PhoneGranted = true; Answer("RequestPermissionsPhoneStateResult", "0"); break;  // the user allows it
                 case "GetNationalCode": Answer("SetNationalCode", Engine.NationalCode); break;
             }
         }

@@ -14,6 +14,7 @@ namespace UnityEngine
         public static SystemLanguage Language = SystemLanguage.English;
         public static string PlayerId = "player1";
         public static string NationalCode = "KR";
+        public static bool PhoneGranted = true;  // READ_PHONE_STATE already allowed (else asked when the game requests it)
         public static bool QuitRequested { get; private set; }
         public static int FrameCount { get; private set; }
         public static event Action<string> Logged;
@@ -134,12 +135,15 @@ namespace UnityEngine
             if (i == segs.Length) return t._go;
             GameObject inactive = null;
             foreach (var k in t._kids.ToArray())
-                if (!k._dead && k._go._name == segs[i])
+            {
+                int n = k._go._name.Count(c => c == '/') + 1;  // a name with '/' in it ("Prefab/AttendanceCheckUI") spans segments
+                if (!k._dead && i + n <= segs.Length && k._go._name == string.Join("/", segs, i, n))
                 {
-                    var r = Walk(k, segs, i + 1);
+                    var r = Walk(k, segs, i + n);
                     if (r is not null && r.activeInHierarchy) return r;
                     inactive ??= r;
                 }
+            }
             return inactive;
         }
 
