@@ -68,6 +68,10 @@ public static class Scenes
 				.Select(t => Go("UI/PVPUI/" + t + "/Back2", typeof(TweenPosition)).transform.parent.gameObject).ToArray();
 			Go("UI/ShopUI").GetComponent<ShopUI>().toggleList =
 				Row<UIToggle>(Go("UI/ShopUI"), Names(typeof(ShopTable.Shop_Type), (int)ShopTable.Shop_Type.PREMIUM_CHAR + 1));
+			// The language list writes the picked item to its label, then tells OptionUI.
+			OptionUI opt = Go("UI/OptionUI").GetComponent<OptionUI>();
+			opt.languagePopUP.onChange.Add(new EventDelegate(opt.langagueLabel, "SetCurrentSelection"));
+			opt.languagePopUP.onChange.Add(new EventDelegate(opt, "OnChangeLangauage"));
 			Go("UI/StatusUI").GetComponent<StatusUI>().statusList = Row<Status_Item>(Go("UI/StatusUI"), Num("statusList", 4));
 		},
 
