@@ -29,8 +29,9 @@ public static class Scenes
 			Prefab(g.prefabExitMsgBox, typeof(MessageBoxExit), typeof(TweenAlpha));
 			Prefab(g.prefabMessageBox, typeof(MessageBox), typeof(TweenAlpha));
 			Prefab(g.prefabMessageBoxResource, typeof(MessageBoxResource), typeof(TweenAlpha));
-			Prefab(g.prefabServerSelectUI, typeof(ServerSelectUI), typeof(TweenAlpha)).GetComponent<ServerSelectUI>().toggleList =
-				Row<UIToggle>(g.prefabServerSelectUI, Names(typeof(DBController.LIVE_SERVER), 4));  // named after the regions
+			ServerSelectUI sel = Prefab(g.prefabServerSelectUI, typeof(ServerSelectUI), typeof(TweenAlpha)).GetComponent<ServerSelectUI>();
+			sel.toggleList = Row<UIToggle>(g.prefabServerSelectUI, Names(typeof(DBController.LIVE_SERVER), 4));  // named after the regions
+			foreach (UIToggle t in sel.toggleList) { t.group = 1; t.onChange.Add(new EventDelegate(sel, "OnSelect")); }
 			Prefab(g.prefabLoadingIndicator, typeof(LoadingIndicator));
 			RecordUI rec = Prefab(g.prefabRecordUI, typeof(RecordUI), typeof(TweenAlpha)).GetComponent<RecordUI>();
 			rec.m_Title = Row<UILabel>(g.prefabRecordUI, Num("m_Title", 13));  // RecordUI.TITLE order
@@ -68,6 +69,11 @@ public static class Scenes
 				.Select(t => Go("UI/PVPUI/" + t + "/Back2", typeof(TweenPosition)).transform.parent.gameObject).ToArray();
 			Go("UI/ShopUI").GetComponent<ShopUI>().toggleList =
 				Row<UIToggle>(Go("UI/ShopUI"), Names(typeof(ShopTable.Shop_Type), (int)ShopTable.Shop_Type.PREMIUM_CHAR + 1));
+			// Each ranking board's widgets (PVP_*, TIMEATTACK_*, WINS_*) under its board object (*_RankUI), shown one at a time.
+			RankingUI rank = Go("UI/RankingUI").GetComponent<RankingUI>();
+			foreach (FieldInfo f in typeof(RankingUI).GetFields())
+				if (typeof(RankingUI).GetField(f.Name.Split('_')[0] + "_RankUI") is FieldInfo b && b != f && f.GetValue(rank) is UnityEngine.Object w)
+					(w as GameObject ?? ((Component)w).gameObject).transform.parent = ((GameObject)b.GetValue(rank)).transform;
 			// The language list writes the picked item to its label, then tells OptionUI.
 			OptionUI opt = Go("UI/OptionUI").GetComponent<OptionUI>();
 			opt.languagePopUP.onChange.Add(new EventDelegate(opt.langagueLabel, "SetCurrentSelection"));

@@ -326,7 +326,15 @@ namespace UnityEngine
                 foreach (var x in l) n.Add(Remap(x, map));
                 return n;
             }
-            return v;
+            // A [Serializable] class (NGUI's EventDelegate) is copied as Unity's serializer copies it: its serialized fields
+            // remapped into the copy, the others left at their defaults.
+            var st = v?.GetType();
+            if (st is null || !st.IsClass || st == typeof(string) || !st.IsDefined(typeof(SerializableAttribute), false) || (st.Namespace ?? "").StartsWith("System")) return v;
+            var c = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(st);
+            foreach (var f in st.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                f.SetValue(c, (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsNotSerialized ? Remap(f.GetValue(v), map)
+                    : f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+            return c;
         }
 
         // ---------------- Destroy ----------------

@@ -14,15 +14,23 @@ public class HubTests
 	// A known player (set up on the server first) on the main screen; firstEntry: the session's first MainUI (attendance, notice).
 	static GameServer.Record Main(string name, Action<GameServer.Record> setup = null, bool firstEntry = false)
 	{
-		if (Play.Server.Get("k-" + name) == null)  // a new player: a new device too
-			System.IO.Directory.Delete(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-tests", "k-" + name), true);
-		GameServer.Record r = Play.Server.Create("k-" + name, name);
+		GameServer.Record r = Known(name);
 		setup?.Invoke(r);
 		MainUI.bShowOnce = !firstEntry;
 		Singleton<PlayData>.Instance.m_curUI = MainUI.UITYPE.HOME;
 		lock (log) log.Clear();
 		Play.ToMain(name);
+		Engine.RunSeconds(3);  // the start-up's own requests (store check) done
 		return r;
+	}
+
+	// The server's record of a known player; a new one plays on a new device (no saved settings).
+	static GameServer.Record Known(string name)
+	{
+		GameMng.m_sceneType = GameMng.SCENE_TYPE.Title;  // a new process
+		string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-tests", "k-" + name);
+		if (Play.Server.Get("k-" + name) == null && System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
+		return Play.Server.Create("k-" + name, name);
 	}
 
 	static void See(string text) { Play.Until(() => Play.Shows(text)); }
@@ -124,5 +132,124 @@ public class HubTests
 		Play.Tap("UI/FlagChangeUI", "OnOK");
 		See("prefabMessageBox/m_Label: Applied.");
 		Assert.Equal(("us", "us"), (r.country, Singleton<PlayData>.Instance.nationalCode));
+	}
+
+	[Fact]
+	public void RankingsShowTheBoardsOwnRankAnotherPlayersGunRewardsAndGrades()
+	{
+		for (int k = 0; k < 3; k++)
+		{
+			GameServer.Record o = Play.Server.Create("k-Ace" + k, "Ace" + k);
+			(o.rankPoint, o.taBest, o.seasonWins, o.gun) = (5000 + 100 * k, 1 + k, 900 - k, 1010);
+		}
+		Main("Ranker");
+		Play.Tap("UI/MainUI", "OnPvpBtn");
+		Play.Tap("UI/PVPUI", "OnRanking");
+		See("PVP_ListView/0/LabelName: Ace2");
+		Assert.True(Play.Shows("PVP_ListView/2/LabelPoint: 5000") && Play.Shows("PVP_MyLabelName: Ranker"));
+		Play.Tap("UI/RankingUI/PVP_RankUI/PVP_ListView/1", "OnShowDetailGun");
+		See("PVPInfoDetail/nickName: Ace1");
+		Assert.Contains("PVPInfoDetail/gunName: Revolver", Player.Show());
+		Play.Tap("UI/RankingUI", "NextRanking");
+		See("TIMEATTACK_ListView/0/LabelName: Ace0");
+		Play.Tap("UI/RankingUI", "NextRanking");
+		See("WINS_ListView/0/LabelName: Ace0");
+		Assert.False(Play.Shows("TIMEATTACK_ListView"));  // one board at a time
+		Play.Tap("UI/RankingUI", "ShowRankingReward");
+		Assert.True(Engine.FindByPath("UI/RankingUI/m_RankingReward").activeInHierarchy);
+		Play.Tap("UI/MainUI", "ShowGradeUI");
+		See("GradeTableUI/grid/0000000002/Mark/Label: Sheriff");
+	}
+
+	[Fact]
+	public void OptionTogglesAreKeptAcrossRestartsAndCreditsDoNothing()
+	{
+		Main("Tuner");
+		Options();
+		foreach (string off in new[] { "onBGM_OFF", "onSOUND_OFF", "onVIBRATOR_OFF", "onPUSH_OFF" }) Play.Tap("UI/OptionUI", off);
+		Play.Tap("UI/OptionUI", "OnCredits");
+		(SoundMng.m_MuteBGM, SoundMng.m_MuteSound, VibrateMng.bVIBRATOR) = (false, false, true);  // a new process
+		Main("Tuner");
+		Options();
+		OptionUI o = Engine.FindByPath("UI/OptionUI").GetComponent<OptionUI>();
+		Assert.Equal((true, true, true, true), (o.BGM_OFF.value, o.SOUND_OFF.value, o.VIBRATOR_OFF.value, o.PUSH_OFF.value));
+		foreach (string on in new[] { "onBGM_ON", "onSOUND_ON", "onVIBRATOR_ON", "onPUSH_ON" }) Play.Tap("UI/OptionUI", on);
+		Assert.False(SoundMng.m_MuteBGM || SoundMng.m_MuteSound || !VibrateMng.bVIBRATOR);
+	}
+
+	[Fact]
+	public void LanguageChangeSavesRestartsAndTheTextsChange()
+	{
+		Main("Linguist");
+		Options();
+		Play.Tap("UI/OptionUI/languagePopUP", "OnInput", "한국어");
+		See("m_Label: Change the language? The game will restart.");
+		Yes();
+		Play.Until(() => Player.Scene == "Title");
+		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+		Assert.Equal(SystemLanguage.Korean, DocsPinSetting.GetCurLanguage());
+		Main("Linguist");  // a new start keeps it
+		Options();
+		Assert.Contains("langagueLabel: 한국어", Player.Show());
+		Play.Tap("UI/OptionUI/languagePopUP", "OnInput", "English");
+		Yes();
+		Play.Until(() => Player.Scene == "Title");
+	}
+
+	[Fact]
+	public void LiveServerAsksForTheRegionAndItsChangeRestarts()
+	{
+		Player.ServerType = DBController.ServerType.LiveSever;
+		try
+		{
+			Play.Boot(Known("Voyager").guid);
+			See("UI/Title/m_TouchLabel");
+			Play.Tap("UI/Title", "OnTouch");
+			Play.Until(() => Engine.FindByPath("UI/prefabServerSelectUI") is GameObject g && g.activeInHierarchy);
+			Play.Tap("UI/prefabServerSelectUI/Europe", "OnClick");
+			Play.Tap("UI/prefabServerSelectUI", "OnOK");
+			Play.Until(() => Player.Scene == "MainUI" && Play.Shows("Voyager"));
+			Assert.Equal("Europe", PlayerPrefs.GetString("LIVE_SERVER"));
+			Options();
+			Play.Tap("UI/OptionUI", "ShowServerSelectUI");
+			Play.Tap("UI/prefabServerSelectUI/Global", "OnClick");
+			Play.Tap("UI/prefabServerSelectUI", "OnOK");
+			See("Global");
+			Play.Tap("UI/prefabServerSelectUI", "SaveAndRestart");
+			Play.Until(() => Player.Scene == "Title");
+			Assert.Equal("Global", PlayerPrefs.GetString("LIVE_SERVER"));
+		}
+		finally { Player.ServerType = DBController.ServerType.SolvaLin_PC; }
+	}
+
+	[Fact]
+	public void RecordsShowThePlayersFigures()
+	{
+		Main("Veteran", r => (r.pvpCount, r.wins, r.bestWinStreak, r.taBest) = (8, 6, 4, 31.5f));
+		Options();
+		Play.Tap("UI/OptionUI", "OnRecord");
+		See("prefabRecordUI/m_Desc1: Veteran");
+		string s = Player.Show();
+		Assert.True(s.Contains("m_Desc5: 8") && s.Contains("m_Desc6: 6") && s.Contains("m_Desc7: 75.00") && s.Contains("m_Desc9: 31.500 sec"), s);
+		Back();
+		Play.Until(() => !Engine.FindByPath("UI/prefabRecordUI").activeInHierarchy, 300);
+	}
+
+	[Fact]
+	public void CouponRepliesEachCode()
+	{
+		GameServer.Record r = Main("Couponer");
+		(string code, string text)[] cases =
+		{
+			("9007", "Coupon accepted!"), ("9007", "This coupon has already"), ("1234", "This coupon does not"), ("9006-20200101", "This coupon has expired"),
+		};
+		foreach (var c in cases)
+		{
+			UserRequestController.GetInstance().CouponSend(c.code);
+			See("prefabMessageBox/m_Label: " + c.text);
+			Play.Tap("UI/prefabMessageBox", "OnClose");
+			Engine.RunSeconds(1);
+		}
+		Assert.Single(r.gifts);
 	}
 }
