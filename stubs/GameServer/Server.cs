@@ -113,7 +113,8 @@ namespace GameServer
 				.Select((k, i) => (k, i)).ToDictionary(x => x.i, x => new CRemoteOrderShopData_S { shop_id = int.Parse(x.k) });
 		}
 
-		int ShopTime { get { return (int)(86400 - (Record.Now - started) % 86400); } }
+		public int ShopPeriod = 86400;   // s between premium ("order") shop changes
+		int ShopTime { get { return (int)(ShopPeriod - (Record.Now - started) % ShopPeriod); } }
 
 		static Dictionary<int, T> Dict<T>(IEnumerable<T> items) { return items.Select((v, i) => (v, i)).ToDictionary(x => x.i, x => x.v); }
 

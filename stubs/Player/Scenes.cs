@@ -57,12 +57,15 @@ public static class Scenes
 			main.m_BtnList = types.Select(t => Go("UI/MainUI/Btn" + t + "/Icon").transform.parent.gameObject).ToArray();
 			// The tab panels in UITYPE order, inactive until shown (null: the code has no class for that screen).
 			Type[] panels = { typeof(HomeUI), typeof(CampaginUI), typeof(MiniGameUI), typeof(PVPUI), typeof(ShopUI), typeof(FollowUI),
-				typeof(OptionUI), typeof(RankingUI), typeof(GunChangeUI), typeof(CharChangeUI), typeof(MailUI), null, null, typeof(StatusUI), null };
+				typeof(OptionUI), typeof(RankingUI), typeof(GunChangeUI), typeof(CharChangeUI), typeof(MailUI), typeof(IconChangeUI), null, typeof(StatusUI), null };
 			main.m_UiObjectList = types.Select((t, i) => Off("UI/" + (panels[i] == null ? t : panels[i].Name), panels[i])).ToArray();
 
 			GameObject home = Go("UI/HomeUI");
 			home.GetComponent<HomeUI>().m_LinkButtons = Row<TweenPosition>(home, Num("m_LinkButtons", 3), typeof(UISprite));
 			Go("UI/HomeUI/m_LinkButtons0/Effect");
+			HomeUI h = home.GetComponent<HomeUI>();  // the talk box's pop, the gun's kick and the character's shake
+			Add(h.m_HomeTalkBox, typeof(TweenScale)); Add(h.m_spriteGun.gameObject, typeof(TweenScale)); Add(h.charDummy, typeof(TweenPosition));
+			foreach (GameObject badge in new[] { h.m_alramAchieve, h.m_alramMail, h.m_alramStatus }) Add(badge, typeof(UILabel)).GetComponent<UILabel>().text = "N";
 			Go("UI/MiniGameUI").GetComponent<MiniGameUI>().m_CountSprite = Row<UISprite>(Go("UI/MiniGameUI"), Num("m_CountSprite", 3));
 			Go("UI/PVPUI").GetComponent<PVPUI>().SelectArray = Names(typeof(PVPUI.PVP_TYPE), 4)
 				.Select(t => Go("UI/PVPUI/" + t + "/Back2", typeof(TweenPosition)).transform.parent.gameObject).ToArray();

@@ -473,7 +473,7 @@ namespace UnityEngine
 
         // ---------------- misc ----------------
 
-        internal static void Later(double delay, Action act) => later.Add((unscaled + delay, act));
+        public static void Later(double delay, Action act) => later.Add((unscaled + delay, act));
 
         internal static void Quit()
         {

@@ -12,12 +12,13 @@ public static class BillingStore
 	// Only a test's own call sets the store paid; nothing else does.
 	public static void SetPaidForTest(bool value) { paid = value; }
 
-	// Answers at once: (true, "receipt-<productId>-<n>") when paid, else (false, "").
+	// Answers on the next frame, as the store's own purchase screen does: (true, "receipt-<productId>-<n>") when paid, else (false, "").
 	public static void Buy(string productId, Action<bool, string> onResult)
 	{
-		string receipt = paid ? "receipt-" + productId + "-" + (++receipts) : "";
-		Debug.Log("BillingStore: buy " + productId + (paid ? " paid " + receipt : " not paid"));
-		if (onResult != null) onResult(paid, receipt);
+		bool ok = paid;
+		string receipt = ok ? "receipt-" + productId + "-" + (++receipts) : "";
+		Debug.Log("BillingStore: buy " + productId + (ok ? " paid " + receipt : " not paid"));
+		if (onResult != null) Engine.Later(0, () => onResult(ok, receipt));
 	}
 
 	public static void Consume(string productId)
