@@ -379,8 +379,12 @@ namespace GameServer
 					r.statPoints += Docs.Int("AiTable", row, "stat");
 					r.chapters[chapter] = Math.Min(Docs.ChapterLevels(chapter), Math.Max(level + 1, r.chapters.TryGetValue(chapter, out int cur) ? cur : 0));
 				}
-				var prob = new Dictionary<int, CRemoteProbData_S> { [0] = new CRemoteProbData_S { prob_id = -1 } };
-				p.ResponseCamPaignResult(h, Ctx, r.gold, level, 0f, 0, prob, 0);
+				// A win spins the roulette (ResultUI_Campaign reads it on every win): gold prizes of the level, one drawn here.
+				int g = Math.Max(10, Docs.Int("AiTable", row ?? "", "gold")), pick = win == 1 ? random.Next(4) : 0;
+				var prob = win != 1 ? new Dictionary<int, CRemoteProbData_S> { [0] = new CRemoteProbData_S { prob_id = -1 } }
+					: Dict(new[] { g / 10, g / 5, g / 2, g }.Select(v => new CRemoteProbData_S { prob_id = 0, prob_value = v }));
+				if (win == 1) r.gold += prob[pick].prob_value;
+				p.ResponseCamPaignResult(h, Ctx, r.gold, level, 0f, pick, prob, 0);
 				return true;
 			};
 			s.RequestTimeAttackStart = (h, c, id) =>

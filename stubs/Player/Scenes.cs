@@ -77,12 +77,17 @@ public static class Scenes
 			play.m_MuzzleParents = Row<Transform>(play.gameObject, Num("m_MuzzleParents", 4));
 			Add(Inactive(play.m_Pause), typeof(PauseUI));
 			Add(Inactive(play.m_TalkBox), typeof(EnemyTalk));  // the enemy's line after a round
+			Inactive(play.m_Touch).AddComponent<UIButton>().onClick.Add(new EventDelegate(play, "GoNext"));  // "touch to go on"
 
 			PlayMng pm = Go("UI/PlayMng", typeof(PlayMng)).GetComponent<PlayMng>();
 			// The aim animation, whose event on PlayUI's object starts the aiming.
 			Animator aim = Go("UI/PlayMng/FireButton", typeof(FireButton)).GetComponent<FireButton>().FireAni = play.gameObject.AddComponent<Animator>();
 			aim.events.Add(("TakeAim", 1f, "ReadyFire"));
+			// At its end FxCommon.ShowEnemy (on the same object) fails the round if the player fell meanwhile.
+			play.gameObject.AddComponent<FxCommon>();
+			aim.events.Add(("TakeAim", 1f, "ShowEnemy"));
 			Add(Inactive(pm.m_BloodEffect), typeof(Animator));
+			Add(Inactive(pm.m_BulletLoad), typeof(BulletLoadMng));  // the load window, shown after the assembly
 			pm.m_roundToStart.m_ObjList = Row(pm.m_roundToStart.gameObject, Names(typeof(RoundToStart.IMAGE_TYPE), 4));
 
 			TargetMng target = Go("UI/TargetMng", typeof(TargetMng)).GetComponent<TargetMng>();
@@ -90,6 +95,8 @@ public static class Scenes
 				typeof(TweenPosition), typeof(Marker), typeof(SphereCollider));
 			Vector3[] from = { new Vector3(-300, 300, 0), new Vector3(300, -300, 0) };  // where the two markers start
 			target.vPosType1 = target.vPosType2 = target.vPosType3 = target.vPosType4 = from;
+			target.m_SpriteTarget.width = target.m_SpriteTarget.height = 200;  // the aim circle, and the markers' own size
+			foreach (GameObject mk in target.MarkerCurveList) mk.GetComponent<SphereCollider>().radius = 30;
 
 			EnemyMng enemy = Go("EnemyMng", typeof(EnemyMng)).GetComponent<EnemyMng>();
 			enemy.m_EnemyPartsList = Row<EnemyParts>(enemy.gameObject, Num("m_EnemyPartsList", 4));  // an enemy gun's 4 parts
@@ -124,7 +131,12 @@ public static class Scenes
 		["ResultUI"] = () => Go("UI", typeof(Camera), typeof(UICamera)),
 		["PVP_ResultUI"] = () => Ui("ResultUI_PVP", typeof(ResultUI_PVP)),
 		["GhostMake_ResultUI"] = () => Ui("ResultUI_GhostMake", typeof(ResultUI_GhostMake)),
-		["Result_Campaign"] = () => Ui("ResultUI_Campaign", typeof(ResultUI_Campaign)),
+		["Result_Campaign"] = () =>
+		{
+			ResultUI_Campaign r = Ui("ResultUI_Campaign", typeof(ResultUI_Campaign)).GetComponent<ResultUI_Campaign>();
+			Inactive(r.m_RouletteUI.gameObject);  // shown after a win
+			Inactive(r.Master);  // the master's picture, on the chapter's last level
+		},
 		["Follow_ResultUI"] = () => Ui("ResultUI_Follow", typeof(ResultUI_Follow)),
 		["MiniGame_Result"] = () => Ui("ResultUI_MiniGame", typeof(ResultUI_MiniGame)),
 		["TimeAttack_Result"] = () =>
