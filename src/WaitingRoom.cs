@@ -45,6 +45,8 @@ public class WaitingRoom : MonoBehaviour {
         tipLabel.text = Singleton<StringMng>.Instance.GetTip();
 
         PlayUI.bLoseSendBestTime = false;
+
+        StartCoroutine(RequestGhostMatching());
 	}
 
     IEnumerator BotGhostMatching()

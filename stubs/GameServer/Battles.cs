@@ -62,9 +62,7 @@ namespace GameServer
 			Wait other = lobby.FirstOrDefault();
 			if (other == null)
 			{
-				Wait me = new Wait { host = h, guid = guid };
-				lobby.Add(me);
-				if (BotWait >= 0) Later(Math.Max(BotWait, PairDelay), () => { if (lobby.Remove(me) && Connected(h)) BotMatch(me); });
+				lobby.Add(new Wait { host = h, guid = guid });   // alone: the client asks for a ghost after its wait
 				return;
 			}
 			lobby.Remove(other);
@@ -75,21 +73,6 @@ namespace GameServer
 			proxy.ResponseBattleRobby(h, Ctx, o.guid, r.Stat(), o.GunLevel, 0);
 			proxy.ResponseBattleRobby(other.host, Ctx, r.guid, o.Stat(), r.GunLevel, 0);
 			Group(other.host, h);
-		}
-
-		// A fake peer V: joins, sends a LoadingStat mirroring the player's own gun and character, and leaves a
-		// second later, so the client plays its rounds alone against a disconnected enemy.
-		void BotMatch(Wait me)
-		{
-			Record r = R(me.guid);
-			r.SpendAp(Docs.Common("pvpMatch_NeedPoint"));
-			proxy.ResponseBattleRobby(me.host, Ctx, "bot-" + r.guid, r.Stat(), r.GunLevel, 0);
-			HostID v = net.CreateVirtualHostID();
-			HostID g = net.CreateP2PGroup(me.host, v);
-			matches[g] = new Match { group = g };
-			Log("bot match " + me.host + " in " + g);
-			net.SendAs(v, () => c2c.P2PRequestLoadingStat(me.host, Ctx, "Bot", r.wins, r.losses, r.rankPoint, r.Rank, r.character, r.gun, r.icon, r.country, r.GunLevel, r.CharLevel));
-			Later(1, () => net.LeaveP2PGroup(v, g));
 		}
 
 		Record Ghost(Record me)

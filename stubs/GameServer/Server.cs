@@ -19,12 +19,10 @@ namespace GameServer
 		public string Host = "127.0.0.1";
 		public int LoginPort, GamePort;
 		public double PairDelay = 2.5;   // s between pairing and the P2P group (the client must be in its waiting room)
-		public double BotWait = 5;       // s alone in the PvP lobby before a fake peer is matched; < 0 never
 
 		readonly NetServer net = new NetServer();
 		readonly SyncNetworkC2S.Stub stub = new SyncNetworkC2S.Stub();
 		readonly SyncNetworkS2C.Proxy proxy = new SyncNetworkS2C.Proxy();
-		readonly SyncNetworkC2C.Proxy c2c = new SyncNetworkC2C.Proxy();
 		readonly Dictionary<string, Record> records = new Dictionary<string, Record>();
 		readonly long started = Record.Now;
 		string lastVer = "0";
@@ -38,7 +36,6 @@ namespace GameServer
 			Docs = new Docs(docsDir);
 			net.protocolVersion = new System.Guid("f54d35fd-b316-4eab-b9d4-f975fe920fe3");
 			net.AttachProxy(proxy);
-			net.AttachProxy(c2c);
 			net.AttachStub(stub);
 			net.ClientJoinHandler = h => Log("join " + h);
 			net.ClientLeaveHandler = OnLeave;

@@ -1,5 +1,5 @@
 // Stand-in for ProudNet's NetServer, for the server stand-in: listens on loopback ports, assigns HostIDs
-// (clients from 1000, groups and virtual hosts from 100000), dispatches to attached stubs, runs P2P groups
+// (clients from 1000, groups from 100000), dispatches to attached stubs, runs P2P groups
 // and relays P2P messages (the relayed copy carries the sender's HostID and IsRelayed).
 // Threading: every callback (ClientJoinHandler, ClientLeaveHandler, stub handlers, WarningHandler) runs on
 // the connection's own reader thread while holding SyncRoot, so callbacks never overlap. Every public method
@@ -33,7 +33,6 @@ namespace Nettention.Proud
 		readonly Dictionary<HostID, List<HostID>> groups = new Dictionary<HostID, List<HostID>>();
 		readonly List<TcpListener> listeners = new List<TcpListener>();
 		int nextClient = 1000, nextOther = 100000;
-		HostID sendAs = HostID.HostID_None;
 		bool stopped;
 
 		// Listens on 127.0.0.1:port (0 picks a free port) and returns the port. May be called once per port.
@@ -62,12 +61,6 @@ namespace Nettention.Proud
 		public HostID[] GetClientHostIDs()
 		{
 			lock (SyncRoot) return clients.Keys.ToArray();
-		}
-
-		// A HostID no client holds, for a fake peer: put it in a group and speak for it with SendAs.
-		public HostID CreateVirtualHostID()
-		{
-			lock (SyncRoot) return (HostID)nextOther++;
 		}
 
 		// Sends each client member one P2PMemberJoin per other member (member = that other, the group, the count).
@@ -118,20 +111,9 @@ namespace Nettention.Proud
 			}
 		}
 
-		// Runs send (a proxy call) with its messages going out as relayed from sender, as if a peer had sent them.
-		public bool SendAs(HostID sender, Func<bool> send)
-		{
-			lock (SyncRoot)
-			{
-				sendAs = sender;
-				try { return send(); }
-				finally { sendAs = HostID.HostID_None; }
-			}
-		}
-
 		public override bool Send(HostID[] remotes, RmiContext rmiContext, Message msg)
 		{
-			lock (SyncRoot) return Relay(sendAs == HostID.HostID_None ? HostID.HostID_Server : sendAs, sendAs != HostID.HostID_None, remotes, msg);
+			lock (SyncRoot) return Relay(HostID.HostID_Server, false, remotes, msg);
 		}
 
 		// Groups expand to their members other than the sender. Hosts that are not connected clients are skipped.
