@@ -9,6 +9,7 @@ namespace GameServer
 	// Settings (environment variables): SERVER_HOST (address handed out for the game server, 127.0.0.1),
 	// LOGIN_PORT (33336), GAME_PORT (33340), DOCS_DIR (the Docs folder beside the assembly),
 	// PAIR_DELAY (s, 2.5), BOT_WAIT (s alone in the PvP lobby before a fake peer, 5; negative: never).
+	// SERVER_VERSION: the current client version that login reports (default: the version the client sent).
 	// Runs until killed or until stdin closes (stdin from /dev/null, as a background job has it, never closes).
 	public static class Program
 	{
@@ -22,6 +23,7 @@ namespace GameServer
 		{
 			Server server = new Server(Setting("DOCS_DIR", Path.Combine(AppContext.BaseDirectory, "Docs")));
 			server.Host = Setting("SERVER_HOST", "127.0.0.1");
+			server.Version = Setting("SERVER_VERSION", null);
 			server.PairDelay = double.Parse(Setting("PAIR_DELAY", "2.5"), CultureInfo.InvariantCulture);
 			server.BotWait = double.Parse(Setting("BOT_WAIT", "5"), CultureInfo.InvariantCulture);
 			server.Start(int.Parse(Setting("LOGIN_PORT", "33336")), int.Parse(Setting("GAME_PORT", "33340")));

@@ -20,6 +20,7 @@ namespace GameServer
 		public int LoginPort, GamePort;
 		public double PairDelay = 2.5;   // s between pairing and the P2P group (the client must be in its waiting room)
 		public double BotWait = 5;       // s alone in the PvP lobby before a fake peer is matched; < 0 never
+		public string Version;           // the client version login reports as current; null: the one the client sent
 
 		readonly NetServer net = new NetServer();
 		readonly SyncNetworkC2S.Stub stub = new SyncNetworkC2S.Stub();
@@ -219,7 +220,7 @@ namespace GameServer
 			{
 				bool known = records.ContainsKey(id ?? "");
 				if (known) R(id, h);
-				p.ResponseUserLogin(h, Ctx, known ? 1 : 0, 0, lastVer, new Dictionary<int, CRemoteNoticeData_S>(), false, id);
+				p.ResponseUserLogin(h, Ctx, known ? 1 : 0, 0, Version ?? lastVer, new Dictionary<int, CRemoteNoticeData_S>(), false, id);
 				return true;
 			};
 			s.RequestUserData = (h, c, id, pay) => { SendUserData(h, R(id, h), 0, false); return true; };

@@ -16,6 +16,8 @@ public static class Player
 	public static string PlayerId = Env("PLAYER_ID", "player1");
 	public static string DataDir = Env("DATA_DIR", "data");
 	public static SystemLanguage Language = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), Env("LANGUAGE", "English"), true);
+	// The build's server type (GameMng.serverType): SolvaLin_PC, or LiveSever for a live build that asks for its region.
+	public static DBController.ServerType ServerType = (DBController.ServerType)Enum.Parse(typeof(DBController.ServerType), Env("SERVER_TYPE", "SolvaLin_PC"), true);
 
 	// The scene loaded last.
 	public static string Scene { get; private set; }

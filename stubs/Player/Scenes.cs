@@ -21,7 +21,7 @@ public static class Scenes
 				typeof(GhostTimer), typeof(MiniGameTimer), typeof(UnityAds), typeof(OfferWallMng), typeof(AndroidMng),
 				typeof(NotificationMng), typeof(HackingEventMng), typeof(ResourceChkMng), typeof(Fading), typeof(IosMng), typeof(TStoreMng));
 			GameMng g = m.GetComponent<GameMng>();
-			g.serverType = DBController.ServerType.SolvaLin_PC;
+			g.serverType = Player.ServerType;
 			g.version = "1.0.0";
 			// The prefabs: the placeholders moved under an inactive holder, so only their copies run.
 			Transform assets = Off("Manager/Prefabs").transform;
@@ -29,8 +29,9 @@ public static class Scenes
 			Prefab(g.prefabExitMsgBox, typeof(MessageBoxExit), typeof(TweenAlpha));
 			Prefab(g.prefabMessageBox, typeof(MessageBox), typeof(TweenAlpha));
 			Prefab(g.prefabMessageBoxResource, typeof(MessageBoxResource), typeof(TweenAlpha));
-			Prefab(g.prefabServerSelectUI, typeof(ServerSelectUI), typeof(TweenAlpha)).GetComponent<ServerSelectUI>().toggleList =
-				Row<UIToggle>(g.prefabServerSelectUI, Names(typeof(DBController.LIVE_SERVER), 4));  // named after the regions
+			ServerSelectUI region = Prefab(g.prefabServerSelectUI, typeof(ServerSelectUI), typeof(TweenAlpha)).GetComponent<ServerSelectUI>();
+			region.toggleList = Row<UIToggle>(g.prefabServerSelectUI, Names(typeof(DBController.LIVE_SERVER), 4));  // named after the regions
+			foreach (UIToggle t in region.toggleList) { t.group = 1; t.onChange.Add(new EventDelegate(region, "OnSelect")); }
 			Prefab(g.prefabLoadingIndicator, typeof(LoadingIndicator));
 			RecordUI rec = Prefab(g.prefabRecordUI, typeof(RecordUI), typeof(TweenAlpha)).GetComponent<RecordUI>();
 			rec.m_Title = Row<UILabel>(g.prefabRecordUI, Num("m_Title", 13));  // RecordUI.TITLE order
@@ -83,6 +84,7 @@ public static class Scenes
 			Animator aim = Go("UI/PlayMng/FireButton", typeof(FireButton)).GetComponent<FireButton>().FireAni = play.gameObject.AddComponent<Animator>();
 			aim.events.Add(("TakeAim", 1f, "ReadyFire"));
 			Add(Inactive(pm.m_BloodEffect), typeof(Animator));
+			Add(Inactive(pm.m_BulletLoad), typeof(BulletLoadMng));  // the bullet-load window, shown when the gun is assembled
 			pm.m_roundToStart.m_ObjList = Row(pm.m_roundToStart.gameObject, Names(typeof(RoundToStart.IMAGE_TYPE), 4));
 
 			TargetMng target = Go("UI/TargetMng", typeof(TargetMng)).GetComponent<TargetMng>();

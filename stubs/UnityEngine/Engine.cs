@@ -310,6 +310,12 @@ namespace UnityEngine
                 foreach (var x in l) n.Add(Remap(x, map));
                 return n;
             }
+            if (v != null && !v.GetType().IsValueType && v is not string && Copyable(v.GetType()))  // a [Serializable] class: a copy of its fields
+            {
+                var n = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(v.GetType());
+                foreach (var f in Serialized(v.GetType())) if (Copyable(f.FieldType)) f.SetValue(n, Remap(f.GetValue(v), map));
+                return n;
+            }
             return v;
         }
 

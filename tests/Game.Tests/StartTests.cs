@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -10,7 +11,25 @@ public class StartTests
 		Play.Boot();
 		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
 		Assert.Contains("m_LoadingLabel: 100%", Player.Show());
+		// The tables answer the lookups the jobs make (issue 5).
 		Assert.Equal("Revolver", Singleton<GunTable>.Instance.GetGunName(1010));
+		Assert.Equal(40, Singleton<GunTable>.Instance.GetGun(1010).m_baseDamage);
+		PartsTable.GunData parts = Singleton<PartsTable>.Instance.GetGun(1010);
+		Assert.Equal(16, parts.m_partsList.Count);
+		Assert.Equal(201, parts.CheckSumAble(101, 102));
+		Assert.True(parts.IsAssemComplete(206));
+		Assert.Equal("Kid", Singleton<CharacterTable>.Instance.GetChar(1).m_name);
+		AiTable.LevelData level = Singleton<AiTable>.Instance.GetChapter(1).m_levelList[1];
+		Assert.Equal(new[] { 2, 1010 }, new[] { level.m_charID, level.m_aiGunID });
+		ShopTable shop = Singleton<ShopTable>.Instance;
+		Assert.All(new[] { shop.goldList, shop.bulletList, shop.gunList, shop.charList, shop.iconList }, l => Assert.NotEmpty(l));
+		Assert.Equal(new[] { ShopTable.Shop_Type.GUN, ShopTable.Shop_Type.PREMIUM_GUN }, shop.gunList.Values.Select(d => d.type).Distinct());
+		Assert.Equal(new[] { ShopTable.Shop_Type.CHARACTER, ShopTable.Shop_Type.PREMIUM_CHAR }, shop.charList.Values.Select(d => d.type).Distinct());
+		Assert.Contains(shop.gunList.Values, d => Singleton<GunTable>.Instance.GetGun(d.value).m_skinNum != 0);  // the gun-skin tab
+		Assert.NotEmpty(Singleton<Purchase>.Instance.crystalList);                                               // the crystal tab
+		Assert.Equal(System.Enum.GetValues(typeof(MailTable.REWARD_TYPE)).Cast<MailTable.REWARD_TYPE>(),
+			Singleton<MailTable>.Instance.GetList().Values.Select(m => m.GetRewardType()).Distinct().OrderBy(t => t));
+		Assert.Equal("The name must be at least 2 characters.", Singleton<StringMng>.Instance.Get(1014, 2));
 	}
 
 	[Fact]
@@ -18,7 +37,110 @@ public class StartTests
 	{
 		string id = Play.ToMain("Known");
 		GameServer.Record r = Play.Server.Get(id);
+		// Signed in as the configured id; the login server's check switched the game's connections to the game server.
+		Assert.Equal(id, GooglePlayMng.GetInstance().m_googleID);
+		Assert.Equal(Play.Server.GamePort, DBController.gameServerPort);
 		Assert.Equal(r.gold, Singleton<ResouceDB>.Instance.m_gold);
-		Assert.Contains("m_lbGold: " + Singleton<Util>.Instance.GetNumberFormat(r.gold), Player.Show());
+		string screen = Player.Show();
+		Assert.Contains("m_lbUserName: Known", screen);
+		Assert.Contains("m_lbGold: " + Singleton<Util>.Instance.GetNumberFormat(r.gold), screen);
+		Assert.Contains("m_lbCash: " + Singleton<Util>.Instance.GetNumberFormat(r.cash), screen);
+	}
+
+	static void Talk(string shown)
+	{
+		Play.Until(() => Play.Shows("m_TalkBox/Label: " + shown), 600);
+		Play.Tap("UI/TutorialMng", "OnNext");
+	}
+
+	static void Name(string name, string refused)
+	{
+		Play.Tap("UI/CartoonUI/m_Input", "OnInput", name);
+		Play.Tap("UI/CartoonUI", "OnNameOK");
+		if (refused == null) return;
+		Play.Until(() => Play.Shows("UI/prefabMessageBox/m_Label: " + refused));
+		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Play.Until(() => !Play.Shows("prefabMessageBox") && Play.Shows("UI/CartoonUI/m_Input"));
+	}
+
+	[Fact]
+	public void NewPlayerPlaysTheTutorialThenRegistersAndGetsTheReward()
+	{
+		string id = Play.Boot();
+		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+		Play.Tap("UI/Title", "OnTouch");
+		Play.Until(() => Player.Scene == "CartoonUI");
+		Engine.Frame();  // the scene's first frame shows the first page
+		Play.Tap("UI/CartoonUI", "OnNext");
+		Play.Tap("UI/CartoonUI", "OnNext");
+		Play.Until(() => Player.Scene == "Battle");
+		Assert.True(Singleton<PlayData>.Instance.m_bIsTutorial);
+
+		// Assembly by touch: the guided pairs, each joined part taking the result's name.
+		Talk("A rival wants a duel!");
+		Talk("Touch two glowing parts");
+		foreach (int[] j in new[] { new[] { 101, 102, 201 }, new[] { 201, 103, 202 }, new[] { 202, 104, 203 }, new[] { 203, 105, 204 }, new[] { 204, 106, 205 }, new[] { 205, 107, 206 } })
+		{
+			Assert.True(Player.Touch("PartsMng/" + j[0]) && Player.Touch("PartsMng/" + j[1]));
+			Play.Until(() => Engine.FindByPath("PartsMng/" + j[2]) != null, 600);
+			if (j[2] == 201) Talk("Good! Keep joining");
+		}
+		Talk("Your gun is ready. Load a bullet!");
+		Play.Until(() => Engine.FindByPath("UI/PlayMng/m_BulletLoad").activeInHierarchy, 600);
+		Play.Tap("UI/PlayMng/m_BulletLoad", "OnClick");
+		Talk("Aim at the target and shoot!");
+		// Aim (the animation event starts the markers) and fire when a marker is on the target, until the enemy falls.
+		for (int shot = 0; shot < 10 && Singleton<EnemyData>.Instance.m_hp > 0; shot++)
+		{
+			Play.Until(() => Engine.FindByPath("UI/TargetMng/m_SpriteTarget").activeInHierarchy &&
+				Vector3.Distance(Engine.FindByPath("UI/TargetMng/Marker0").transform.localPosition, Vector3.zero) < 5, 600);
+			Play.Tap("UI/TargetMng/m_SpriteTarget", "OnClick");
+		}
+		Talk("You won the duel!");
+
+		// Name entry: too short, a banned word and a taken nickname are refused with their messages.
+		Play.Until(() => Play.Shows("m_TalkLabel: Welcome, stranger. What is your name?"));
+		Name("A", "The name must be at least 2 characters.");
+		Name("TheAdmin", "That name cannot be used.");
+		Play.Server.Create("k-Taken", "Taken");
+		Name("Taken", "This name is already taken.");
+		Name("Rookie", null);
+		Play.Until(() => Play.Shows("m_TalkLabel: Now you are a real gunslinger!"));
+		Assert.Equal("Rookie", Play.Server.Get(id).name);
+		Play.Tap("UI/CartoonUI", "OnNext");
+		Play.Until(() => Player.Scene == "MainUI" && Play.Shows("m_lbUserName: Rookie"));
+		Assert.Contains("prefabMessageBoxResource/m_Label: Tutorial complete! Here is your reward.", Player.Show());
+		Assert.True(Engine.FindByPath("UI/HomeUI/m_alramMail").activeInHierarchy);
+	}
+
+	[Fact]
+	public void OutdatedClientGetsTheUpdateBoxAndLeaves()
+	{
+		Play.Server.Version = "1.0.1";
+		try
+		{
+			Play.Boot();
+			Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+			Play.Tap("UI/Title", "OnTouch");
+			Play.Until(() => Play.Shows("m_Label: A new version is available."));
+			Play.Tap("UI/prefabMessageBox", "OnClose");
+			Play.Until(() => Engine.QuitRequested, 600);
+			Assert.Equal("Title", Player.Scene);
+		}
+		finally { Play.Server.Version = null; }
+	}
+
+	[Fact]
+	public void LiveStartAsksForTheRegionThenLogsIn()
+	{
+		string id = Play.Boot();
+		GameMng.GetInstance().serverType = DBController.ServerType.LiveSever;
+		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+		Play.Tap("UI/Title", "OnTouch");
+		Play.Until(() => Engine.FindByPath("UI/prefabServerSelectUI") != null);
+		Play.Tap("UI/prefabServerSelectUI/Europe", "OnClick");
+		Play.Tap("UI/prefabServerSelectUI", "OnOK");
+		Play.Until(() => Player.Scene == "CartoonUI");
+		Assert.Equal("Europe", PlayerPrefs.GetString("LIVE_SERVER"));
 	}
 }
