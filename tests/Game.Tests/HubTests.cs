@@ -166,12 +166,11 @@ public class HubTests
 			Main("Premium");
 			Play.Tap("UI/MainUI", "OnShopBtn");
 			Play.Tap("UI/ShopUI", "OnPremiumSelect");
-			Play.Until(() => Play.Shows("m_SaleTimeLabel: Sale ends in"));
-			Play.Until(() => Play.Shows("UI/ShopUI/refreshPremium/Label: Refresh"));
+			Play.Until(() => Play.Shows("UI/ShopUI/refreshPremium/Label: Refresh"));  // the sale's 1-3 s are over
 			Play.Tap("UI/ShopUI", "OnRefreshPremium");
-			Play.Until(() => ShopUI.PremiumUpdateTime > Time.realtimeSinceStartup - 1 && Play.Shows("UI/ShopUI/grid/023/name: Silver Sniper"));
-			Engine.Frame();
-			Assert.DoesNotContain("refreshPremium", Player.Show());
+			Play.Until(() => !Play.Shows("refreshPremium"));  // the new sale time has come
+			Assert.Contains("m_SaleTimeLabel: Sale ends in | 00:00:0", Player.Show());
+			Assert.Contains("UI/ShopUI/grid/023/name: Silver Sniper", Player.Show());
 		}
 		finally { Play.Server.ShopPeriod = 86400; }
 	}
