@@ -144,7 +144,7 @@ public static class Scenes
 			Result_TimeAttack r = Ui("Result_TimeAttack", typeof(Result_TimeAttack)).GetComponent<Result_TimeAttack>();
 			r.m_labelRound = Row<UILabel>(r.gameObject, Num("m_labelRound", 4));
 			r.m_labelBefore = Row<UILabel>(r.gameObject, Num("m_labelBefore", 5));
-			r.m_Best = Row(r.gameObject, Num("m_Best", 5));  // rounds 1-4, then the total
+			r.m_Best = Row(r.gameObject, Num("m_Best", 5), typeof(TweenScale));  // rounds 1-4, then the total
 		},
 	};
 
