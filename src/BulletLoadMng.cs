@@ -45,6 +45,11 @@ public class BulletLoadMng : MonoBehaviour
 
 		// 장전 중에 죽으면 PlayMng.CancleBulletLoad 가 창을 꺼서 여기까지 오지 않는다
 		gameObject.SetActive(false);
+		// 장전 기록: 상대에게 BULLET_LOAD(4) 를 보내고 (EnemyBulletLoad), 고스트 만들기는 그 시간을 남긴다
+		if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVP || PlayUI.m_playType == PlayUI.PLAY_TYPE.FOLLOW)
+			Singleton<DBControllerRefer>.Instance.SendBattleAction((int)EnemyMng.ENEMY_ACTION.BULLET_LOAD, 0f, 0f);
+		else if (PlayUI.m_playType == PlayUI.PLAY_TYPE.MAKE_GHOST)
+			Singleton<GhostData>.Instance.SetPlayerGhostTime((int)EnemyMng.ENEMY_ACTION.BULLET_LOAD);
 		PlayMng.GetInstance().Targeting();
 
 		if (Singleton<PlayData>.Instance.m_bIsTutorial)
