@@ -88,6 +88,7 @@ public static class Scenes
 			aim.events.Add(("TakeAim", 1f, "ShowEnemy"));
 			Add(Inactive(pm.m_BloodEffect), typeof(Animator));
 			Add(Inactive(pm.m_BulletLoad), typeof(BulletLoadMng));  // the load window, shown after the assembly
+			Inactive(pm.m_ExitButton).AddComponent<UIButton>().onClick.Add(new EventDelegate(play, "ExitBattle"));  // shown in the countdown
 			pm.m_roundToStart.m_ObjList = Row(pm.m_roundToStart.gameObject, Names(typeof(RoundToStart.IMAGE_TYPE), 4));
 
 			TargetMng target = Go("UI/TargetMng", typeof(TargetMng)).GetComponent<TargetMng>();
