@@ -96,8 +96,7 @@ public static class Scenes
 				typeof(TweenPosition), typeof(Marker), typeof(SphereCollider));
 			Vector3[] from = { new Vector3(-300, 300, 0), new Vector3(300, -300, 0) };  // where the two markers start
 			target.vPosType1 = target.vPosType2 = target.vPosType3 = target.vPosType4 = from;
-			target.m_SpriteTarget.width = target.m_SpriteTarget.height = 200;  // the aim circle, and the markers' own size
-			foreach (GameObject mk in target.MarkerCurveList) mk.GetComponent<SphereCollider>().radius = 30;
+			target.m_SpriteTarget.width = target.m_SpriteTarget.height = 250;  // the aim circle
 
 			EnemyMng enemy = Go("EnemyMng", typeof(EnemyMng)).GetComponent<EnemyMng>();
 			enemy.m_EnemyPartsList = Row<EnemyParts>(enemy.gameObject, Num("m_EnemyPartsList", 4));  // an enemy gun's 4 parts
