@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Nettention.Proud;
+using UnityEngine;
+using Xunit;
+
+// Online play: ranked PvP, revenge, leaving, ghost matches, friends and friend battles (jobs 29-33, 36, 37).
+public class OnlineTests
+{
+	static readonly List<string> log = new List<string>();
+	static OnlineTests() { Engine.Logged += s => { lock (log) log.Add(s); }; }
+
+	// A message box's Yes, then the frames until its callback has run.
+	static void Yes()
+	{
+		Play.Tap("UI/prefabMessageBox", "OnYes");
+		Engine.RunSeconds(1);
+	}
+
+	static RmiContext Ctx { get { return RmiContext.ReliableSend; } }
+
+	// Frames with the peer's messages handled; paced (1 ms a frame) so that the waiting room's ghost wait
+	// (5 s of game time) outlasts the server's pairing delay (0.2 s).
+	static void Until(Peer peer, Func<bool> condition, int maxFrames = 20000)
+	{
+		Play.Until(() => { peer.Net.FrameMove(); Thread.Sleep(1); return condition(); }, maxFrames);
+	}
+
+	// Waits for the peer's connection to the game server.
+	static Peer Connect(string name)
+	{
+		Peer peer = new Peer(name);
+		Until(peer, () => peer.Got.Contains("join Ok"), 3000);
+		return peer;
+	}
+
+	// The game's player and the peer from the lobby into the first round of a ranked match.
+	static Peer ToRankedRound(string name, string rival)
+	{
+		Play.ToMain(name);
+		Peer peer = Connect(rival);
+		peer.C2S.RequestBattleLobby(HostID.HostID_Server, Ctx, peer.Guid);
+		Play.Tap("UI/MainUI", "OnPvpBtn");
+		Play.Tap("UI/PVPUI", "OnPvP");
+		Until(peer, () => Player.Scene == "WaitingRoom");
+		Until(peer, () => Player.Scene == "VsUI");
+		Assert.Contains("stat " + name, peer.Got);
+		Round(peer, 1);
+		return peer;
+	}
+
+	// Both players ready: the round starts and the game's player assembles.
+	static void Round(Peer peer, int n)
+	{
+		Until(peer, () => Player.Scene == "Battle");
+		peer.C2S.RequestBattleReady(HostID.HostID_Server, Ctx, 1, peer.Group, peer.Guid);
+		Until(peer, () => peer.Got.FindAll(x => x == "start").Count == n && PlayMng.GetInstance().GetState() == PlayMng.PLAYER_STATE.ASSEMBLING);
+	}
+
+	[Fact]
+	public void RankedMatchBetweenTwoPlayers()
+	{
+		Peer peer = ToRankedRound("Duelist", "Rival");
+		Assert.Contains("UI/PlayUI/m_EnemyNameLabel: Rival", Player.Show());
+		// The rival hits and shoots first: the game's player answers that the rival's shot won.
+		for (int i = 0; i < 3; i++) peer.Act(EnemyMng.ENEMY_ACTION.DAMAGE);
+		peer.Act(EnemyMng.ENEMY_ACTION.SHOOT);
+		Until(peer, () => peer.Got.Contains("action " + (int)EnemyMng.ENEMY_ACTION.LOSE));
+		Assert.Contains("UI/PlayMng/m_myHPLabel: 0", Player.Show());
+		peer.Net.Disconnect();
+	}
+
+	// Back in an online battle asks to leave; leaving reports it (PanelCheck) and goes to the main screen.
+	// The opponent leaving mid-match shows it on the battle screen.
+	[Fact]
+	public void LeavingAnOnlineMatch()
+	{
+		Peer peer = ToRankedRound("Quitter", "Stayer");
+		Engine.PressKey(KeyCode.Escape);
+		Engine.Frame();
+		Play.Until(() => Play.Shows("Leave the battle?"));
+		Yes();
+		Until(peer, () => Player.Scene == "MainUI" && peer.Got.Contains("p2p leave"));
+		peer.Net.Disconnect();
+
+		peer = ToRankedRound("Quitter", "Leaver");
+		peer.Net.Disconnect();
+		Play.Until(() => Play.Shows("Your opponent left the match."));
+		Assert.True(DBController.GetInstance().m_isEnemyDisconnect);
+	}
+
+	// Alone in the waiting room, the player meets a registered ghost, which replays its recorded times.
+	[Fact]
+	public void GhostMatchForALonePlayer()
+	{
+		GameServer.Record ghost = Play.Server.Create("k-Spook", "Spook");
+		ghost.ghost = new[] { 0.5f, 1f, 1.5f, 2f, 2.5f, 3f };
+		ghost.ghostMadeAt = GameServer.Record.Now;
+		Play.ToMain("Lonely");
+		Play.Tap("UI/MainUI", "OnPvpBtn");
+		Play.Tap("UI/PVPUI", "OnPvP");
+		Play.Until(() => Player.Scene == "WaitingRoom");
+		Play.Until(() => Player.Scene == "Battle" && Play.Shows("m_EnemyNameLabel"));
+		Assert.Equal(PlayUI.PLAY_TYPE.GHOST, PlayUI.m_playType);
+		GameServer.Record met = Play.Server.Get(Singleton<PvpData>.Instance.m_enemyGuid);
+		Assert.NotNull(met.ghost);
+		Assert.Contains("UI/PlayUI/m_EnemyNameLabel: " + met.name, Player.Show());
+		Assert.False(Singleton<PvpData>.Instance.botPlay);
+		// The ghost assembles, loads and shoots on its recorded times.
+		Play.Until(() => Singleton<PlayerData>.Instance.m_hp < Singleton<PlayerData>.Instance.m_base_hp);
+	}
+
+	// The friend list is loaded once per run of the game (FollowTable keeps it): a fresh game forgets it.
+	static void ForgetFriends()
+	{
+		typeof(Singleton<FollowTable>).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+	}
+
+	[Fact]
+	public void FriendsLoadAddDeleteAndShare()
+	{
+		Play.Server.Create("k-Pal", "Pal");
+		Play.Server.Create("k-Ace", "Ace");
+		Play.Server.Create("k-Friendly", "Friendly").follows["k-Ace"] = new[] { 3, 1 };
+		ForgetFriends();
+		string me = Play.ToMain("Friendly");
+		Play.Tap("UI/MainUI", "OnFriendBtn");
+		Play.Until(() => Play.Shows("UI/FollowUI/grid/001/name: Ace"));
+		Assert.Contains("UI/FollowUI/grid/001/rate: 75%", Player.Show());
+
+		Play.Tap("UI/FollowUI/m_Input", "OnInput", "Pal");
+		Play.Tap("UI/FollowUI", "OnFind");
+		Play.Until(() => Play.Shows("Add Pal as a friend?"));
+		Yes();
+		Play.Until(() => Play.Shows("Pal is now your friend."));
+		Assert.Contains("UI/FollowUI/grid/002/name: Pal", Player.Show());
+		Assert.True(Play.Server.Get(me).follows.ContainsKey("k-Pal"));
+
+		Play.Tap("UI/FollowUI/grid/001", "OnSelectItem");
+		Play.Tap("UI/FollowUI", "OnDelete");
+		Yes();
+		Play.Until(() => Play.Shows("Ace was removed from your friends."));
+		Assert.False(Play.Server.Get(me).follows.ContainsKey("k-Ace"));
+		Assert.Contains("UI/FollowUI/followCount: 1/20", Player.Show());
+
+		Play.Tap("UI/FollowUI", "OnShare");
+		Assert.Contains(log, l => l.StartsWith("Android: shareText(Friendly : "));
+	}
+
+	// A friend battle through the friend waiting room: cancelled while waiting, then met with the friend.
+	[Fact]
+	public void FriendBattle()
+	{
+		Play.Server.Create("k-Buddy", "Buddy");
+		Play.Server.Create("k-Challenger", "Challenger").follows["k-Buddy"] = new int[2];
+		ForgetFriends();
+		string me = Play.ToMain("Challenger");
+		Peer peer = Connect("Buddy");
+		Play.Tap("UI/MainUI", "OnFriendBtn");
+		Play.Until(() => Play.Shows("UI/FollowUI/grid/001/name: Buddy"));
+		Play.Tap("UI/FollowUI/grid/001", "OnSelectItem");
+		Play.Tap("UI/FollowUI", "OnFight");
+		Play.Until(() => Player.Scene == "WaitingRoomFriend");
+		Play.Tap("UI/WaitingRoomFriend", "OnGoMain");
+		Play.Until(() => Player.Scene == "MainUI");
+
+		peer.C2S.ReqeustFollowBattleLobby(HostID.HostID_Server, Ctx, peer.Guid, me);
+		Play.Tap("UI/MainUI", "OnFriendBtn");
+		Play.Tap("UI/FollowUI/grid/001", "OnSelectItem");
+		Play.Tap("UI/FollowUI", "OnFight");
+		Until(peer, () => Player.Scene == "VsUI");
+		Until(peer, () => Player.Scene == "Battle" && Play.Shows("UI/PlayUI/m_EnemyNameLabel: Buddy"));
+		Assert.Equal(PlayUI.PLAY_TYPE.FOLLOW, PlayUI.m_playType);
+		peer.C2S.RequestFollowBattleReady(HostID.HostID_Server, Ctx, 1, peer.Group, peer.Guid);
+		Until(peer, () => peer.Got.Contains("start") && PlayMng.GetInstance().GetState() == PlayMng.PLAYER_STATE.ASSEMBLING);
+		peer.Net.Disconnect();
+	}
+
+	// A name no player holds, a friend already listed, and a full list are refused; nothing is added.
+	[Fact]
+	public void FriendSearchRefusals()
+	{
+		Play.Server.Create("k-Ace", "Ace");
+		Play.Server.Create("k-Pal", "Pal");
+		GameServer.Record r = Play.Server.Create("k-Crowded", "Crowded");
+		r.follows["k-Ace"] = new int[2];
+		ForgetFriends();
+		Play.ToMain("Crowded");
+		Play.Tap("UI/MainUI", "OnFriendBtn");
+		Play.Until(() => Play.Shows("UI/FollowUI/grid/001/name: Ace"));
+		foreach ((string name, string refusal) in new[] { ("Nobody", "There is no player named Nobody."), ("Ace", "Ace is already your friend."), ("Pal", "Your friend list is full.") })
+		{
+			if (name == "Pal") for (int i = r.follows.Count; i < 20; i++) r.follows["k-gone" + i] = new int[2];
+			Play.Tap("UI/FollowUI/m_Input", "OnInput", name);
+			Play.Tap("UI/FollowUI", "OnFind");
+			Play.Until(() => Play.Shows(refusal));
+			Play.Tap("UI/prefabMessageBox", "OnClose");
+			Engine.RunSeconds(1);
+		}
+		Assert.Contains("UI/FollowUI/followCount: 1/20", Player.Show());
+		Assert.Equal(20, r.follows.Count);
+	}
+}
