@@ -8,7 +8,7 @@ namespace GameServer
 {
 	// Settings (environment variables): SERVER_HOST (address handed out for the game server, 127.0.0.1),
 	// LOGIN_PORT (33336), GAME_PORT (33340), DOCS_DIR (the Docs folder beside the assembly),
-	// PAIR_DELAY (s, 2.5).
+	// PAIR_DELAY (s, 2.5), SHOP_PERIOD (s between premium shop changes, 86400).
 	// Runs until killed or until stdin closes (stdin from /dev/null, as a background job has it, never closes).
 	public static class Program
 	{
@@ -23,6 +23,7 @@ namespace GameServer
 			Server server = new Server(Setting("DOCS_DIR", Path.Combine(AppContext.BaseDirectory, "Docs")));
 			server.Host = Setting("SERVER_HOST", "127.0.0.1");
 			server.PairDelay = double.Parse(Setting("PAIR_DELAY", "2.5"), CultureInfo.InvariantCulture);
+			server.ShopPeriod = int.Parse(Setting("SHOP_PERIOD", "86400"));
 			server.Start(int.Parse(Setting("LOGIN_PORT", "33336")), int.Parse(Setting("GAME_PORT", "33340")));
 			if (new FileInfo("/proc/self/fd/0").LinkTarget == "/dev/null") Thread.Sleep(Timeout.Infinite);
 			while (Console.In.ReadLine() != null) { }
