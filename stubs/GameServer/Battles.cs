@@ -122,6 +122,7 @@ namespace GameServer
 				r.bestWinStreak = Math.Max(r.bestWinStreak, r.winStreak);
 				r.rankPoint += rp;
 				r.rankPointBest = Math.Max(r.rankPointBest, r.rankPoint);
+				if (ghost == 1 && !win && records.TryGetValue(ut ?? "", out Record owner)) owner.ghostPoint += RankStep;   // the ghost won: its maker's points
 				p.ResponseBattleResult(h, Ctx, r.wins, r.losses, rp, r.Rank, gold, r.winStreak, r.ap, false);
 				return true;
 			};

@@ -133,6 +133,7 @@ namespace GameServer
 				proxy.ResponseResigterUserData(hosts, Ctx, user, error, ch, lv, rk, chars, icons, quests, review, SeasonLeft, guns, cReward, cCur, ShopOrder(), ShopTime, false);
 			else
 				proxy.ResponseUserData(hosts, Ctx, user, error, ch, lv, rk, chars, icons, quests, review, SeasonLeft, guns, cReward, cCur, ShopOrder(), ShopTime, false);
+			if (r != null) r.ghostPoint = 0;   // the ghost's points are shown once (MainUI)
 		}
 
 		// A mail's reward, as the client grants it on its side (MailTable).

@@ -20,11 +20,11 @@ public class OnlineTests
 
 	static RmiContext Ctx { get { return RmiContext.ReliableSend; } }
 
-	// Frames with the peer's messages handled; paced (1 ms a frame) so that the waiting room's ghost wait
-	// (5 s of game time) outlasts the server's pairing delay (0.2 s).
+	// Frames with the peer's messages handled; paced in the waiting rooms (1 ms a frame) so that the ghost
+	// wait (5 s of game time) outlasts the server's pairing delay (0.2 s).
 	static void Until(Peer peer, Func<bool> condition, int maxFrames = 20000)
 	{
-		Play.Until(() => { peer.Net.FrameMove(); Thread.Sleep(1); return condition(); }, maxFrames);
+		Play.Until(() => { peer.Net.FrameMove(); Thread.Sleep(Player.Scene.StartsWith("WaitingRoom") ? 1 : 0); return condition(); }, maxFrames);
 	}
 
 	// Waits for the peer's connection to the game server.
@@ -58,16 +58,75 @@ public class OnlineTests
 		Until(peer, () => peer.Got.FindAll(x => x == "start").Count == n && PlayMng.GetInstance().GetState() == PlayMng.PLAYER_STATE.ASSEMBLING);
 	}
 
+	// The peer hits and shoots first in each round: the game's player loses the match.
+	static void LoseMatch(Peer peer, int round)
+	{
+		for (int n = round; ; n++)
+		{
+			if (n > round) Round(peer, n);
+			for (int i = 0; i < 3; i++) peer.Act(EnemyMng.ENEMY_ACTION.DAMAGE);
+			peer.Act(EnemyMng.ENEMY_ACTION.SHOOT);
+			Until(peer, () => Player.Scene == "PVP_ResultUI" || PlayMng.GetInstance().GetState() == PlayMng.PLAYER_STATE.READY);
+			if (Player.Scene == "PVP_ResultUI") break;
+		}
+	}
+
+	// Back to the lobby together: a rematch pairs the two players again.
+	static void Rematch(Peer peer, int round)
+	{
+		peer.C2S.RequestBattleLobby(HostID.HostID_Server, Ctx, peer.Guid);
+		Play.Tap("UI/ResultUI_PVP", "OnReMatch");
+		Until(peer, () => Player.Scene == "VsUI");
+		Round(peer, round);
+	}
+
 	[Fact]
-	public void RankedMatchBetweenTwoPlayers()
+	public void RankedMatchResultRematchAndUpgradeSuggestion()
 	{
 		Peer peer = ToRankedRound("Duelist", "Rival");
+		PlayerPrefs.SetInt("LOST", 0);
 		Assert.Contains("UI/PlayUI/m_EnemyNameLabel: Rival", Player.Show());
-		// The rival hits and shoots first: the game's player answers that the rival's shot won.
-		for (int i = 0; i < 3; i++) peer.Act(EnemyMng.ENEMY_ACTION.DAMAGE);
-		peer.Act(EnemyMng.ENEMY_ACTION.SHOOT);
-		Until(peer, () => peer.Got.Contains("action " + (int)EnemyMng.ENEMY_ACTION.LOSE));
-		Assert.Contains("UI/PlayMng/m_myHPLabel: 0", Player.Show());
+		LoseMatch(peer, 1);
+		Until(peer, () => Play.Shows("m_labelWinUp"));
+		GameServer.Record me = Play.Server.Get("k-Duelist"), rival = Play.Server.Get(peer.Guid);
+		Assert.Equal(1, me.losses);
+		Assert.Contains("UI/ResultUI_PVP/m_labelPoint: " + me.rankPoint, Player.Show());
+		Assert.Contains("UI/ResultUI_PVP/m_labelGold: " + Singleton<Util>.Instance.GetNumberFormat(me.gold), Player.Show());
+
+		Rematch(peer, 3);
+		LoseMatch(peer, 3);
+		Until(peer, () => Play.Shows("You lost twice in a row. Upgrade your gun or character?"));
+		Assert.Equal(2, me.losses);
+		Yes();
+		Play.Until(() => Player.Scene == "MainUI");
+		peer.Net.Disconnect();
+	}
+
+	// After a result each side may ask for revenge: both accept and play again; one declines; the time runs out.
+	[Fact]
+	public void Revenge()
+	{
+		Peer peer = ToRankedRound("Avenger", "Nemesis");
+		LoseMatch(peer, 1);
+		Until(peer, () => Play.Shows("Take your revenge!"));
+		Play.Tap("UI/ResultUI_PVP/m_Revenge", "OnRevengeOK");
+		Until(peer, () => peer.Got.Contains("revenge 1"));
+		peer.C2S.RequestRevengeSend(HostID.HostID_Server, Ctx, peer.Guid, 1, peer.Group);
+		peer.Hello();
+		Until(peer, () => Player.Scene == "VsUI");
+		Round(peer, 3);
+
+		LoseMatch(peer, 3);
+		Until(peer, () => Play.Shows("Take your revenge!"));
+		peer.C2S.RequestRevengeSend(HostID.HostID_Server, Ctx, peer.Guid, 0, peer.Group);
+		Until(peer, () => Play.Shows("The rematch was declined."));
+
+		Rematch(peer, 5);
+		LoseMatch(peer, 5);
+		Until(peer, () => Play.Shows("Take your revenge!"));
+		int refusals = peer.Got.FindAll(x => x == "revenge 0").Count;
+		Until(peer, () => peer.Got.FindAll(x => x == "revenge 0").Count > refusals);
+		Until(peer, () => !Play.Shows("Take your revenge!"));
 		peer.Net.Disconnect();
 	}
 
@@ -107,8 +166,11 @@ public class OnlineTests
 		Assert.NotNull(met.ghost);
 		Assert.Contains("UI/PlayUI/m_EnemyNameLabel: " + met.name, Player.Show());
 		Assert.False(Singleton<PvpData>.Instance.botPlay);
-		// The ghost assembles, loads and shoots on its recorded times.
+		// The ghost assembles, loads and shoots on its recorded times; its win goes to the server as a ghost match.
 		Play.Until(() => Singleton<PlayerData>.Instance.m_hp < Singleton<PlayerData>.Instance.m_base_hp);
+		int points = met.ghostPoint;
+		Play.Until(() => Player.Scene == "PVP_ResultUI");
+		Assert.True(met.ghostPoint > points);
 	}
 
 	// The friend list is loaded once per run of the game (FollowTable keeps it): a fresh game forgets it.

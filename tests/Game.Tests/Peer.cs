@@ -15,6 +15,7 @@ class Peer
 	public readonly SyncNetworkC2C.Stub Relay = new SyncNetworkC2C.Stub();
 	public readonly List<string> Got = new List<string>();
 	public HostID Other, Group;
+	public readonly Action Hello;   // its profile to the other player (LoadingStat)
 	static RmiContext Ctx { get { return RmiContext.ReliableSend; } }
 
 	public Peer(string name)
@@ -30,8 +31,9 @@ class Peer
 			if (member == Net.GetLocalHostID()) return;
 			Other = member; Group = group;
 			Got.Add("p2p join");
-			C2C.P2PRequestLoadingStat(Other, Ctx, name, r.wins, r.losses, r.rankPoint, r.Rank, r.character, r.gun, r.icon, r.country, r.GunLevel, r.CharLevel);
+			Hello();
 		};
+		Hello = () => C2C.P2PRequestLoadingStat(Other, Ctx, name, r.wins, r.losses, r.rankPoint, r.Rank, r.character, r.gun, r.icon, r.country, r.GunLevel, r.CharLevel);
 		Net.P2PMemberLeaveHandler = (member, group, count) => Got.Add("p2p leave");
 		S2C.ResponseBattleRobby = (h, c, ut, stat, gunLevel, e) => { Got.Add("lobby " + ut); return true; };
 		S2C.ResponseBattleStart = (h, c, start, ap) => { Got.Add("start"); return true; };
