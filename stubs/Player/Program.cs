@@ -18,6 +18,8 @@ public static class Player
 	public static DBController.ServerType ServerType = (DBController.ServerType)Enum.Parse(typeof(DBController.ServerType), Env("SERVER_TYPE", "SolvaLin_PC"));
 	public static bool PhoneGranted = Env("PHONE_PERMISSION", "GRANTED") == "GRANTED";
 	public static SystemLanguage Language = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), Env("LANGUAGE", "English"), true);
+	// The build's server type (GameMng.serverType): SolvaLin_PC, or LiveSever for a live build that asks for its region.
+	public static DBController.ServerType ServerType = (DBController.ServerType)Enum.Parse(typeof(DBController.ServerType), Env("SERVER_TYPE", "SolvaLin_PC"), true);
 
 	// The scene loaded last.
 	public static string Scene { get; private set; }

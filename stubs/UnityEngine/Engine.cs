@@ -326,15 +326,13 @@ namespace UnityEngine
                 foreach (var x in l) n.Add(Remap(x, map));
                 return n;
             }
-            // A [Serializable] class (NGUI's EventDelegate) is copied as Unity's serializer copies it: its serialized fields
-            // remapped into the copy, the others left at their defaults.
-            var st = v?.GetType();
-            if (st is null || !st.IsClass || st == typeof(string) || !st.IsDefined(typeof(SerializableAttribute), false) || (st.Namespace ?? "").StartsWith("System")) return v;
-            var c = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(st);
-            foreach (var f in st.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                f.SetValue(c, (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsNotSerialized ? Remap(f.GetValue(v), map)
-                    : f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            return c;
+            if (v != null && !v.GetType().IsValueType && v is not string && Copyable(v.GetType()))  // a [Serializable] class: a copy of its fields
+            {
+                var n = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(v.GetType());
+                foreach (var f in Serialized(v.GetType())) if (Copyable(f.FieldType)) f.SetValue(n, Remap(f.GetValue(v), map));
+                return n;
+            }
+            return v;
         }
 
         // ---------------- Destroy ----------------
@@ -497,7 +495,7 @@ namespace UnityEngine
 
         // ---------------- misc ----------------
 
-        internal static void Later(double delay, Action act) => later.Add((unscaled + delay, act));
+        public static void Later(double delay, Action act) => later.Add((unscaled + delay, act));
 
         internal static void Quit()
         {

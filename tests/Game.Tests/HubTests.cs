@@ -1,255 +1,317 @@
-using System;
-using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// The hub's other jobs (3 jobs 7-10, 26, 42-53): mail, attendance, web pages, quests, flag, rankings, options, ads, exit.
+// The main hub, home, shop and equipment (jobs 5, 6, 11-25), from Title against the server stand-in.
 public class HubTests
 {
-	static readonly List<string> log = new List<string>();
-	static HubTests() { Engine.Logged += l => { lock (log) log.Add(l); }; }
+	const string Box = "UI/prefabMessageBox";
 
-	static bool Logged(string text) { lock (log) return log.Exists(l => l.Contains(text)); }
+	// A known player's record, set up before the login reads it.
+	static GameServer.Record Known(string name) { return Play.Server.Create("k-" + name, name); }
 
-	// A known player (set up on the server first) on the main screen; firstEntry: the session's first MainUI (attendance, notice).
-	static GameServer.Record Main(string name, Action<GameServer.Record> setup = null, bool firstEntry = false)
+	// ToMain, then the HOME tab (the game keeps the last tab in PlayData, across logins too).
+	static string Main(string name)
 	{
-		GameServer.Record r = Known(name);
-		setup?.Invoke(r);
-		MainUI.bShowOnce = !firstEntry;
-		Singleton<PlayData>.Instance.m_curUI = MainUI.UITYPE.HOME;
-		lock (log) log.Clear();
-		Play.ToMain(name);
-		Engine.RunSeconds(3);  // the start-up's own requests (store check) done
-		return r;
+		string id = Play.ToMain(name);
+		Play.Tap("UI/MainUI", "OnHomeBtn");
+		return id;
 	}
 
-	// The server's record of a known player; a new one plays on a new device (no saved settings).
-	static GameServer.Record Known(string name)
-	{
-		GameMng.m_sceneType = GameMng.SCENE_TYPE.Title;  // a new process
-		string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-tests", "k-" + name);
-		if (Play.Server.Get("k-" + name) == null && System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
-		return Play.Server.Create("k-" + name, name);
-	}
+	static void Says(string text) { Play.Until(() => Play.Shows(Box + "/m_Label: " + text)); }
 
-	static void See(string text) { Play.Until(() => Play.Shows(text)); }
+	static void Yes(string box = Box) { Play.Tap(box, "OnYes"); }
 
-	static void Yes() { Play.Tap("UI/prefabMessageBox", "OnYes"); }
+	static void Close() { Play.Tap(Box, "OnClose"); Engine.RunSeconds(1); }
 
-	static void Back() { Engine.PressKey(KeyCode.Escape); Engine.RunSeconds(1); }
-
-	static void Options() { Play.Tap("UI/MainUI", "OnOptionBtn"); Play.Until(() => Engine.FindByPath("UI/OptionUI").activeInHierarchy); }
+	static bool Active(string path) { GameObject go = Engine.FindByPath(path); return go != null && go.activeInHierarchy; }
 
 	[Fact]
-	public void AttendanceOnTheFirstEntrySendsTodaysRewardByMail()
+	public void HubTabsSwitchPanelsUnderTheHeaderAndItsActionPointTimer()
 	{
-		GameServer.Record r = Main("Attender", firstEntry: true);
-		See("AttendanceCheckUI/m_OKLabel: Receive");
-		Play.Tap("UI/Prefab/AttendanceCheckUI", "OnOK");
-		See("Reward received! Check your mailbox.");
-		Assert.True(Play.Shows("AttendanceCheckUI/m_OKLabel: Close") && r.attendDays == 1 && r.gifts.Count == 1);
-		Assert.True(Singleton<ResouceDB>.Instance.m_bMail);
-		Play.Tap("UI/Prefab/AttendanceCheckUI", "OnOK");  // already received: it closes
-		Play.Until(() => Engine.FindByPath("UI/Prefab/AttendanceCheckUI") == null);
+		Known("Tabs").ap = 3;
+		Main("Tabs");
+		Assert.Contains("m_lbActionPoint: 3\n", Player.Show());
+		string timer = Regex.Match(Player.Show(), @"m_lbActionPointTime: (\d\d : \d\d)").Groups[1].Value;
+		Assert.NotEqual("", timer);
+		Engine.RunSeconds(2);
+		Assert.DoesNotContain("m_lbActionPointTime: " + timer, Player.Show());
+
+		Play.Tap("UI/MainUI", "OnShopBtn");
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/crystal_100/price"));
+		Assert.False(Active("UI/HomeUI"));
+		Play.Tap("UI/MainUI", "OnHomeBtn");
+		Play.Until(() => Play.Shows("UI/HomeUI/m_labelGunName: Revolver"));
+		Assert.False(Active("UI/ShopUI"));
 	}
 
 	[Fact]
-	public void WebPagesOpenInTheWebViewTheNoticeHidesForTodayAndVerifyModeUsesTheBrowser()
+	public void HomeTalksShakesTheGunShowsHotTimeAndBadges()
 	{
-		const string notice = "WebView (stand-in, not loaded) : http://203.0.113.10/notice_en.html";
-		Main("Reader", firstEntry: true);
-		Play.Until(() => Logged(notice));
-		Play.Tap("UI/prefabShowURL", "OnNotToday");
-		Play.Tap("UI/HomeUI", "OnCommunity");
-		Assert.True(Logged("https://social.example/game-page"));
-		Options();
-		Play.Tap("UI/OptionUI", "OnFaceBook");
-		Assert.True(Logged("facebook.com") && Engine.FindByPath("UI/prefabShowURL").GetComponent<WebView>().isOpenedWebview);
-		Back();  // the Back key closes the page
-		Assert.False(Engine.FindByPath("UI/prefabShowURL").GetComponent<WebView>().isOpenedWebview);
-		Main("Reader", firstEntry: true);  // a new session the same day: the notice stays hidden
-		Engine.RunSeconds(1);
-		Assert.False(Logged(notice));
-		Play.Server.VerifyMode = true;
-		try { Main("Reader"); } finally { Play.Server.VerifyMode = false; }
-		Options();
-		Play.Tap("UI/OptionUI", "OnNotice");
-		Assert.True(Logged("OpenURL: http://203.0.113.10/notice_en.html"));
+		Known("Home").statPoints = 1;
+		Main("Home");
+		Assert.Contains("UI/HomeUI/m_alramStatus: N", Player.Show());
+		Assert.DoesNotContain("m_alramMail", Player.Show());
+
+		Play.Tap("UI/HomeUI", "OnCharatorTalk");
+		Assert.Contains("m_HomeTalkBox/Label: Ready when you are.", Player.Show());
+		Play.Tap("UI/HomeUI", "TalkEnd");
+		Assert.DoesNotContain("m_HomeTalkBox", Player.Show());
+
+		Play.Tap("UI/HomeUI", "PlaySoundGunFire");  // cock
+		Play.Tap("UI/HomeUI", "PlaySoundGunFire");  // fire: the gun kicks, the character shakes
+		Assert.True(Engine.FindByPath("UI/HomeUI/m_spriteGun").GetComponent<UITweener>().enabled);
+		Play.Until(() => Engine.FindByPath("UI/HomeUI/charDummy").GetComponent<UITweener>().enabled, 10);
+
+		Play.Tap("UI/HomeUI", "ShowHotTimeNotice");
+		Assert.Contains("GOLD x2", Player.Show());
 	}
 
 	[Fact]
-	public void MailboxListsGiftsWithTheirExpiryAndGrantsEveryRewardType()
+	public void CrystalsForRealMoneyAreRefusedUnpaidAndGrantedOnceTheStoreIsPaid()
 	{
-		int[] letters = { 9010, 9001, 9007, 9003, 9004, 9005, 9006 };  // crystal, gold, order money, icon, character, gun, stat
-		int first = 0;
-		GameServer.Record r = Main("Postman", x =>
-		{
-			x.AddGift(9001);
-			x.gifts[first = x.nextGift - 1].until = GameServer.Record.Now + 3;  // about to expire
-			foreach (int l in letters) x.AddGift(l);
-		});
-		Play.Tap("UI/HomeUI", "OnMail");
-		See("UI/MailUI/grid/" + (first + 7) + "/timeLabel: 6Day 23:59");
-		See("UI/MailUI/grid/" + first + "/timeLabel: Expire");
-		Play.Tap("UI/MailUI", "OnShow");  // an expired mail is not sent for
-		Engine.RunSeconds(1);
-		Assert.Equal(8, r.gifts.Count);
-		for (int i = 1; i <= letters.Length; i++)
-		{
-			Play.Tap("UI/MailUI/grid/" + (first + i), "OnSelectMail");
-			Play.Tap("UI/MailUI", "OnShow");
-			See("m_Label: " + Singleton<MailTable>.Instance.GetMailData(letters[i - 1]).desc);
-			foreach (string box in new[] { "UI/prefabMessageBoxResource", "UI/prefabMessageBox" }) Engine.FindByPath(box)?.SendMessage("OnClose");
-			Engine.RunSeconds(1);
-		}
-		ResouceDB db = Singleton<ResouceDB>.Instance;
-		Assert.Equal((r.cash, r.gold, r.order, 1), (db.m_cash, db.m_gold, db.m_orderMoney, r.gifts.Count));
-		Assert.True(r.icons.Contains(41) && r.chars.ContainsKey(2) && r.guns.ContainsKey(2010) && r.statPoints == 3);
-	}
-
-	[Fact]
-	public void QuestRewardIsClaimedOnceAndSentByMail()
-	{
-		GameServer.Record r = Main("Quester");
-		UserRequestController.GetInstance().QuestSend(1);
-		See("Quest complete! The reward was sent to your mailbox.");
-		Assert.True(Singleton<AchieveTable>.Instance.m_achieveList[1].bGet && Singleton<ResouceDB>.Instance.m_bMail);
-		Play.Tap("UI/prefabMessageBox", "OnClose");
-		UserRequestController.GetInstance().QuestSend(1);  // already claimed: the server refuses, nothing shows
-		Engine.RunSeconds(1);
-		Assert.False(Play.Shows("Quest complete!"));
-		Assert.Single(r.gifts);
-	}
-
-	[Fact]
-	public void CountryFlagChangesThroughTheFlagList()
-	{
-		GameServer.Record r = Main("Traveller");
-		Play.Tap("UI/HomeUI", "ShowChangeCountry");
-		See("UI/FlagChangeUI/m_ListView/1/Label: United States");
-		Play.Tap("UI/FlagChangeUI/m_ListView/1", "OnSelectItem");
-		Play.Tap("UI/FlagChangeUI", "OnOK");
-		See("prefabMessageBox/m_Label: Applied.");
-		Assert.Equal(("us", "us"), (r.country, Singleton<PlayData>.Instance.nationalCode));
-	}
-
-	[Fact]
-	public void RankingsShowTheBoardsOwnRankAnotherPlayersGunRewardsAndGrades()
-	{
-		for (int k = 0; k < 3; k++)
-		{
-			GameServer.Record o = Play.Server.Create("k-Ace" + k, "Ace" + k);
-			(o.rankPoint, o.taBest, o.seasonWins, o.gun) = (5000 + 100 * k, 1 + k, 900 - k, 1010);
-		}
-		Main("Ranker");
-		Play.Tap("UI/MainUI", "OnPvpBtn");
-		Play.Tap("UI/PVPUI", "OnRanking");
-		See("PVP_ListView/0/LabelName: Ace2");
-		Assert.True(Play.Shows("PVP_ListView/2/LabelPoint: 5000") && Play.Shows("PVP_MyLabelName: Ranker"));
-		Play.Tap("UI/RankingUI/PVP_RankUI/PVP_ListView/1", "OnShowDetailGun");
-		See("PVPInfoDetail/nickName: Ace1");
-		Assert.Contains("PVPInfoDetail/gunName: Revolver", Player.Show());
-		Play.Tap("UI/RankingUI", "NextRanking");
-		See("TIMEATTACK_ListView/0/LabelName: Ace0");
-		Play.Tap("UI/RankingUI", "NextRanking");
-		See("WINS_ListView/0/LabelName: Ace0");
-		Assert.False(Play.Shows("TIMEATTACK_ListView"));  // one board at a time
-		Play.Tap("UI/RankingUI", "ShowRankingReward");
-		Assert.True(Engine.FindByPath("UI/RankingUI/m_RankingReward").activeInHierarchy);
-		Play.Tap("UI/MainUI", "ShowGradeUI");
-		See("GradeTableUI/grid/0000000002/Mark/Label: Sheriff");
-	}
-
-	[Fact]
-	public void OptionTogglesAreKeptAcrossRestartsAndCreditsDoNothing()
-	{
-		Main("Tuner");
-		Options();
-		foreach (string off in new[] { "onBGM_OFF", "onSOUND_OFF", "onVIBRATOR_OFF", "onPUSH_OFF" }) Play.Tap("UI/OptionUI", off);
-		Play.Tap("UI/OptionUI", "OnCredits");
-		(SoundMng.m_MuteBGM, SoundMng.m_MuteSound, VibrateMng.bVIBRATOR) = (false, false, true);  // a new process
-		Main("Tuner");
-		Options();
-		OptionUI o = Engine.FindByPath("UI/OptionUI").GetComponent<OptionUI>();
-		Assert.Equal((true, true, true, true), (o.BGM_OFF.value, o.SOUND_OFF.value, o.VIBRATOR_OFF.value, o.PUSH_OFF.value));
-		foreach (string on in new[] { "onBGM_ON", "onSOUND_ON", "onVIBRATOR_ON", "onPUSH_ON" }) Play.Tap("UI/OptionUI", on);
-		Assert.False(SoundMng.m_MuteBGM || SoundMng.m_MuteSound || !VibrateMng.bVIBRATOR);
-	}
-
-	[Fact]
-	public void LanguageChangeSavesRestartsAndTheTextsChange()
-	{
-		Main("Linguist");
-		Options();
-		Play.Tap("UI/OptionUI/languagePopUP", "OnInput", "한국어");
-		See("m_Label: Change the language? The game will restart.");
+		string id = Main("Crystals");
+		Play.Tap("UI/MainUI", "OnShopBtn");
+		Play.Until(() => Play.Shows("crystal_100"));
+		Play.Tap("UI/ShopUI/grid/crystal_100", "OnPurchaseCheck");
+		Says("Buy 100 crystals?");
 		Yes();
-		Play.Until(() => Player.Scene == "Title");
-		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
-		Assert.Equal(SystemLanguage.Korean, DocsPinSetting.GetCurLanguage());
-		Main("Linguist");  // a new start keeps it
-		Options();
-		Assert.Contains("langagueLabel: 한국어", Player.Show());
-		Play.Tap("UI/OptionUI/languagePopUP", "OnInput", "English");
-		Yes();
-		Play.Until(() => Player.Scene == "Title");
-	}
+		Says("The purchase was not completed.");
+		Assert.Equal(100, Play.Server.Get(id).cash);
+		Assert.Contains("m_lbCash: 100\n", Player.Show());
 
-	[Fact]
-	public void LiveServerAsksForTheRegionAndItsChangeRestarts()
-	{
-		Player.ServerType = DBController.ServerType.LiveSever;
+		int consumed = BillingStore.ConsumedCount;
+		BillingStore.SetPaidForTest(true);
 		try
 		{
-			Play.Boot(Known("Voyager").guid);
-			See("UI/Title/m_TouchLabel");
-			Play.Tap("UI/Title", "OnTouch");
-			Play.Until(() => Engine.FindByPath("UI/prefabServerSelectUI") is GameObject g && g.activeInHierarchy);
-			Play.Tap("UI/prefabServerSelectUI/Europe", "OnClick");
-			Play.Tap("UI/prefabServerSelectUI", "OnOK");
-			Play.Until(() => Player.Scene == "MainUI" && Play.Shows("Voyager"));
-			Assert.Equal("Europe", PlayerPrefs.GetString("LIVE_SERVER"));
-			Options();
-			Play.Tap("UI/OptionUI", "ShowServerSelectUI");
-			Play.Tap("UI/prefabServerSelectUI/Global", "OnClick");
-			Play.Tap("UI/prefabServerSelectUI", "OnOK");
-			See("Global");
-			Play.Tap("UI/prefabServerSelectUI", "SaveAndRestart");
-			Play.Until(() => Player.Scene == "Title");
-			Assert.Equal("Global", PlayerPrefs.GetString("LIVE_SERVER"));
+			Close();
+			Play.Tap("UI/ShopUI/grid/crystal_100", "OnPurchaseCheck");
+			Yes();
+			Play.Until(() => Play.Shows("m_lbCash: 200\n"));
+			Assert.Equal(200, Play.Server.Get(id).cash);
+			Assert.Equal(consumed + 1, BillingStore.ConsumedCount);
 		}
-		finally { Player.ServerType = DBController.ServerType.SolvaLin_PC; }
+		finally { BillingStore.SetPaidForTest(false); }
 	}
 
 	[Fact]
-	public void RecordsShowThePlayersFigures()
+	public void ShopSellsGoldForCrystalsBulletsAndIcons()
 	{
-		Main("Veteran", r => (r.pvpCount, r.wins, r.bestWinStreak, r.taBest) = (8, 6, 4, 31.5f));
-		Options();
-		Play.Tap("UI/OptionUI", "OnRecord");
-		See("prefabRecordUI/m_Desc1: Veteran");
-		string s = Player.Show();
-		Assert.True(s.Contains("m_Desc5: 8") && s.Contains("m_Desc6: 6") && s.Contains("m_Desc7: 75.00") && s.Contains("m_Desc9: 31.500 sec"), s);
-		Back();
-		Play.Until(() => !Engine.FindByPath("UI/prefabRecordUI").activeInHierarchy, 300);
+		GameServer.Record r = Known("Buyer");
+		r.ap = 3;
+		Main("Buyer");
+		Play.Tap("UI/MainUI", "OnShopBtn");
+
+		Play.Tap("UI/ShopUI", "OnGoldSelect");
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/01/value: 1,000"));
+		Play.Tap("UI/ShopUI/grid/01", "OnBuyBtn");
+		Yes();
+		Says("You bought 1,000 gold.");
+		Assert.Contains("m_lbGold: 2,000\n", Player.Show());
+		Assert.Equal(90, r.cash);
+		Close();
+
+		Play.Tap("UI/ShopUI", "OnBulletSelect");
+		Play.Tap("UI/ShopUI/01", "OnBuyBtn");
+		Yes();
+		Says("Your bullets have been refilled.");
+		Assert.Contains("m_lbActionPoint: 10\n", Player.Show());
+		Assert.Equal(10, r.ap);
+		Close();
+
+		Play.Tap("UI/ShopUI", "OnIconSelect");
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/002/name: Star"));
+		Play.Tap("UI/ShopUI/grid/002", "OnBuyBtn");
+		Yes();
+		Says("You bought Star.");
+		Assert.Contains(41, r.icons);
+		Assert.True(Active("UI/ShopUI/grid/002/check"));
 	}
 
 	[Fact]
-	public void CouponRepliesEachCode()
+	public void GunAndCharacterDetailPagesBuyPremiumGunsWithOrderMoney()
 	{
-		GameServer.Record r = Main("Couponer");
-		(string code, string text)[] cases =
+		GameServer.Record r = Known("Collector");
+		r.order = 600;
+		Main("Collector");
+		Play.Tap("UI/MainUI", "OnShopBtn");
+
+		Play.Tap("UI/ShopUI", "OnPremiumSelect");
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/023/name: Silver Sniper"));
+		Play.Tap("UI/ShopUI/grid/023", "OnDetailShow");
+		Assert.Contains("UI/ShopUI/gunDetail/price: 500", Player.Show());
+		Play.Tap("UI/ShopUI/gunDetail", "OnBuy");
+		Says("You bought Silver Sniper.");
+		Assert.Contains("m_lbOrderMoney: 100\n", Player.Show());
+		Assert.True(r.guns.ContainsKey(4011));
+		Close();
+
+		Play.Tap("UI/ShopUI", "OnCharacterSelect");
+		Play.Tap("UI/ShopUI", "OnTab2Press");  // the skins
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/031/name: Desert Kid"));
+		Play.Tap("UI/ShopUI/grid/031", "OnDetailShow");
+		Assert.Contains("UI/ShopUI/charDetail/charName: Desert Kid", Player.Show());
+		Play.Tap("UI/ShopUI/charDetail", "OnBuy");
+		Says("You bought Desert Kid.");
+		Assert.Equal(50, r.cash);
+		Assert.True(r.chars.ContainsKey(2));
+	}
+
+	[Fact]
+	public void PremiumShopRefreshesWhenItsTimerEnds()
+	{
+		Play.Server.ShopPeriod = 3;
+		try
 		{
-			("9007", "Coupon accepted!"), ("9007", "This coupon has already"), ("1234", "This coupon does not"), ("9006-20200101", "This coupon has expired"),
-		};
-		foreach (var c in cases)
-		{
-			UserRequestController.GetInstance().CouponSend(c.code);
-			See("prefabMessageBox/m_Label: " + c.text);
-			Play.Tap("UI/prefabMessageBox", "OnClose");
-			Engine.RunSeconds(1);
+			Main("Premium");
+			Play.Tap("UI/MainUI", "OnShopBtn");
+			Play.Tap("UI/ShopUI", "OnPremiumSelect");
+			Play.Until(() => Play.Shows("UI/ShopUI/refreshPremium/Label: Refresh"));  // the sale's 1-3 s are over
+			Play.Tap("UI/ShopUI", "OnRefreshPremium");
+			Play.Until(() => !Play.Shows("refreshPremium"));  // the new sale time has come
+			Assert.Contains("m_SaleTimeLabel: Sale ends in | 00:00:0", Player.Show());
+			Assert.Contains("UI/ShopUI/grid/023/name: Silver Sniper", Player.Show());
 		}
-		Assert.Single(r.gifts);
+		finally { Play.Server.ShopPeriod = 86400; }
+	}
+
+	[Fact]
+	public void ShortagePromptsLeadToTheShop()
+	{
+		GameServer.Record r = Known("Broke");
+		r.cash = 3; r.gold = 0; r.ap = 3;
+		Main("Broke");
+		Play.Tap("UI/MainUI", "OnShopBtn");
+		Play.Tap("UI/ShopUI", "OnGoldSelect");
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/01/value"));
+		Play.Tap("UI/ShopUI/grid/01", "OnBuyBtn");
+		Yes();
+		Says("Not enough crystals. Go to the shop?");
+		Yes();
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/crystal_100/price"));
+
+		Play.Tap("UI/MainUI", "OnHomeBtn");
+		Play.Tap("UI/HomeUI", "ShowGunUpgradeUI");
+		Play.Tap("UI/GunUpgradeUI", "OnUpgrade");
+		Says("Not enough gold. Go to the shop?");
+		Assert.Equal(0, r.guns[1010]);
+		Yes();
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/01/value"));
+
+		Play.Tap("UI/MainUI", "GoBuyActionPoint");
+		Says("Not enough bullets. Go to the shop?");
+		Yes();
+		Play.Until(() => Play.Shows("UI/ShopUI/01/name: Bullet refill"));
+	}
+
+	[Fact]
+	public void LockedGradeShortOrderMoneyAndSpentStatPointsAreRefused()
+	{
+		GameServer.Record r = Known("Rookie");
+		r.gold = 5000;
+		Main("Rookie");
+		Play.Tap("UI/MainUI", "OnShopBtn");
+		Play.Tap("UI/ShopUI", "OnGunSelect");
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/022/name: Carbine"));
+		Play.Tap("UI/ShopUI/grid/022", "OnDetailShow");
+		Play.Tap("UI/ShopUI/gunDetail", "OnBuy");
+		Says("Your grade is too low to buy this.");
+		Close();
+		Play.Tap("UI/ShopUI", "OnPremiumSelect");
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/023"));
+		Play.Tap("UI/ShopUI/grid/023", "OnDetailShow");
+		Play.Tap("UI/ShopUI/gunDetail", "OnBuy");
+		Says("Not enough order money.");
+		Assert.Equal(new[] { 1010 }, r.guns.Keys);
+		Assert.Equal(5000, r.gold);
+
+		Play.Tap("UI/MainUI", "OnHomeBtn");
+		Play.Tap("UI/HomeUI", "OnStatChange");
+		Play.Until(() => Play.Shows("UI/StatusUI/totalCount: 0"));
+		Play.Tap("UI/StatusUI/statusList0", "OnPlusButton");
+		Assert.Contains("statusList0/count: 0.0%", Player.Show());
+		Assert.False(Engine.FindByPath("UI/StatusUI/okBtn").GetComponent<UIButton>().isEnabled);
+	}
+
+	[Fact]
+	public void EquipChangesTheGunCharacterAndIcon()
+	{
+		GameServer.Record r = Known("Dresser");
+		r.guns[1011] = 0; r.chars[2] = 0; r.icons.Add(41);
+		Main("Dresser");
+
+		Play.Tap("UI/HomeUI", "OnGunChange");
+		Play.Until(() => Play.Shows("UI/GunChangeUI/gunGrid/102"));
+		Play.Tap("UI/GunChangeUI/gunGrid/102", "OnSelectGun");
+		Play.Tap("UI/GunChangeUI", "OnChangeBtn");
+		Says("Applied.");
+		Assert.Equal(1011, r.gun);
+		Close();
+		Play.Tap("UI/GunChangeUI", "OnClose");
+		Play.Until(() => Play.Shows("UI/HomeUI/m_labelGunName: Golden Revolver"));
+
+		Play.Tap("UI/HomeUI", "OnCharChange");
+		Play.Until(() => Play.Shows("UI/CharChangeUI/m_Name: Kid"));
+		Play.Tap("UI/CharChangeUI", "OnRight");
+		Play.Tap("UI/CharChangeUI", "OnChangeBtn");
+		Says("Applied.");
+		Assert.Equal(2, r.character);
+		Close();
+		Play.Tap("UI/CharChangeUI", "OnClose");
+		Play.Until(() => Play.Shows("UI/HomeUI/m_labelChar: Desert Kid"));
+
+		Play.Tap("UI/HomeUI", "OnIcon");
+		Play.Until(() => Play.Shows("UI/IconChangeUI/m_Name: Cowboy"));
+		Play.Tap("UI/IconChangeUI", "OnRight");
+		Play.Tap("UI/IconChangeUI", "OnChangeBtn");
+		Says("Applied.");
+		Assert.Equal(41, r.icon);
+		Assert.Equal("Star", Engine.FindByPath("UI/MainUI/m_icon").GetComponent<UISprite>().spriteName);
+	}
+
+	[Fact]
+	public void UpgradesRaiseTheGunAndCharacterWithTheEffect()
+	{
+		GameServer.Record r = Known("Smith");
+		Main("Smith");
+		Play.Tap("UI/HomeUI", "ShowGunUpgradeUI");
+		Assert.Contains("UI/GunUpgradeUI/m_Cost: 100", Player.Show());
+		Play.Tap("UI/GunUpgradeUI", "OnUpgrade");
+		Play.Until(() => Play.Shows("m_UpgradeEffectUI/m_desc: ALL STAT +2.00% | DAMAGE 42"));
+		Assert.Contains("UI/HomeUI/m_labelGunLevel: Lv 1", Player.Show());
+		Assert.Contains("m_lbGold: 900\n", Player.Show());
+		Assert.Equal(1, r.guns[1010]);
+		Play.Tap("UI/GunUpgradeUI", "OnClose");
+
+		Play.Tap("UI/HomeUI", "ShowCharUpgradeUI");
+		Play.Tap("UI/CharUpgradeUI", "OnUpgrade");
+		Play.Until(() => Play.Shows("m_UpgradeEffectUI/m_desc: STAT +2.00% | HP 105"));
+		Assert.Contains("UI/HomeUI/m_labelCharHP: HP 105", Player.Show());
+		Assert.Equal(1, r.chars[1]);
+		Assert.Equal(800, r.gold);
+	}
+
+	[Fact]
+	public void StatPointsAreSpentThenResetForGold()
+	{
+		GameServer.Record r = Known("Trainer");
+		r.statPoints = 2; r.gold = 600;
+		Main("Trainer");
+		Play.Tap("UI/HomeUI", "OnStatChange");
+		Play.Until(() => Play.Shows("UI/StatusUI/totalCount: 2"));
+		Play.Tap("UI/StatusUI/statusList1", "OnPlusButton");
+		Play.Tap("UI/StatusUI", "OnOkButton");
+		Says("Applied.");
+		Assert.Equal(new[] { 0, 1, 0, 0 }, r.stats);
+		Assert.Contains("UI/StatusUI/statusList1/count: 0.5%", Player.Show());
+		Close();
+
+		Play.Tap("UI/StatusUI", "SendStatusReset");
+		Play.Until(() => Play.Shows("UI/prefabMessageBoxResource/m_ResourceGold/Label: 500"));
+		Yes("UI/prefabMessageBoxResource");
+		Play.Until(() => Play.Shows("UI/StatusUI/totalCount: 2"));
+		Assert.Contains("m_lbGold: 100\n", Player.Show());
+		Assert.Equal(2, r.statPoints);
+		Assert.Equal(100, r.gold);
 	}
 }
