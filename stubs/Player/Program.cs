@@ -15,7 +15,6 @@ public static class Player
 	public static int Port = int.Parse(Env("LOGIN_PORT", "33336"));
 	public static string PlayerId = Env("PLAYER_ID", "player1");
 	public static string DataDir = Env("DATA_DIR", "data");
-	public static DBController.ServerType ServerType = (DBController.ServerType)Enum.Parse(typeof(DBController.ServerType), Env("SERVER_TYPE", "SolvaLin_PC"));
 	public static bool PhoneGranted = Env("PHONE_PERMISSION", "GRANTED") == "GRANTED";
 	public static SystemLanguage Language = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), Env("LANGUAGE", "English"), true);
 	// The build's server type (GameMng.serverType): SolvaLin_PC, or LiveSever for a live build that asks for its region.

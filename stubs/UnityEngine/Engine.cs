@@ -42,7 +42,8 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (var g in objects.ToArray()) if (g._tr._parent is null) Kill(g);
+            for (int n = 0; n < 5; n++)  // also what the dying objects' OnDisable/OnDestroy made (a manager created on demand)
+                foreach (var g in objects.ToArray()) if (!g._dead && g._tr._parent is null) Kill(g);
             objects.Clear(); scripts.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear();
             sleeping.Clear(); later.Clear(); keys.Clear(); pressed.Clear();
             time = unscaled = 0; timeScale = 1; FrameCount = 0; pendingLoad = null;

@@ -207,9 +207,9 @@ public class HubTests
 	[Fact]
 	public void LockedGradeShortOrderMoneyAndSpentStatPointsAreRefused()
 	{
-		GameServer.Record r = Known("Rookie");
+		GameServer.Record r = Known("Novice");
 		r.gold = 5000;
-		Main("Rookie");
+		Main("Novice");
 		Play.Tap("UI/MainUI", "OnShopBtn");
 		Play.Tap("UI/ShopUI", "OnGunSelect");
 		Play.Until(() => Play.Shows("UI/ShopUI/grid/022/name: Carbine"));

@@ -17,7 +17,6 @@ public class MailOptionsTests
 		GameServer.Record r = Known(name);
 		setup?.Invoke(r);
 		MainUI.bShowOnce = !firstEntry;
-		Singleton<PlayData>.Instance.m_curUI = MainUI.UITYPE.HOME;
 		lock (log) log.Clear();
 		Play.ToMain(name);
 		Engine.RunSeconds(3);  // the start-up's own requests (store check) done
@@ -27,7 +26,6 @@ public class MailOptionsTests
 	// The server's record of a known player; a new one plays on a new device (no saved settings).
 	static GameServer.Record Known(string name)
 	{
-		GameMng.m_sceneType = GameMng.SCENE_TYPE.Title;  // a new process
 		string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-tests", "k-" + name);
 		if (Play.Server.Get("k-" + name) == null && System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
 		return Play.Server.Create("k-" + name, name);

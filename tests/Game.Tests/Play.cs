@@ -32,6 +32,8 @@ public static class Play
 		id = id ?? "p" + (++players) + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 		string dir = Path.Combine(Path.GetTempPath(), "game-tests", id);
 		Directory.CreateDirectory(dir);
+		GameMng.m_sceneType = GameMng.SCENE_TYPE.Title;  // a new process's statics
+		Singleton<PlayData>.Instance.m_curUI = MainUI.UITYPE.HOME;
 		Player.Boot(dir, id, "127.0.0.1", Server.LoginPort);
 		return id;
 	}
