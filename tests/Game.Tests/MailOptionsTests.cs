@@ -250,4 +250,88 @@ public class MailOptionsTests
 		}
 		Assert.Single(r.gifts);
 	}
+
+	[Fact]
+	public void RewardedVideosRefillBulletsAndGiveGoldByMailThenCoolDown()
+	{
+		GameServer.Record r = Main("Viewer", x => x.ap = 0);
+		See("m_Label: Watch a video ad to refill your bullets?");  // no bullets: offered on entry
+		Yes();
+		See("m_Label: Your bullets have been refilled.");
+		Assert.Equal((10, 10), (r.ap, Singleton<ResouceDB>.Instance.m_actionPointCur));
+		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Engine.RunSeconds(1);
+		Play.Tap("UI/HomeUI", "OnFreeGold");
+		See("m_Label: Watch a video ad to get gold?");
+		Play.Tap("UI/prefabMessageBoxResource", "OnYes");
+		See("m_Label: Reward received! Check your mailbox.");
+		Assert.True(r.gifts.Count == 1 && Singleton<ResouceDB>.Instance.m_bMail);
+		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Engine.RunSeconds(1);
+		Play.Tap("UI/HomeUI", "OnFreeGold");  // still cooling down
+		See("m_Label: You can get free gold again in 240 minutes.");
+		Assert.Single(r.gifts);
+	}
+
+	[Fact]
+	public void OfferWallAsksForThePhonePermissionOpensOnKoreanDevicesAndRewardsCrystals()
+	{
+		(Player.Language, Player.PhoneGranted) = (SystemLanguage.Korean, false);
+		GameServer.Record r;
+		try { r = Main("Earner"); } finally { (Player.Language, Player.PhoneGranted) = (SystemLanguage.English, true); }
+		Play.Tap("UI/HomeUI", "OnOfferWall");
+		See("m_Label: " + Singleton<StringMng>.Instance.Get(1145));  // why the permission is asked
+		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Play.Until(() => Logged("Nas: offer wall opened for Earner") && AndroidMng.GetInstance().bReadPhone_Permisson == "GRANTED");
+		Play.Tap("Manager", "requestReward", "5");  // the wall's callback for a completed offer
+		See("m_Label: " + Singleton<StringMng>.Instance.Get(1105, 5));
+		Assert.Equal(105, r.cash);
+	}
+
+	[Fact]
+	public void StoreReviewRewardIsNeverOfferedAndGrantedOnceWhenAsked()
+	{
+		GameServer.Record r = Main("Critic");
+		Assert.False(GameMng.GetInstance().IsShowReview());  // the result screens never offer it
+		GameMng.GetInstance().GoReview();
+		See("m_Label: Thank you for your review! Here is your reward.");
+		Assert.True(GameMng.bReviewReward && Singleton<ResouceDB>.Instance.m_bMail && r.cash == 110);
+		Play.Tap("UI/prefabMessageBoxResource", "OnClose");
+		Engine.RunSeconds(1);
+		GameMng.GetInstance().GoReview();  // already reviewed: nothing more
+		Engine.RunSeconds(1);
+		Assert.Equal(110, r.cash);
+		Assert.False(Engine.FindByPath("UI/prefabMessageBoxResource").activeInHierarchy);
+	}
+
+	[Fact]
+	public void BackWithNothingOpenAsksToExitAndQuittingSchedulesTheNotification()
+	{
+		Main("Leaver", x => x.ap = 3);
+		Back();
+		Assert.True(Engine.FindByPath("UI/prefabExitMsgBox").activeInHierarchy);
+		Play.Tap("UI/prefabExitMsgBox", "OnNo");
+		Engine.RunSeconds(1);
+		Back();
+		Play.Tap("UI/prefabExitMsgBox", "OnYes");
+		Play.Until(() => Engine.QuitRequested, 300);
+		Assert.True(Logged("RegisterNotification") && Logged(Singleton<StringMng>.Instance.Get(1140)));
+	}
+
+	[Fact]
+	public void BackClosesTheOpenPanels()
+	{
+		Main("Closer");
+		Play.Tap("UI/HomeUI", "OnMail");
+		Play.Until(() => Engine.FindByPath("UI/MailUI").activeInHierarchy);
+		Back();
+		Play.Until(() => Engine.FindByPath("UI/HomeUI").activeInHierarchy && !Engine.FindByPath("UI/MailUI").activeInHierarchy);
+		Play.Tap("UI/HomeUI", "ShowChangeCountry");
+		Play.Tap("UI/MainUI", "ShowGradeUI");
+		See("GradeTableUI/grid/0000000000/Mark/Label: Rookie");
+		Back();  // the last opened first
+		Play.Until(() => !Play.Shows("GradeTableUI") && Play.Shows("FlagChangeUI"));
+		Back();
+		Play.Until(() => !Play.Shows("FlagChangeUI"));
+	}
 }

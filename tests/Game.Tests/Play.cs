@@ -34,6 +34,7 @@ public static class Play
 		Directory.CreateDirectory(dir);
 		GameMng.m_sceneType = GameMng.SCENE_TYPE.Title;  // a new process's statics
 		Singleton<PlayData>.Instance.m_curUI = MainUI.UITYPE.HOME;
+		((System.Collections.Stack)typeof(UiBase).GetField("m_objStack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
 		Player.Boot(dir, id, "127.0.0.1", Server.LoginPort);
 		return id;
 	}
