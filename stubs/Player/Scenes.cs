@@ -31,7 +31,7 @@ public static class Scenes
 			Prefab(g.prefabMessageBoxResource, typeof(MessageBoxResource), typeof(TweenAlpha));
 			ServerSelectUI region = Prefab(g.prefabServerSelectUI, typeof(ServerSelectUI), typeof(TweenAlpha)).GetComponent<ServerSelectUI>();
 			region.toggleList = Row<UIToggle>(g.prefabServerSelectUI, Names(typeof(DBController.LIVE_SERVER), 4));  // named after the regions
-			foreach (UIToggle t in region.toggleList) { t.group = 1; t.onChange.Add(new EventDelegate(region, "OnSelect")); }
+			foreach (UIToggle t in region.toggleList) { t.group = 1; t.onChange.Add(new EventDelegate(region, "OnSelect")); t.gameObject.AddComponent<UILabel>().text = t.name; }
 			Prefab(g.prefabLoadingIndicator, typeof(LoadingIndicator));
 			RecordUI rec = Prefab(g.prefabRecordUI, typeof(RecordUI), typeof(TweenAlpha)).GetComponent<RecordUI>();
 			rec.m_Title = Row<UILabel>(g.prefabRecordUI, Num("m_Title", 13));  // RecordUI.TITLE order
@@ -120,6 +120,7 @@ public static class Scenes
 		{
 			CartoonUI c = Ui("CartoonUI", typeof(CartoonUI)).GetComponent<CartoonUI>();
 			c.m_CartoonList = Row(c.gameObject, Num("m_CartoonList", 3));  // the cartoon's pages
+			c.m_Input.transform.parent = c.m_NameInput.transform;  // the name field inside the name entry window
 		},
 		["WaitingRoom"] = () => Ui("WaitingRoom", typeof(WaitingRoom)),
 		["WaitingRoomFriend"] = () => Ui("WaitingRoomFriend", typeof(WaitingRoomFriend)),

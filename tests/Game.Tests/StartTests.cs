@@ -55,12 +55,12 @@ public class StartTests
 
 	static void Name(string name, string refused)
 	{
-		Play.Tap("UI/CartoonUI/m_Input", "OnInput", name);
+		Play.Tap("UI/CartoonUI/m_NameInput/m_Input", "OnInput", name);
 		Play.Tap("UI/CartoonUI", "OnNameOK");
 		if (refused == null) return;
 		Play.Until(() => Play.Shows("UI/prefabMessageBox/m_Label: " + refused));
 		Play.Tap("UI/prefabMessageBox", "OnClose");
-		Play.Until(() => !Play.Shows("prefabMessageBox") && Play.Shows("UI/CartoonUI/m_Input"));
+		Play.Until(() => !Play.Shows("prefabMessageBox") && Play.Shows("UI/CartoonUI/m_NameInput/m_Input"));
 	}
 
 	[Fact]

@@ -46,7 +46,7 @@ public class UIWidget : UIRect
 
 public class UILabel : UIWidget
 {
-	string mText = "";
+	[SerializeField] string mText = "";
 
 	public string text { get { return mText; } set { mText = value ?? ""; } }
 
