@@ -19,13 +19,11 @@ namespace GameServer
 		public string Host = "127.0.0.1";
 		public int LoginPort, GamePort;
 		public double PairDelay = 2.5;   // s between pairing and the P2P group (the client must be in its waiting room)
-		public double BotWait = 5;       // s alone in the PvP lobby before a fake peer is matched; < 0 never
 		public string Version;           // the client version login reports as current; null: the one the client sent
 
 		readonly NetServer net = new NetServer();
 		readonly SyncNetworkC2S.Stub stub = new SyncNetworkC2S.Stub();
 		readonly SyncNetworkS2C.Proxy proxy = new SyncNetworkS2C.Proxy();
-		readonly SyncNetworkC2C.Proxy c2c = new SyncNetworkC2C.Proxy();
 		readonly Dictionary<string, Record> records = new Dictionary<string, Record>();
 		readonly long started = Record.Now;
 		string lastVer = "0";
@@ -39,7 +37,6 @@ namespace GameServer
 			Docs = new Docs(docsDir);
 			net.protocolVersion = new System.Guid("f54d35fd-b316-4eab-b9d4-f975fe920fe3");
 			net.AttachProxy(proxy);
-			net.AttachProxy(c2c);
 			net.AttachStub(stub);
 			net.ClientJoinHandler = h => Log("join " + h);
 			net.ClientLeaveHandler = OnLeave;
@@ -114,7 +111,8 @@ namespace GameServer
 				.Select((k, i) => (k, i)).ToDictionary(x => x.i, x => new CRemoteOrderShopData_S { shop_id = int.Parse(x.k) });
 		}
 
-		int ShopTime { get { return (int)(86400 - (Record.Now - started) % 86400); } }
+		public int ShopPeriod = 86400;   // s between premium ("order") shop changes
+		int ShopTime { get { return (int)(ShopPeriod - (Record.Now - started) % ShopPeriod); } }
 
 		static Dictionary<int, T> Dict<T>(IEnumerable<T> items) { return items.Select((v, i) => (v, i)).ToDictionary(x => x.i, x => x.v); }
 
@@ -136,6 +134,7 @@ namespace GameServer
 				proxy.ResponseResigterUserData(hosts, Ctx, user, error, ch, lv, rk, chars, icons, quests, review, SeasonLeft, guns, cReward, cCur, ShopOrder(), ShopTime, false);
 			else
 				proxy.ResponseUserData(hosts, Ctx, user, error, ch, lv, rk, chars, icons, quests, review, SeasonLeft, guns, cReward, cCur, ShopOrder(), ShopTime, false);
+			if (r != null) r.ghostPoint = 0;   // the ghost's points are shown once (MainUI)
 		}
 
 		// A mail's reward, as the client grants it on its side (MailTable).
@@ -380,8 +379,12 @@ namespace GameServer
 					r.statPoints += Docs.Int("AiTable", row, "stat");
 					r.chapters[chapter] = Math.Min(Docs.ChapterLevels(chapter), Math.Max(level + 1, r.chapters.TryGetValue(chapter, out int cur) ? cur : 0));
 				}
-				var prob = new Dictionary<int, CRemoteProbData_S> { [0] = new CRemoteProbData_S { prob_id = -1 } };
-				p.ResponseCamPaignResult(h, Ctx, r.gold, level, 0f, 0, prob, 0);
+				// A win spins the roulette (ResultUI_Campaign reads it on every win): gold prizes of the level, one drawn here.
+				int g = Math.Max(10, Docs.Int("AiTable", row ?? "", "gold")), pick = win == 1 ? random.Next(4) : 0;
+				var prob = win != 1 ? new Dictionary<int, CRemoteProbData_S> { [0] = new CRemoteProbData_S { prob_id = -1 } }
+					: Dict(new[] { g / 10, g / 5, g / 2, g }.Select(v => new CRemoteProbData_S { prob_id = 0, prob_value = v }));
+				if (win == 1) r.gold += prob[pick].prob_value;
+				p.ResponseCamPaignResult(h, Ctx, r.gold, level, 0f, pick, prob, 0);
 				return true;
 			};
 			s.RequestTimeAttackStart = (h, c, id) =>

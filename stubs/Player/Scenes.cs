@@ -58,12 +58,15 @@ public static class Scenes
 			main.m_BtnList = types.Select(t => Go("UI/MainUI/Btn" + t + "/Icon").transform.parent.gameObject).ToArray();
 			// The tab panels in UITYPE order, inactive until shown (null: the code has no class for that screen).
 			Type[] panels = { typeof(HomeUI), typeof(CampaginUI), typeof(MiniGameUI), typeof(PVPUI), typeof(ShopUI), typeof(FollowUI),
-				typeof(OptionUI), typeof(RankingUI), typeof(GunChangeUI), typeof(CharChangeUI), typeof(MailUI), null, null, typeof(StatusUI), null };
+				typeof(OptionUI), typeof(RankingUI), typeof(GunChangeUI), typeof(CharChangeUI), typeof(MailUI), typeof(IconChangeUI), null, typeof(StatusUI), null };
 			main.m_UiObjectList = types.Select((t, i) => Off("UI/" + (panels[i] == null ? t : panels[i].Name), panels[i])).ToArray();
 
 			GameObject home = Go("UI/HomeUI");
 			home.GetComponent<HomeUI>().m_LinkButtons = Row<TweenPosition>(home, Num("m_LinkButtons", 3), typeof(UISprite));
 			Go("UI/HomeUI/m_LinkButtons0/Effect");
+			HomeUI h = home.GetComponent<HomeUI>();  // the talk box's pop, the gun's kick and the character's shake
+			Add(h.m_HomeTalkBox, typeof(TweenScale)); Add(h.m_spriteGun.gameObject, typeof(TweenScale)); Add(h.charDummy, typeof(TweenPosition));
+			foreach (GameObject badge in new[] { h.m_alramAchieve, h.m_alramMail, h.m_alramStatus }) Add(badge, typeof(UILabel)).GetComponent<UILabel>().text = "N";
 			Go("UI/MiniGameUI").GetComponent<MiniGameUI>().m_CountSprite = Row<UISprite>(Go("UI/MiniGameUI"), Num("m_CountSprite", 3));
 			Go("UI/PVPUI").GetComponent<PVPUI>().SelectArray = Names(typeof(PVPUI.PVP_TYPE), 4)
 				.Select(t => Go("UI/PVPUI/" + t + "/Back2", typeof(TweenPosition)).transform.parent.gameObject).ToArray();
@@ -78,13 +81,18 @@ public static class Scenes
 			play.m_MuzzleParents = Row<Transform>(play.gameObject, Num("m_MuzzleParents", 4));
 			Add(Inactive(play.m_Pause), typeof(PauseUI));
 			Add(Inactive(play.m_TalkBox), typeof(EnemyTalk));  // the enemy's line after a round
+			Inactive(play.m_Touch).AddComponent<UIButton>().onClick.Add(new EventDelegate(play, "GoNext"));  // "touch to go on"
 
 			PlayMng pm = Go("UI/PlayMng", typeof(PlayMng)).GetComponent<PlayMng>();
 			// The aim animation, whose event on PlayUI's object starts the aiming.
 			Animator aim = Go("UI/PlayMng/FireButton", typeof(FireButton)).GetComponent<FireButton>().FireAni = play.gameObject.AddComponent<Animator>();
 			aim.events.Add(("TakeAim", 1f, "ReadyFire"));
+			// At its end FxCommon.ShowEnemy (on the same object) fails the round if the player fell meanwhile.
+			play.gameObject.AddComponent<FxCommon>();
+			aim.events.Add(("TakeAim", 1f, "ShowEnemy"));
 			Add(Inactive(pm.m_BloodEffect), typeof(Animator));
-			Add(Inactive(pm.m_BulletLoad), typeof(BulletLoadMng));  // the bullet-load window, shown when the gun is assembled
+			Add(Inactive(pm.m_BulletLoad), typeof(BulletLoadMng));  // the load window, shown after the assembly
+			Inactive(pm.m_ExitButton).AddComponent<UIButton>().onClick.Add(new EventDelegate(play, "ExitBattle"));  // shown in the countdown
 			pm.m_roundToStart.m_ObjList = Row(pm.m_roundToStart.gameObject, Names(typeof(RoundToStart.IMAGE_TYPE), 4));
 
 			TargetMng target = Go("UI/TargetMng", typeof(TargetMng)).GetComponent<TargetMng>();
@@ -92,6 +100,7 @@ public static class Scenes
 				typeof(TweenPosition), typeof(Marker), typeof(SphereCollider));
 			Vector3[] from = { new Vector3(-300, 300, 0), new Vector3(300, -300, 0) };  // where the two markers start
 			target.vPosType1 = target.vPosType2 = target.vPosType3 = target.vPosType4 = from;
+			target.m_SpriteTarget.width = target.m_SpriteTarget.height = 250;  // the aim circle
 
 			EnemyMng enemy = Go("EnemyMng", typeof(EnemyMng)).GetComponent<EnemyMng>();
 			enemy.m_EnemyPartsList = Row<EnemyParts>(enemy.gameObject, Num("m_EnemyPartsList", 4));  // an enemy gun's 4 parts
@@ -127,7 +136,12 @@ public static class Scenes
 		["ResultUI"] = () => Go("UI", typeof(Camera), typeof(UICamera)),
 		["PVP_ResultUI"] = () => Ui("ResultUI_PVP", typeof(ResultUI_PVP)),
 		["GhostMake_ResultUI"] = () => Ui("ResultUI_GhostMake", typeof(ResultUI_GhostMake)),
-		["Result_Campaign"] = () => Ui("ResultUI_Campaign", typeof(ResultUI_Campaign)),
+		["Result_Campaign"] = () =>
+		{
+			ResultUI_Campaign r = Ui("ResultUI_Campaign", typeof(ResultUI_Campaign)).GetComponent<ResultUI_Campaign>();
+			Inactive(r.m_RouletteUI.gameObject);  // shown after a win
+			Inactive(r.Master);  // the master's picture, on the chapter's last level
+		},
 		["Follow_ResultUI"] = () => Ui("ResultUI_Follow", typeof(ResultUI_Follow)),
 		["MiniGame_Result"] = () => Ui("ResultUI_MiniGame", typeof(ResultUI_MiniGame)),
 		["TimeAttack_Result"] = () =>
@@ -135,7 +149,7 @@ public static class Scenes
 			Result_TimeAttack r = Ui("Result_TimeAttack", typeof(Result_TimeAttack)).GetComponent<Result_TimeAttack>();
 			r.m_labelRound = Row<UILabel>(r.gameObject, Num("m_labelRound", 4));
 			r.m_labelBefore = Row<UILabel>(r.gameObject, Num("m_labelBefore", 5));
-			r.m_Best = Row(r.gameObject, Num("m_Best", 5));  // rounds 1-4, then the total
+			r.m_Best = Row(r.gameObject, Num("m_Best", 5), typeof(TweenScale));  // rounds 1-4, then the total
 		},
 	};
 
