@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -32,8 +34,23 @@ public static class Play
 		id = id ?? "p" + (++players) + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 		string dir = Path.Combine(Path.GetTempPath(), "game-tests", id);
 		Directory.CreateDirectory(dir);
+		NewProcess();
 		Player.Boot(dir, id, "127.0.0.1", Server.LoginPort);
 		return id;
+	}
+
+	// The game's static state as a new process has it: static initializers run again, the singletons dropped.
+	static void NewProcess()
+	{
+		const BindingFlags Statics = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+		foreach (Type t in typeof(GameMng).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+		{
+			if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+			else foreach (FieldInfo f in t.GetFields(Statics).Where(f => !f.IsLiteral && !f.IsInitOnly))
+				f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+			if (t.BaseType != null && t.BaseType.IsGenericType && t.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
+				t.BaseType.GetField("instance", Statics).SetValue(null, null);
+		}
 	}
 
 	// Frames until the condition holds; fails the test at the cap.
