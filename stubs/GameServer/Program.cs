@@ -10,6 +10,7 @@ namespace GameServer
 	// LOGIN_PORT (33336), GAME_PORT (33340), DOCS_DIR (the Docs folder beside the assembly),
 	// PAIR_DELAY (s, 2.5), SHOP_PERIOD (s between premium shop changes, 86400).
 	// SERVER_VERSION: the current client version that login reports (default: the version the client sent).
+	// SERVER_CHECK: the login check's server_check (0: open; otherwise closed, as in maintenance).
 	// Runs until killed or until stdin closes (stdin from /dev/null, as a background job has it, never closes).
 	public static class Program
 	{
@@ -24,6 +25,7 @@ namespace GameServer
 			Server server = new Server(Setting("DOCS_DIR", Path.Combine(AppContext.BaseDirectory, "Docs")));
 			server.Host = Setting("SERVER_HOST", "127.0.0.1");
 			server.Version = Setting("SERVER_VERSION", null);
+			server.Check = int.Parse(Setting("SERVER_CHECK", "0"));
 			server.PairDelay = double.Parse(Setting("PAIR_DELAY", "2.5"), CultureInfo.InvariantCulture);
 			server.ShopPeriod = int.Parse(Setting("SHOP_PERIOD", "86400"));
 			server.Start(int.Parse(Setting("LOGIN_PORT", "33336")), int.Parse(Setting("GAME_PORT", "33340")));

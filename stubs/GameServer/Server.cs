@@ -20,6 +20,7 @@ namespace GameServer
 		public int LoginPort, GamePort;
 		public double PairDelay = 2.5;   // s between pairing and the P2P group (the client must be in its waiting room)
 		public string Version;           // the client version login reports as current; null: the one the client sent
+		public int Check;                // the login check's server_check: 0 open, otherwise closed (the game shows its exit box)
 
 		readonly NetServer net = new NetServer();
 		readonly SyncNetworkC2S.Stub stub = new SyncNetworkC2S.Stub();
@@ -214,7 +215,7 @@ namespace GameServer
 			var p = proxy;
 
 			// (1) Start-up.
-			s.ReqeustLoginCheck = (h, c, ver) => { lastVer = string.IsNullOrEmpty(ver) ? lastVer : ver; p.ResponseLoginCheck(h, Ctx, ver, 0, Host, GamePort); return true; };
+			s.ReqeustLoginCheck = (h, c, ver) => { lastVer = string.IsNullOrEmpty(ver) ? lastVer : ver; p.ResponseLoginCheck(h, Ctx, ver, Check, Host, GamePort); return true; };
 			s.RequestUserLogin = (h, c, id, token, mobile, pay) =>
 			{
 				bool known = records.ContainsKey(id ?? "");

@@ -9,7 +9,9 @@ public class StartTests
 	public void TitleLoadsEveryDocumentThenWaitsForTouch()
 	{
 		Play.Boot();
-		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+		Play.Until(() => Play.Shows("m_LoadingLabel: 47%"), 600);  // 7 of the 16 documents (progress steps of 1/15)
+		Assert.DoesNotContain("m_TouchLabel", Player.Show());
+		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel: TOUCH TO CONTINUE"));
 		Assert.Contains("m_LoadingLabel: 100%", Player.Show());
 		// The tables answer the lookups the jobs make (issue 5).
 		Assert.Equal("Revolver", Singleton<GunTable>.Instance.GetGunName(1010));
@@ -129,6 +131,23 @@ public class StartTests
 			Assert.Equal("Title", Player.Scene);
 		}
 		finally { Play.Server.Version = null; }
+	}
+
+	[Fact]
+	public void ClosedServerTellsTheErrorAndExits()
+	{
+		Play.Server.Check = 1;
+		try
+		{
+			Play.Boot();
+			Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+			Play.Tap("UI/Title", "OnTouch");
+			Play.Until(() => Play.Shows("m_Label: A server error occurred."));
+			Play.Tap("UI/prefabMessageBox", "OnClose");
+			Play.Until(() => Engine.QuitRequested, 600);
+			Assert.Null(GooglePlayMng.GetInstance().m_googleID);  // never signed in
+		}
+		finally { Play.Server.Check = 0; }
 	}
 
 	[Fact]
