@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -26,9 +29,20 @@ public static class Play
 		}
 	}
 
-	// A fresh engine and data folder, then Title, for a new player id (or the one given).
+	static List<(FieldInfo field, object value)> statics;
+
+	// A fresh engine and data folder, then Title, for a new player id (or the one given). Like a new launch, the
+	// game's static fields (singletons too) go back to the values they had before the first boot.
 	public static string Boot(string id = null)
 	{
+		Engine.Reset();
+		IEnumerable<Type> types = typeof(GameMng).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters);
+		types = types.Concat(types.Where(t => t.BaseType != null && t.BaseType.IsGenericType &&
+			t.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>)).Select(t => t.BaseType).ToList());
+		if (statics == null)
+			statics = types.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				.Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, f.GetValue(null))).ToList();
+		foreach (var s in statics) s.field.SetValue(null, s.value);
 		id = id ?? "p" + (++players) + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 		string dir = Path.Combine(Path.GetTempPath(), "game-tests", id);
 		Directory.CreateDirectory(dir);

@@ -104,11 +104,11 @@ public class StartTests
 		Name("TheAdmin", "That name cannot be used.");
 		Play.Server.Create("k-Taken", "Taken");
 		Name("Taken", "This name is already taken.");
-		Name("Rookie", null);
+		Name("Newcomer", null);
 		Play.Until(() => Play.Shows("m_TalkLabel: Now you are a real gunslinger!"));
-		Assert.Equal("Rookie", Play.Server.Get(id).name);
+		Assert.Equal("Newcomer", Play.Server.Get(id).name);
 		Play.Tap("UI/CartoonUI", "OnNext");
-		Play.Until(() => Player.Scene == "MainUI" && Play.Shows("m_lbUserName: Rookie"));
+		Play.Until(() => Player.Scene == "MainUI" && Play.Shows("m_lbUserName: Newcomer"));
 		Assert.Contains("prefabMessageBoxResource/m_Label: Tutorial complete! Here is your reward.", Player.Show());
 		Assert.True(Engine.FindByPath("UI/HomeUI/m_alramMail").activeInHierarchy);
 	}
