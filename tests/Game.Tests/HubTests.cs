@@ -10,14 +10,6 @@ public class HubTests
 	// A known player's record, set up before the login reads it.
 	static GameServer.Record Known(string name) { return Play.Server.Create("k-" + name, name); }
 
-	// ToMain, then the HOME tab (the game keeps the last tab in PlayData, across logins too).
-	static string Main(string name)
-	{
-		string id = Play.ToMain(name);
-		Play.Tap("UI/MainUI", "OnHomeBtn");
-		return id;
-	}
-
 	static void Says(string text) { Play.Until(() => Play.Shows(Box + "/m_Label: " + text)); }
 
 	static void Yes(string box = Box) { Play.Tap(box, "OnYes"); }
@@ -30,7 +22,7 @@ public class HubTests
 	public void HubTabsSwitchPanelsUnderTheHeaderAndItsActionPointTimer()
 	{
 		Known("Tabs").ap = 3;
-		Main("Tabs");
+		Play.ToMain("Tabs");
 		Assert.Contains("m_lbActionPoint: 3\n", Player.Show());
 		string timer = Regex.Match(Player.Show(), @"m_lbActionPointTime: (\d\d : \d\d)").Groups[1].Value;
 		Assert.NotEqual("", timer);
@@ -49,7 +41,7 @@ public class HubTests
 	public void HomeTalksShakesTheGunShowsHotTimeAndBadges()
 	{
 		Known("Home").statPoints = 1;
-		Main("Home");
+		Play.ToMain("Home");
 		Assert.Contains("UI/HomeUI/m_alramStatus: N", Player.Show());
 		Assert.DoesNotContain("m_alramMail", Player.Show());
 
@@ -70,7 +62,7 @@ public class HubTests
 	[Fact]
 	public void CrystalsForRealMoneyAreRefusedUnpaidAndGrantedOnceTheStoreIsPaid()
 	{
-		string id = Main("Crystals");
+		string id = Play.ToMain("Crystals");
 		Play.Tap("UI/MainUI", "OnShopBtn");
 		Play.Until(() => Play.Shows("crystal_100"));
 		Play.Tap("UI/ShopUI/grid/crystal_100", "OnPurchaseCheck");
@@ -99,7 +91,7 @@ public class HubTests
 	{
 		GameServer.Record r = Known("Buyer");
 		r.ap = 3;
-		Main("Buyer");
+		Play.ToMain("Buyer");
 		Play.Tap("UI/MainUI", "OnShopBtn");
 
 		Play.Tap("UI/ShopUI", "OnGoldSelect");
@@ -133,7 +125,7 @@ public class HubTests
 	{
 		GameServer.Record r = Known("Collector");
 		r.order = 600;
-		Main("Collector");
+		Play.ToMain("Collector");
 		Play.Tap("UI/MainUI", "OnShopBtn");
 
 		Play.Tap("UI/ShopUI", "OnPremiumSelect");
@@ -163,7 +155,7 @@ public class HubTests
 		Play.Server.ShopPeriod = 3;
 		try
 		{
-			Main("Premium");
+			Play.ToMain("Premium");
 			Play.Tap("UI/MainUI", "OnShopBtn");
 			Play.Tap("UI/ShopUI", "OnPremiumSelect");
 			Play.Until(() => Play.Shows("UI/ShopUI/refreshPremium/Label: Refresh"));  // the sale's 1-3 s are over
@@ -180,7 +172,7 @@ public class HubTests
 	{
 		GameServer.Record r = Known("Broke");
 		r.cash = 3; r.gold = 0; r.ap = 3;
-		Main("Broke");
+		Play.ToMain("Broke");
 		Play.Tap("UI/MainUI", "OnShopBtn");
 		Play.Tap("UI/ShopUI", "OnGoldSelect");
 		Play.Until(() => Play.Shows("UI/ShopUI/grid/01/value"));
@@ -207,9 +199,9 @@ public class HubTests
 	[Fact]
 	public void LockedGradeShortOrderMoneyAndSpentStatPointsAreRefused()
 	{
-		GameServer.Record r = Known("Rookie");
+		GameServer.Record r = Known("Greenhorn");
 		r.gold = 5000;
-		Main("Rookie");
+		Play.ToMain("Greenhorn");
 		Play.Tap("UI/MainUI", "OnShopBtn");
 		Play.Tap("UI/ShopUI", "OnGunSelect");
 		Play.Until(() => Play.Shows("UI/ShopUI/grid/022/name: Carbine"));
@@ -238,7 +230,7 @@ public class HubTests
 	{
 		GameServer.Record r = Known("Dresser");
 		r.guns[1011] = 0; r.chars[2] = 0; r.icons.Add(41);
-		Main("Dresser");
+		Play.ToMain("Dresser");
 
 		Play.Tap("UI/HomeUI", "OnGunChange");
 		Play.Until(() => Play.Shows("UI/GunChangeUI/gunGrid/102"));
@@ -273,7 +265,7 @@ public class HubTests
 	public void UpgradesRaiseTheGunAndCharacterWithTheEffect()
 	{
 		GameServer.Record r = Known("Smith");
-		Main("Smith");
+		Play.ToMain("Smith");
 		Play.Tap("UI/HomeUI", "ShowGunUpgradeUI");
 		Assert.Contains("UI/GunUpgradeUI/m_Cost: 100", Player.Show());
 		Play.Tap("UI/GunUpgradeUI", "OnUpgrade");
@@ -296,7 +288,7 @@ public class HubTests
 	{
 		GameServer.Record r = Known("Trainer");
 		r.statPoints = 2; r.gold = 600;
-		Main("Trainer");
+		Play.ToMain("Trainer");
 		Play.Tap("UI/HomeUI", "OnStatChange");
 		Play.Until(() => Play.Shows("UI/StatusUI/totalCount: 2"));
 		Play.Tap("UI/StatusUI/statusList1", "OnPlusButton");
