@@ -23,6 +23,7 @@ public class SinglePlayerTests
 		Battle.LoadAndAim();
 		Battle.Fire(hit: false);
 		Play.Until(() => Play.Shows("m_Reroad/LabelTime"), 60);
+		Assert.False(Player.Tap("UI/TargetMng/m_SpriteTarget", "OnClick"));  // reloading
 		Assert.Contains("m_enemyHPLabel: 100", Player.Show());
 		while (Singleton<EnemyData>.Instance.m_hp > 0) Battle.Fire();
 		Play.Until(() => Play.Shows("m_TalkBox/m_talkLabel"), 60);
