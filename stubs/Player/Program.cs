@@ -45,8 +45,8 @@ public static class Player
 		if (go == null) return false;
 		UIButton button = go.GetComponent<UIButton>();
 		if (button != null && !button.isEnabled) { Debug.Log("Player: " + path + " is disabled"); return false; }
-		Collider[] hit = go.GetComponents<Collider>();  // NGUI touches only what has an enabled collider
-		if (hit.Length > 0 && !hit.Any(c => c.enabled)) { Debug.Log("Player: " + path + " is not touchable now"); return false; }
+		BoxCollider[] box = go.GetComponents<BoxCollider>();  // NGUI's touch area: hidden or switched off, nothing is touched
+		if (!go.activeInHierarchy || box.Length > 0 && !box.Any(c => c.enabled)) { Debug.Log("Player: " + path + " is not touchable now"); return false; }
 		if (arg == null) go.SendMessage(method);
 		else go.SendMessage(method, arg);
 		return true;
