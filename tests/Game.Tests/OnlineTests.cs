@@ -54,7 +54,8 @@ public class OnlineTests
 	static void Round(Peer peer, int n)
 	{
 		Until(peer, () => Player.Scene == "Battle");
-		peer.C2S.RequestBattleReady(HostID.HostID_Server, Ctx, 1, peer.Group, peer.Guid);
+		if (PlayUI.m_playType == PlayUI.PLAY_TYPE.FOLLOW) peer.C2S.RequestFollowBattleReady(HostID.HostID_Server, Ctx, 1, peer.Group, peer.Guid);
+		else peer.C2S.RequestBattleReady(HostID.HostID_Server, Ctx, 1, peer.Group, peer.Guid);
 		Until(peer, () => peer.Got.FindAll(x => x == "start").Count == n && PlayMng.GetInstance().GetState() == PlayMng.PLAYER_STATE.ASSEMBLING);
 	}
 
@@ -66,8 +67,8 @@ public class OnlineTests
 			if (n > round) Round(peer, n);
 			for (int i = 0; i < 3; i++) peer.Act(EnemyMng.ENEMY_ACTION.DAMAGE);
 			peer.Act(EnemyMng.ENEMY_ACTION.SHOOT);
-			Until(peer, () => Player.Scene == "PVP_ResultUI" || PlayMng.GetInstance().GetState() == PlayMng.PLAYER_STATE.READY);
-			if (Player.Scene == "PVP_ResultUI") break;
+			Until(peer, () => Player.Scene.Contains("Result") || PlayMng.GetInstance().GetState() == PlayMng.PLAYER_STATE.READY);
+			if (Player.Scene.Contains("Result")) break;
 		}
 	}
 
@@ -210,7 +211,8 @@ public class OnlineTests
 		Assert.Contains(log, l => l.StartsWith("Android: shareText(Friendly : "));
 	}
 
-	// A friend battle through the friend waiting room: cancelled while waiting, then met with the friend.
+	// A friend battle through the friend waiting room: cancelled while waiting, then met with the friend; the
+	// result against this friend, and a rematch.
 	[Fact]
 	public void FriendBattle()
 	{
@@ -234,8 +236,16 @@ public class OnlineTests
 		Until(peer, () => Player.Scene == "VsUI");
 		Until(peer, () => Player.Scene == "Battle" && Play.Shows("UI/PlayUI/m_EnemyNameLabel: Buddy"));
 		Assert.Equal(PlayUI.PLAY_TYPE.FOLLOW, PlayUI.m_playType);
-		peer.C2S.RequestFollowBattleReady(HostID.HostID_Server, Ctx, 1, peer.Group, peer.Guid);
-		Until(peer, () => peer.Got.Contains("start") && PlayMng.GetInstance().GetState() == PlayMng.PLAYER_STATE.ASSEMBLING);
+		Round(peer, 1);
+		LoseMatch(peer, 1);
+		Until(peer, () => Player.Scene == "Follow_ResultUI" && Play.Shows("m_labelLoseUp"));
+		Assert.Equal(new[] { 0, 1 }, Play.Server.Get(me).follows["k-Buddy"]);
+		Assert.Equal(1, Singleton<FollowTable>.Instance.followList["k-Buddy"].lose);
+
+		peer.C2S.ReqeustFollowBattleLobby(HostID.HostID_Server, Ctx, peer.Guid, me);
+		Play.Tap("UI/ResultUI_Follow", "OnReMatch");
+		Until(peer, () => Player.Scene == "VsUI");
+		Round(peer, 3);
 		peer.Net.Disconnect();
 	}
 
