@@ -21,7 +21,7 @@ public static class Scenes
 				typeof(GhostTimer), typeof(MiniGameTimer), typeof(UnityAds), typeof(OfferWallMng), typeof(AndroidMng),
 				typeof(NotificationMng), typeof(HackingEventMng), typeof(ResourceChkMng), typeof(Fading), typeof(IosMng), typeof(TStoreMng));
 			GameMng g = m.GetComponent<GameMng>();
-			g.serverType = DBController.ServerType.SolvaLin_PC;
+			g.serverType = Player.ServerType;
 			g.version = "1.0.0";
 			// The prefabs: the placeholders moved under an inactive holder, so only their copies run.
 			Transform assets = Off("Manager/Prefabs").transform;
@@ -29,8 +29,9 @@ public static class Scenes
 			Prefab(g.prefabExitMsgBox, typeof(MessageBoxExit), typeof(TweenAlpha));
 			Prefab(g.prefabMessageBox, typeof(MessageBox), typeof(TweenAlpha));
 			Prefab(g.prefabMessageBoxResource, typeof(MessageBoxResource), typeof(TweenAlpha));
-			Prefab(g.prefabServerSelectUI, typeof(ServerSelectUI), typeof(TweenAlpha)).GetComponent<ServerSelectUI>().toggleList =
-				Row<UIToggle>(g.prefabServerSelectUI, Names(typeof(DBController.LIVE_SERVER), 4));  // named after the regions
+			ServerSelectUI region = Prefab(g.prefabServerSelectUI, typeof(ServerSelectUI), typeof(TweenAlpha)).GetComponent<ServerSelectUI>();
+			region.toggleList = Row<UIToggle>(g.prefabServerSelectUI, Names(typeof(DBController.LIVE_SERVER), 4));  // named after the regions
+			foreach (UIToggle t in region.toggleList) { t.group = 1; t.onChange.Add(new EventDelegate(region, "OnSelect")); }
 			Prefab(g.prefabLoadingIndicator, typeof(LoadingIndicator));
 			RecordUI rec = Prefab(g.prefabRecordUI, typeof(RecordUI), typeof(TweenAlpha)).GetComponent<RecordUI>();
 			rec.m_Title = Row<UILabel>(g.prefabRecordUI, Num("m_Title", 13));  // RecordUI.TITLE order
@@ -91,6 +92,7 @@ public static class Scenes
 			aim.events.Add(("TakeAim", 1f, "ShowEnemy"));
 			Add(Inactive(pm.m_BloodEffect), typeof(Animator));
 			Add(Inactive(pm.m_BulletLoad), typeof(BulletLoadMng));  // the load window, shown after the assembly
+			Inactive(pm.m_ExitButton).AddComponent<UIButton>().onClick.Add(new EventDelegate(play, "ExitBattle"));  // shown in the countdown
 			pm.m_roundToStart.m_ObjList = Row(pm.m_roundToStart.gameObject, Names(typeof(RoundToStart.IMAGE_TYPE), 4));
 
 			TargetMng target = Go("UI/TargetMng", typeof(TargetMng)).GetComponent<TargetMng>();
@@ -98,8 +100,7 @@ public static class Scenes
 				typeof(TweenPosition), typeof(Marker), typeof(SphereCollider));
 			Vector3[] from = { new Vector3(-300, 300, 0), new Vector3(300, -300, 0) };  // where the two markers start
 			target.vPosType1 = target.vPosType2 = target.vPosType3 = target.vPosType4 = from;
-			target.m_SpriteTarget.width = target.m_SpriteTarget.height = 200;  // the aim circle, and the markers' own size
-			foreach (GameObject mk in target.MarkerCurveList) mk.GetComponent<SphereCollider>().radius = 30;
+			target.m_SpriteTarget.width = target.m_SpriteTarget.height = 250;  // the aim circle
 
 			EnemyMng enemy = Go("EnemyMng", typeof(EnemyMng)).GetComponent<EnemyMng>();
 			enemy.m_EnemyPartsList = Row<EnemyParts>(enemy.gameObject, Num("m_EnemyPartsList", 4));  // an enemy gun's 4 parts
@@ -147,7 +148,7 @@ public static class Scenes
 			Result_TimeAttack r = Ui("Result_TimeAttack", typeof(Result_TimeAttack)).GetComponent<Result_TimeAttack>();
 			r.m_labelRound = Row<UILabel>(r.gameObject, Num("m_labelRound", 4));
 			r.m_labelBefore = Row<UILabel>(r.gameObject, Num("m_labelBefore", 5));
-			r.m_Best = Row(r.gameObject, Num("m_Best", 5));  // rounds 1-4, then the total
+			r.m_Best = Row(r.gameObject, Num("m_Best", 5), typeof(TweenScale));  // rounds 1-4, then the total
 		},
 	};
 
