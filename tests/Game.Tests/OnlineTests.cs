@@ -174,19 +174,12 @@ public class OnlineTests
 		Assert.True(met.ghostPoint > points);
 	}
 
-	// The friend list is loaded once per run of the game (FollowTable keeps it): a fresh game forgets it.
-	static void ForgetFriends()
-	{
-		typeof(Singleton<FollowTable>).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-	}
-
 	[Fact]
 	public void FriendsLoadAddDeleteAndShare()
 	{
 		Play.Server.Create("k-Pal", "Pal");
 		Play.Server.Create("k-Ace", "Ace");
 		Play.Server.Create("k-Friendly", "Friendly").follows["k-Ace"] = new[] { 3, 1 };
-		ForgetFriends();
 		string me = Play.ToMain("Friendly");
 		Play.Tap("UI/MainUI", "OnFriendBtn");
 		Play.Until(() => Play.Shows("UI/FollowUI/grid/001/name: Ace"));
@@ -218,7 +211,6 @@ public class OnlineTests
 	{
 		Play.Server.Create("k-Buddy", "Buddy");
 		Play.Server.Create("k-Challenger", "Challenger").follows["k-Buddy"] = new int[2];
-		ForgetFriends();
 		string me = Play.ToMain("Challenger");
 		Peer peer = Connect("Buddy");
 		Play.Tap("UI/MainUI", "OnFriendBtn");
@@ -257,7 +249,6 @@ public class OnlineTests
 		Play.Server.Create("k-Pal", "Pal");
 		GameServer.Record r = Play.Server.Create("k-Crowded", "Crowded");
 		r.follows["k-Ace"] = new int[2];
-		ForgetFriends();
 		Play.ToMain("Crowded");
 		Play.Tap("UI/MainUI", "OnFriendBtn");
 		Play.Until(() => Play.Shows("UI/FollowUI/grid/001/name: Ace"));
