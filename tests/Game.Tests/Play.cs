@@ -46,9 +46,6 @@ public static class Play
 		id = id ?? "p" + (++players) + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 		string dir = Path.Combine(Path.GetTempPath(), "game-tests", id);
 		Directory.CreateDirectory(dir);
-		// As in a fresh process: the game's statics outlive the engine's reset (GameMng.ReStart resets the tab alike).
-		GameMng.m_sceneType = GameMng.SCENE_TYPE.Title;
-		Singleton<PlayData>.Instance.m_curUI = MainUI.UITYPE.HOME;
 		Player.Boot(dir, id, "127.0.0.1", Server.LoginPort);
 		return id;
 	}
