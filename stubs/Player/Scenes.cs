@@ -67,7 +67,9 @@ public static class Scenes
 			HomeUI h = home.GetComponent<HomeUI>();  // the talk box's pop, the gun's kick and the character's shake
 			Add(h.m_HomeTalkBox, typeof(TweenScale)); Add(h.m_spriteGun.gameObject, typeof(TweenScale)); Add(h.charDummy, typeof(TweenPosition));
 			foreach (GameObject badge in new[] { h.m_alramAchieve, h.m_alramMail, h.m_alramStatus }) Add(badge, typeof(UILabel)).GetComponent<UILabel>().text = "N";
-			Go("UI/MiniGameUI").GetComponent<MiniGameUI>().m_CountSprite = Row<UISprite>(Go("UI/MiniGameUI"), Num("m_CountSprite", 3));
+			MiniGameUI mini = Go("UI/MiniGameUI").GetComponent<MiniGameUI>();
+			mini.m_CountSprite = Row<UISprite>(mini.gameObject, Num("m_CountSprite", 3));
+			mini.m_ADText.transform.parent = mini.m_ADShow.transform;  // the ad button's caption
 			Go("UI/PVPUI").GetComponent<PVPUI>().SelectArray = Names(typeof(PVPUI.PVP_TYPE), 4)
 				.Select(t => Go("UI/PVPUI/" + t + "/Back2", typeof(TweenPosition)).transform.parent.gameObject).ToArray();
 			Go("UI/ShopUI").GetComponent<ShopUI>().toggleList =
@@ -143,7 +145,11 @@ public static class Scenes
 			Inactive(r.Master);  // the master's picture, on the chapter's last level
 		},
 		["Follow_ResultUI"] = () => Ui("ResultUI_Follow", typeof(ResultUI_Follow)),
-		["MiniGame_Result"] = () => Ui("ResultUI_MiniGame", typeof(ResultUI_MiniGame)),
+		["MiniGame_Result"] = () =>
+		{
+			ResultUI_MiniGame r = Ui("ResultUI_MiniGame", typeof(ResultUI_MiniGame)).GetComponent<ResultUI_MiniGame>();
+			r.m_AdText.transform.parent = r.m_RematchAD.transform;  // the ad rematch button's caption
+		},
 		["TimeAttack_Result"] = () =>
 		{
 			Result_TimeAttack r = Ui("Result_TimeAttack", typeof(Result_TimeAttack)).GetComponent<Result_TimeAttack>();

@@ -127,6 +127,7 @@ public class SinglePlayerTests
 		Assert.Equal(1120, r.gold);
 		Assert.Equal(1, r.order);
 		Assert.True(MiniGameTimer.GetInstance().m_ReaminTime > 0);  // the refill timer runs
+		Assert.True(Active("UI/ResultUI_MiniGame/m_RematchAD/m_AdText"));
 		Play.Tap("UI/ResultUI_MiniGame", "OnReMatch");  // no ticket: the ad is offered
 		Play.Until(() => Play.Shows("prefabMessageBox/m_Label: Watch an ad"), 120);
 		Play.Tap("UI/prefabMessageBox", "OnYes");
