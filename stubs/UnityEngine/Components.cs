@@ -46,7 +46,8 @@ namespace UnityEngine
                 if (e.state == stateName)
                     Engine.Later(e.time / Math.Max(speed, 0.01f), () => { if (this && enabled && state == e.state) gameObject.SendMessage(e.method, SendMessageOptions.DontRequireReceiver); });
         }
-        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) => new AnimatorClipInfo[0];
+        // A playing (enabled) animator's layer holds its state's one clip.
+        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) => new AnimatorClipInfo[enabled ? 1 : 0];
     }
 
     public class AudioSource : Behaviour
