@@ -50,6 +50,8 @@ public static class Player
 		if (go == null) return false;
 		UIButton button = go.GetComponent<UIButton>();
 		if (button != null && !button.isEnabled) { Debug.Log("Player: " + path + " is disabled"); return false; }
+		BoxCollider[] box = go.GetComponents<BoxCollider>();  // NGUI's touch area: hidden or switched off, nothing is touched
+		if (!go.activeInHierarchy || box.Length > 0 && !box.Any(c => c.enabled)) { Debug.Log("Player: " + path + " is not touchable now"); return false; }
 		// A number goes to a method that takes an int (typed input is text).
 		int n;
 		bool num = int.TryParse(arg, out n) && go.GetComponents<MonoBehaviour>().Any(c => c.GetType().GetMethods(System.Reflection.BindingFlags.Instance

@@ -31,7 +31,7 @@ public static class Scenes
 			Prefab(g.prefabMessageBoxResource, typeof(MessageBoxResource), typeof(TweenAlpha));
 			ServerSelectUI region = Prefab(g.prefabServerSelectUI, typeof(ServerSelectUI), typeof(TweenAlpha)).GetComponent<ServerSelectUI>();
 			region.toggleList = Row<UIToggle>(g.prefabServerSelectUI, Names(typeof(DBController.LIVE_SERVER), 4));  // named after the regions
-			foreach (UIToggle t in region.toggleList) { t.group = 1; t.onChange.Add(new EventDelegate(region, "OnSelect")); }
+			foreach (UIToggle t in region.toggleList) { t.group = 1; t.onChange.Add(new EventDelegate(region, "OnSelect")); t.gameObject.AddComponent<UILabel>().text = t.name; }
 			Prefab(g.prefabLoadingIndicator, typeof(LoadingIndicator));
 			RecordUI rec = Prefab(g.prefabRecordUI, typeof(RecordUI), typeof(TweenAlpha)).GetComponent<RecordUI>();
 			rec.m_Title = Row<UILabel>(g.prefabRecordUI, Num("m_Title", 13));  // RecordUI.TITLE order
@@ -67,7 +67,9 @@ public static class Scenes
 			HomeUI h = home.GetComponent<HomeUI>();  // the talk box's pop, the gun's kick and the character's shake
 			Add(h.m_HomeTalkBox, typeof(TweenScale)); Add(h.m_spriteGun.gameObject, typeof(TweenScale)); Add(h.charDummy, typeof(TweenPosition));
 			foreach (GameObject badge in new[] { h.m_alramAchieve, h.m_alramMail, h.m_alramStatus }) Add(badge, typeof(UILabel)).GetComponent<UILabel>().text = "N";
-			Go("UI/MiniGameUI").GetComponent<MiniGameUI>().m_CountSprite = Row<UISprite>(Go("UI/MiniGameUI"), Num("m_CountSprite", 3));
+			MiniGameUI mini = Go("UI/MiniGameUI").GetComponent<MiniGameUI>();
+			mini.m_CountSprite = Row<UISprite>(mini.gameObject, Num("m_CountSprite", 3));
+			mini.m_ADText.transform.parent = mini.m_ADShow.transform;  // the ad button's caption
 			Go("UI/PVPUI").GetComponent<PVPUI>().SelectArray = Names(typeof(PVPUI.PVP_TYPE), 4)
 				.Select(t => Go("UI/PVPUI/" + t + "/Back2", typeof(TweenPosition)).transform.parent.gameObject).ToArray();
 			Go("UI/ShopUI").GetComponent<ShopUI>().toggleList =
@@ -138,6 +140,7 @@ public static class Scenes
 		{
 			CartoonUI c = Ui("CartoonUI", typeof(CartoonUI)).GetComponent<CartoonUI>();
 			c.m_CartoonList = Row(c.gameObject, Num("m_CartoonList", 3));  // the cartoon's pages
+			c.m_Input.transform.parent = c.m_NameInput.transform;  // the name field inside the name entry window
 		},
 		["WaitingRoom"] = () => Ui("WaitingRoom", typeof(WaitingRoom)),
 		["WaitingRoomFriend"] = () => Ui("WaitingRoomFriend", typeof(WaitingRoomFriend)),
@@ -151,7 +154,11 @@ public static class Scenes
 			Inactive(r.Master);  // the master's picture, on the chapter's last level
 		},
 		["Follow_ResultUI"] = () => Ui("ResultUI_Follow", typeof(ResultUI_Follow)),
-		["MiniGame_Result"] = () => Ui("ResultUI_MiniGame", typeof(ResultUI_MiniGame)),
+		["MiniGame_Result"] = () =>
+		{
+			ResultUI_MiniGame r = Ui("ResultUI_MiniGame", typeof(ResultUI_MiniGame)).GetComponent<ResultUI_MiniGame>();
+			r.m_AdText.transform.parent = r.m_RematchAD.transform;  // the ad rematch button's caption
+		},
 		["TimeAttack_Result"] = () =>
 		{
 			Result_TimeAttack r = Ui("Result_TimeAttack", typeof(Result_TimeAttack)).GetComponent<Result_TimeAttack>();

@@ -16,9 +16,12 @@ public class MailOptionsTests
 	{
 		GameServer.Record r = Known(name);
 		setup?.Invoke(r);
-		MainUI.bShowOnce = !firstEntry;
 		lock (log) log.Clear();
-		Play.ToMain(name);
+		Play.Boot(r.guid);
+		MainUI.bShowOnce = !firstEntry;  // the session's first MainUI shows attendance and the notice
+		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+		Play.Tap("UI/Title", "OnTouch");
+		Play.Until(() => Player.Scene == "MainUI" && Play.Shows(name));
 		Engine.RunSeconds(3);  // the start-up's own requests (store check) done
 		return r;
 	}
@@ -166,7 +169,6 @@ public class MailOptionsTests
 		Options();
 		foreach (string off in new[] { "onBGM_OFF", "onSOUND_OFF", "onVIBRATOR_OFF", "onPUSH_OFF" }) Play.Tap("UI/OptionUI", off);
 		Play.Tap("UI/OptionUI", "OnCredits");
-		(SoundMng.m_MuteBGM, SoundMng.m_MuteSound, VibrateMng.bVIBRATOR) = (false, false, true);  // a new process
 		Main("Tuner");
 		Options();
 		OptionUI o = Engine.FindByPath("UI/OptionUI").GetComponent<OptionUI>();

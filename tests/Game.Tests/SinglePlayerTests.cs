@@ -23,6 +23,7 @@ public class SinglePlayerTests
 		Battle.LoadAndAim();
 		Battle.Fire(hit: false);
 		Play.Until(() => Play.Shows("m_Reroad/LabelTime"), 60);
+		Assert.False(Player.Tap("UI/TargetMng/m_SpriteTarget", "OnClick"));  // reloading
 		Assert.Contains("m_enemyHPLabel: 100", Player.Show());
 		while (Singleton<EnemyData>.Instance.m_hp > 0) Battle.Fire();
 		Play.Until(() => Play.Shows("m_TalkBox/m_talkLabel"), 60);
@@ -126,6 +127,7 @@ public class SinglePlayerTests
 		Assert.Equal(1120, r.gold);
 		Assert.Equal(1, r.order);
 		Assert.True(MiniGameTimer.GetInstance().m_ReaminTime > 0);  // the refill timer runs
+		Assert.True(Active("UI/ResultUI_MiniGame/m_RematchAD/m_AdText"));
 		Play.Tap("UI/ResultUI_MiniGame", "OnReMatch");  // no ticket: the ad is offered
 		Play.Until(() => Play.Shows("prefabMessageBox/m_Label: Watch an ad"), 120);
 		Play.Tap("UI/prefabMessageBox", "OnYes");
