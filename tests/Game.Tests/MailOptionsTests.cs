@@ -22,7 +22,6 @@ public class MailOptionsTests
 		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
 		Play.Tap("UI/Title", "OnTouch");
 		Play.Until(() => Player.Scene == "MainUI" && Play.Shows(name));
-		Engine.RunSeconds(3);  // the start-up's own requests (store check) done
 		return r;
 	}
 
