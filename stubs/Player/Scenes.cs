@@ -133,7 +133,13 @@ public static class Scenes
 		["WaitingRoom"] = () => Ui("WaitingRoom", typeof(WaitingRoom)),
 		["WaitingRoomFriend"] = () => Ui("WaitingRoomFriend", typeof(WaitingRoomFriend)),
 		["ResultUI"] = () => Go("UI", typeof(Camera), typeof(UICamera)),
-		["PVP_ResultUI"] = () => Ui("ResultUI_PVP", typeof(ResultUI_PVP)),
+		["PVP_ResultUI"] = () =>
+		{
+			// The revenge panel: each state's labels under that state's object.
+			RevengeUI v = Add(Ui("ResultUI_PVP", typeof(ResultUI_PVP)).GetComponent<ResultUI_PVP>().m_Revenge, typeof(RevengeUI), typeof(TweenAlpha)).GetComponent<RevengeUI>();
+			foreach ((UILabel l, GameObject o) in new[] { (v.loseExplain1, v.Lose_Obj), (v.loseExplain2, v.Lose_Obj), (v.winExplain1, v.Win_Obj), (v.winExplain2, v.Win_Obj),
+				(v.timer, v.Inpo_Obj), (v.cancel, v.Cancel_Obj), (v.wait, v.Wait_Obj), (v.start, v.Start_Obj) }) l.transform.parent = o.transform;
+		},
 		["GhostMake_ResultUI"] = () => Ui("ResultUI_GhostMake", typeof(ResultUI_GhostMake)),
 		["Result_Campaign"] = () =>
 		{
