@@ -135,8 +135,10 @@ public static class Scenes
 		["ResultUI"] = () => Go("UI", typeof(Camera), typeof(UICamera)),
 		["PVP_ResultUI"] = () =>
 		{
-			// The revenge panel: each state's labels under that state's object.
-			RevengeUI v = Add(Ui("ResultUI_PVP", typeof(ResultUI_PVP)).GetComponent<ResultUI_PVP>().m_Revenge, typeof(RevengeUI), typeof(TweenAlpha)).GetComponent<RevengeUI>();
+			// The promotion message's label under it; the revenge panel: each state's labels under that state's object.
+			ResultUI_PVP r = Ui("ResultUI_PVP", typeof(ResultUI_PVP)).GetComponent<ResultUI_PVP>();
+			r.m_labelGradeUpMessage.transform.parent = r.m_GradeUPMessage.transform;
+			RevengeUI v = Add(r.m_Revenge, typeof(RevengeUI), typeof(TweenAlpha)).GetComponent<RevengeUI>();
 			foreach ((UILabel l, GameObject o) in new[] { (v.loseExplain1, v.Lose_Obj), (v.loseExplain2, v.Lose_Obj), (v.winExplain1, v.Win_Obj), (v.winExplain2, v.Win_Obj),
 				(v.timer, v.Inpo_Obj), (v.cancel, v.Cancel_Obj), (v.wait, v.Wait_Obj), (v.start, v.Start_Obj) }) l.transform.parent = o.transform;
 		},

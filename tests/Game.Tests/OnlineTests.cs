@@ -132,7 +132,7 @@ public class OnlineTests
 	}
 
 	// Back in an online battle asks to leave; leaving reports it (PanelCheck) and goes to the main screen.
-	// The opponent leaving mid-match shows it on the battle screen.
+	// The opponent leaving mid-match shows it on the battle screen, and the player left wins.
 	[Fact]
 	public void LeavingAnOnlineMatch()
 	{
@@ -147,7 +147,13 @@ public class OnlineTests
 		peer = ToRankedRound("Quitter", "Leaver");
 		peer.Net.Disconnect();
 		Play.Until(() => Play.Shows("Your opponent left the match."));
-		Assert.True(DBController.GetInstance().m_isEnemyDisconnect);
+		// Alone, each shot that hits makes the absent opponent lose: the match is won.
+		Battle.WinRound();
+		Play.Until(() => PlayMng.GetInstance().GetState() == PlayMng.PLAYER_STATE.READY || Player.Scene == "PVP_ResultUI");
+		if (Player.Scene == "Battle") Battle.WinRound();
+		Play.Until(() => Play.Shows("m_labelWinUp: [ffff00]+1"));
+		Assert.Contains("m_labelGoldUp: +100", Player.Show());
+		Assert.Equal(1, Play.Server.Get("k-Quitter").wins);
 	}
 
 	// Alone in the waiting room, the player meets a registered ghost, which replays its recorded times.
