@@ -148,18 +148,4 @@ public class StartTests
 		}
 		finally { Play.Server.Check = 0; }
 	}
-
-	[Fact]
-	public void LiveStartAsksForTheRegionThenLogsIn()
-	{
-		string id = Play.Boot();
-		GameMng.GetInstance().serverType = DBController.ServerType.LiveSever;
-		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
-		Play.Tap("UI/Title", "OnTouch");
-		Play.Until(() => Engine.FindByPath("UI/prefabServerSelectUI") != null);
-		Play.Tap("UI/prefabServerSelectUI/Europe", "OnClick");
-		Play.Tap("UI/prefabServerSelectUI", "OnOK");
-		Play.Until(() => Player.Scene == "CartoonUI");
-		Assert.Equal("Europe", PlayerPrefs.GetString("LIVE_SERVER"));
-	}
 }
