@@ -20,11 +20,11 @@ public class OnlineTests
 
 	static RmiContext Ctx { get { return RmiContext.ReliableSend; } }
 
-	// Frames with the peer's messages handled; paced in the waiting room (3 ms a frame) so that the ghost wait
+	// Frames with the peer's messages handled; paced in the waiting rooms (3 ms a frame) so that the ghost wait
 	// (5 s of game time) well outlasts the server's pairing delay (0.2 s).
 	static void Until(Peer peer, Func<bool> condition, int maxFrames = 20000)
 	{
-		Play.Until(() => { peer.Net.FrameMove(); Thread.Sleep(Player.Scene == "WaitingRoom" ? 3 : 0); return condition(); }, maxFrames);
+		Play.Until(() => { peer.Net.FrameMove(); Thread.Sleep(Player.Scene.StartsWith("WaitingRoom") ? 3 : 0); return condition(); }, maxFrames);
 	}
 
 	// Waits for the peer's connection to the game server.
