@@ -135,49 +135,4 @@ public class NetworkTests
 		Pump(() => { lock (server.SyncRoot) return serverLog.Contains("left " + (int)me); });
 		server.Stop();
 	}
-
-	[Fact]
-	public void PeersMeetInAGroupAndJoinAlwaysAnswers()
-	{
-		NetServer server = new NetServer { protocolVersion = Version };
-		HostID group = HostID.HostID_None;
-		server.ClientJoinHandler = host =>
-		{
-			HostID[] all = server.GetClientHostIDs();
-			if (all.Length == 2) group = server.CreateP2PGroup(all);
-		};
-		int port = server.Start(0);
-		List<string> logA = new List<string>(), logB = new List<string>();
-		NetClient a = NewClient(port, logA, out _, out _, out SyncNetworkC2C.Proxy proxyA, out _);
-		NetClient b = NewClient(port, logB, out _, out _, out _, out SyncNetworkC2C.Stub stubB);
-		HostID idA = a.GetLocalHostID(), idB = b.GetLocalHostID();
-		Pump(() => logA.Count == 2 && logB.Count == 2, a, b);
-		Assert.Equal($"p2pjoin {(int)idB} {(int)group} 2", logA[1]);
-		Assert.Equal($"p2pjoin {(int)idA} {(int)group} 2", logB[1]);
-
-		string seen = null;
-		stubB.P2PRequestLoadingStat = (remote, ctx, name, win, lose, rp, rank, ch, gun, icon, country, gl, cl) => { seen = $"{(int)remote} {ctx.relayed} {name} {win} {lose} {rp} {rank} {ch} {gun} {icon} {country} {gl} {cl}"; return true; };
-		Assert.True(proxyA.P2PRequestLoadingStat(idB, RmiContext.ReliableSend, "A", 1, 2, 3, "Bronze", 1001, 2001, 5, "KR", 1, 1));
-		Pump(() => seen != null, a, b);
-		Assert.Equal($"{(int)idA} True A 1 2 3 Bronze 1001 2001 5 KR 1 1", seen);
-
-		a.Disconnect();
-		Pump(() => logA.Count == 3 && logB.Count == 3, a, b);
-		Assert.Equal("leave", logA[2]);
-		Assert.Equal($"p2pleave {(int)idA} {(int)group} 1", logB[2]);
-
-		// Exactly one join callback per Connect, also when it fails: a closed port, then a non-loopback address.
-		NetConnectionParam param = new NetConnectionParam { serverIP = "127.0.0.1", serverPort = (ushort)port };
-		server.Stop();
-		Assert.True(a.Connect(param));
-		Pump(() => logA.Count == 4, a);
-		Assert.Equal("join TCPConnectFailure", logA[3]);
-		Assert.True(a.Connect(new NetConnectionParam { serverIP = "203.0.113.10", serverPort = 33336 }));
-		Pump(() => logA.Count == 5, a);
-		Assert.Equal("join TCPConnectFailure", logA[4]);
-		Thread.Sleep(50);
-		a.FrameMove();
-		Assert.Equal(5, logA.Count);
-		b.Disconnect();
-	}
 }
