@@ -107,7 +107,7 @@ public class StartTests
 		Play.Server.Create("k-Taken", "Taken");
 		Name("Taken", "This name is already taken.");
 		Name("Newcomer", null);
-		Play.Until(() => Play.Shows("m_TalkLabel: Now you are a real gunslinger!"));
+		Play.Until(() => Play.Shows("m_TalkLabel: Now you are a real duelist!"));
 		Assert.Equal("Newcomer", Play.Server.Get(id).name);
 		Play.Tap("UI/CartoonUI", "OnNext");
 		Play.Until(() => Player.Scene == "MainUI" && Play.Shows("m_lbUserName: Newcomer"));
