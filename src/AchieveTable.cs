@@ -4,16 +4,16 @@ using System.Collections.Generic;
 using DocsPin;
 
 /// <summary>
-/// 업적 시트(AchieveTable)와 보상 수령 여부. 진행도는 type 에 따라 유저 기록에서 읽고,
-/// 보상은 서버(RequestQuestSend)가 우편으로 보낸다.
+/// The achievement sheet (AchieveTable) and which rewards were taken. Progress is read from the user's record by type,
+/// and the server (RequestQuestSend) sends the reward by mail.
 /// </summary>
 public class AchieveTable : Singleton<AchieveTable>
 {
 	public enum ACHIEVE_TYPE
 	{
-		BATTLE,		// 대전 수
-		WIN,		// 승리 수
-		MASTER,		// 마스터한 캠페인 챕터 수
+		BATTLE,		// Battles played
+		WIN,		// Wins
+		MASTER,		// Campaign chapters mastered
 	}
 
 	public class AchieveData
@@ -21,7 +21,7 @@ public class AchieveTable : Singleton<AchieveTable>
 		public int id;
 		public ACHIEVE_TYPE type;
 		public int goal;
-		public bool bGet;		// 보상 받음
+		public bool bGet;		// Reward taken
 
 		public int GetValue()
 		{
@@ -36,7 +36,7 @@ public class AchieveTable : Singleton<AchieveTable>
 			}
 		}
 
-		// 달성했는데 아직 보상을 안 받음
+		// Achieved, but the reward not taken yet
 		public bool IsNew()
 		{
 			return !bGet && GetValue() >= goal;
@@ -75,7 +75,7 @@ public class AchieveTable : Singleton<AchieveTable>
 		return false;
 	}
 
-	// 서버의 quest_list = 보상을 받은 업적 id 목록
+	// The server's quest_list = ids of the achievements whose reward was taken
 	public void SetAchieveValue(List<int> questList)
 	{
 		foreach (KeyValuePair<int, AchieveData> pair in m_achieveList)

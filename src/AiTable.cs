@@ -4,18 +4,18 @@ using System.Collections.Generic;
 using DocsPin;
 
 /// <summary>
-/// 캠페인(AI 대전) 시트. 한 줄이 챕터의 한 단계(level)이고, 챕터마다 하나의 총을 쓴다.
-/// 튜토리얼 챕터(ConstData.Tutorial_Chapter)는 m_ChapterList 에 넣지 않고 따로 둔다.
+/// The campaign (AI battle) sheet. One row is one level of a chapter, and each chapter uses one gun.
+/// The tutorial chapter (ConstData.Tutorial_Chapter) is kept apart, not in m_ChapterList.
 /// </summary>
 public class AiTable : Singleton<AiTable>
 {
-	// 캠페인 챕터 (키 1 ~ CampaignMax)
+	// Campaign chapters (keys 1 to CampaignMax)
 	public readonly Dictionary<int, Chapter> m_ChapterList = new Dictionary<int, Chapter>();
 	Chapter m_tutorialChapter;
 
 	public Chapter m_curChapter;
 	public LevelData m_curLevelData;
-	public CharacterTable.CharcterData m_AiCharData;	// 상대 캐릭터
+	public CharacterTable.CharcterData m_AiCharData;	// The opponent's character
 
 	public void LoadData()
 	{
@@ -84,8 +84,8 @@ public class AiTable : Singleton<AiTable>
 	}
 
 	/// <summary>
-	/// 서버의 캠페인 진행. chapter[i] 챕터는 chapterLevel[i] 단계까지 깼다 (= 다음에 할 단계).
-	/// 목록에 없는 챕터는 처음부터. 챕터 랭크(chapterRank)는 클라이언트에서 쓰지 않는다.
+	/// The server's campaign progress: chapter chapter[i] is cleared up to level chapterLevel[i] (= the level to play next).
+	/// Chapters not listed start from the beginning. The client does not use the chapter rank (chapterRank).
 	/// </summary>
 	public void SetChapters(List<int> chapter, List<int> chapterLevel, List<int> chapterRank)
 	{
@@ -99,7 +99,7 @@ public class AiTable : Singleton<AiTable>
 		}
 	}
 
-	// 모든 단계를 깬 챕터 수
+	// Number of chapters with every level cleared
 	public int GetMasterCount()
 	{
 		int count = 0;
@@ -111,14 +111,14 @@ public class AiTable : Singleton<AiTable>
 		return count;
 	}
 
-	// 선택한 챕터의 현재 단계로 대전 준비
+	// Sets up the battle at the selected chapter's current level
 	public void SetCurChapter(int chapterID)
 	{
 		m_curChapter = m_ChapterList[chapterID];
 		SetCurLevel();
 	}
 
-	// 승리 후 다시하기: 다음 단계로
+	// Replay after a win: on to the next level
 	public void SetNextLevel()
 	{
 		m_curChapter.ClearLevel();
@@ -138,21 +138,21 @@ public class AiTable : Singleton<AiTable>
 		m_AiCharData = Singleton<CharacterTable>.Instance.GetChar(m_curLevelData.m_charID);
 	}
 
-	// 챕터 총으로 플레이
+	// Plays with the chapter's gun
 	public void SetCampaignPlayerGun()
 	{
 		Singleton<PlayerData>.Instance.SetGunData(m_curChapter.m_gunID);
 	}
 
-	// 상대가 없는 모드 (미니게임, 고스트 만들기)
+	// Modes with no opponent (mini game, ghost making)
 	public void SetEmptyChar()
 	{
 		m_AiCharData = Singleton<CharacterTable>.Instance.GetChar(Singleton<ConstData>.Instance.EmptyCharID);
 	}
 
 	/// <summary>
-	/// 챕터 하나. m_clearLevel 은 깬 단계 수, m_curLevel 은 선택한 단계 (훈련으로 깬 단계를 다시 할 수 있다).
-	/// m_curLevel 이 단계 수와 같으면 마스터.
+	/// One chapter. m_clearLevel is the number of levels cleared, m_curLevel the selected level (training can replay a cleared level).
+	/// When m_curLevel equals the number of levels, the chapter is mastered.
 	/// </summary>
 	public class Chapter
 	{
@@ -174,7 +174,7 @@ public class AiTable : Singleton<AiTable>
 			m_curLevel = m_clearLevel;
 		}
 
-		// 현재 단계를 이겼다
+		// Won the current level
 		public void ClearLevel()
 		{
 			if (m_curLevel == m_clearLevel)
@@ -202,25 +202,25 @@ public class AiTable : Singleton<AiTable>
 			return m_clearLevel >= m_levelList.Count;
 		}
 
-		// 선택한 단계가 모든 단계를 넘었다 (마스터)
+		// The selected level is past every level (mastered)
 		public bool IsMaxLevel()
 		{
 			return m_curLevel >= m_levelList.Count;
 		}
 
-		// 지금 한 단계가 마지막 단계
+		// The level just played is the last level
 		public bool IsMaxLevelForResult()
 		{
 			return m_curLevel >= m_levelList.Count - 1;
 		}
 
-		// 이미 깬 단계 (보상 없음)
+		// A level already cleared (no reward)
 		public bool IsClearStage()
 		{
 			return m_curLevel < m_clearLevel;
 		}
 
-		// 훈련: 깬 단계 안에서 앞뒤로
+		// Training: back and forth within the cleared levels
 		public void NextLevel()
 		{
 			if (m_curLevel < m_clearLevel)
@@ -235,23 +235,23 @@ public class AiTable : Singleton<AiTable>
 	}
 
 	/// <summary>
-	/// 단계 하나: 상대 AI 의 캐릭터, 총, 조립/장전/사격 시간과 보상.
+	/// One level: the AI opponent's character, gun, assembly/load/shoot times and reward.
 	/// </summary>
 	public class LevelData
 	{
-		public int m_level;				// 0 부터 (화면에는 +1)
+		public int m_level;				// From 0 (shown +1)
 		public int m_charID;
 		public int m_charLevel;
 		public int m_aiGunID;
 		public int m_gunLevel;
 		public string m_rank;
 		public string m_icon;
-		public int m_cost;				// 행동력
-		public int m_gold;				// 클리어 보상
+		public int m_cost;				// Action points
+		public int m_gold;				// Clear reward
 		public int m_stat;
-		public int m_winCount;			// 하트 수
-		public float[] m_assembleTime = new float[4];	// 부품별 조립 시간
-		public int[] m_partID = new int[4];				// ai 총의 parts_no
+		public int m_winCount;			// Number of hearts
+		public float[] m_assembleTime = new float[4];	// Assembly time per part
+		public int[] m_partID = new int[4];				// parts_no of the AI's gun
 		public float m_bulletLoadTime;
 		public float m_shootTime;
 

@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// 조립이 끝난 뒤의 장전 창 (PlayMng.m_BulletLoad). 총의 장전 부품 그림(부품 1 위, 2 아래)을 보여주고,
-/// 플레이어가 창을 터치(OnClick)하면 장전 소리 뒤 조준(PlayMng.Targeting)으로 넘어간다.
+/// The load window after assembly (PlayMng.m_BulletLoad). Shows the gun's load part images (part 1 above, 2 below),
+/// and when the player touches the window (OnClick), goes on to aiming (PlayMng.Targeting) after the load sound.
 /// </summary>
 public class BulletLoadMng : MonoBehaviour
 {
@@ -28,7 +28,7 @@ public class BulletLoadMng : MonoBehaviour
 			Singleton<StringMng>.Instance.Sum("Image/Gun/", Singleton<PlayerData>.Instance.selectGun.m_gunID, "/", image), image);
 	}
 
-	/// <summary>장전 터치. 한 번만 받는다.</summary>
+	/// <summary>The load touch. Taken only once.</summary>
 	public void OnClick()
 	{
 		if (m_bLoaded)
@@ -43,9 +43,9 @@ public class BulletLoadMng : MonoBehaviour
 	{
 		yield return new WaitForSeconds(LOAD_TIME);
 
-		// 장전 중에 죽으면 PlayMng.CancleBulletLoad 가 창을 꺼서 여기까지 오지 않는다
+		// A death while loading makes PlayMng.CancleBulletLoad close the window, so this is not reached
 		gameObject.SetActive(false);
-		// 장전 기록: 상대에게 BULLET_LOAD(4) 를 보내고 (EnemyBulletLoad), 고스트 만들기는 그 시간을 남긴다
+		// Load record: sends BULLET_LOAD(4) to the opponent (EnemyBulletLoad); ghost making keeps its time
 		if (PlayUI.m_playType == PlayUI.PLAY_TYPE.PVP || PlayUI.m_playType == PlayUI.PLAY_TYPE.FOLLOW)
 			Singleton<DBControllerRefer>.Instance.SendBattleAction((int)EnemyMng.ENEMY_ACTION.BULLET_LOAD, 0f, 0f);
 		else if (PlayUI.m_playType == PlayUI.PLAY_TYPE.MAKE_GHOST)

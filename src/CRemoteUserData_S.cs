@@ -5,16 +5,16 @@
 public class CRemoteUserData_S
 {
 	public string m_Guid = "";
-	public string m_UserId = "";          // 닉네임
+	public string m_UserId = "";          // Nickname
 	public int m_Level;
 	public string m_Rank = "";
 	public int m_RankPoint;
-	public int m_Money;                   // 골드
-	public int m_Cash;                    // 크리스탈
+	public int m_Money;                   // Gold
+	public int m_Cash;                    // Crystals
 	public int order_money;
-	public int m_PointCur;                // 행동력
+	public int m_PointCur;                // Action points
 	public int m_PointMax;
-	public int m_PointTime;               // 다음 행동력까지 남은 초
+	public int m_PointTime;               // Seconds until the next action point
 	public int m_WinLocal;
 	public int m_LoseLocal;
 	public int m_character;
@@ -32,7 +32,7 @@ public class CRemoteUserData_S
 	public string m_rank_acm = "";
 	public int season_win_cct;
 	public string m_country = "";
-	public int ticket;                    // 미니게임 횟수
+	public int ticket;                    // Mini game plays
 	public int ticket_time;
 	public bool minigame_ad;
 	public int m_gost_time;
@@ -46,5 +46,5 @@ public class CRemoteUserData_S
 	public int m_aim_speed;
 	public int m_aim_size;
 	public int m_parts_speed;
-	public int m_stat_sum;                // 남은 스탯 포인트
+	public int m_stat_sum;                // Stat points left
 }

@@ -2,10 +2,10 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// 새 유저의 만화 씬. 처음(PlayData.m_cartoonNum == 0)에는 만화 페이지(마지막 페이지 앞까지)를 넘긴 뒤 튜토리얼 대전
-/// (VsUI → Battle)으로 가고, 대전이 끝나 돌아오면(m_cartoonNum == 1) 닉네임을 받는다.
-/// 가입이 끝나면(ShowLastDialogue) 마지막 페이지와 대사 뒤 메인으로.
-/// 화면 터치는 OnNext, 닉네임 확인 버튼은 OnNameOK (입력칸 m_Input 의 값).
+/// The new user's cartoon scene. At first (PlayData.m_cartoonNum == 0) it turns the cartoon pages (up to the last page), then goes
+/// to the tutorial battle (VsUI → Battle); back from the battle (m_cartoonNum == 1), it asks for the nickname.
+/// Once registered (ShowLastDialogue), the last page and line, then the main screen.
+/// A screen touch is OnNext, the nickname OK button OnNameOK (the value of the input m_Input).
 /// </summary>
 public class CartoonUI : MonoBehaviour
 {
@@ -17,15 +17,15 @@ public class CartoonUI : MonoBehaviour
 		LAST,
 	}
 
-	const int TALK_NAME = 100;			// 닉네임을 묻는 대사 (TutorialTalk)
-	const int TALK_BANWORD = 101;		// 쓸 수 없는 닉네임
-	const int TALK_WELCOME = 102;		// 가입 뒤 마지막 대사
+	const int TALK_NAME = 100;			// The line that asks for the nickname (TutorialTalk)
+	const int TALK_BANWORD = 101;		// A nickname that cannot be used
+	const int TALK_WELCOME = 102;		// The last line, after registering
 	const int NAME_MIN = 2;
 	const int NAME_MAX = 10;
 
-	public GameObject[] m_CartoonList;	// 만화 페이지 (차례대로, 마지막은 가입 뒤)
+	public GameObject[] m_CartoonList;	// Cartoon pages (in order; the last one comes after registering)
 	public UILabel m_TalkLabel;
-	public GameObject m_NameInput;		// 닉네임 입력 창
+	public GameObject m_NameInput;		// Nickname input window
 	public UIInput m_Input;
 
 	static CartoonUI instance;
@@ -69,7 +69,7 @@ public class CartoonUI : MonoBehaviour
 		}
 	}
 
-	/// <summary>화면 터치: 다음 만화 페이지, 마지막 페이지 뒤에는 튜토리얼 대전. 마지막 대사 뒤에는 메인으로.</summary>
+	/// <summary>Screen touch: the next cartoon page, and after the last page the tutorial battle. After the last line, the main screen.</summary>
 	public void OnNext()
 	{
 		if (m_state == STATE.CARTOON)
@@ -93,7 +93,7 @@ public class CartoonUI : MonoBehaviour
 		}
 	}
 
-	/// <summary>닉네임 입력 창을 연다. 중복 닉네임 메시지(DBControllerRefer.DuplicateName)의 OK 도 여기로 온다.</summary>
+	/// <summary>Opens the nickname input window. The OK of the taken-nickname message (DBControllerRefer.DuplicateName) comes here too.</summary>
 	public void EnableNameInput()
 	{
 		GameMng.GetInstance().HideLoadingIndicator();
@@ -102,7 +102,7 @@ public class CartoonUI : MonoBehaviour
 		m_NameInput.SetActive(true);
 	}
 
-	/// <summary>닉네임 확인: 길이와 금칙어를 보고, 통과하면 등록(로그인 → 가입)한다.</summary>
+	/// <summary>Nickname OK: checks the length and banned words and, if they pass, registers (login → sign-up).</summary>
 	public void OnNameOK()
 	{
 		if (m_state != STATE.NAME_INPUT)
@@ -136,7 +136,7 @@ public class CartoonUI : MonoBehaviour
 		Singleton<PlayData>.Instance.RegUserName(name);
 	}
 
-	/// <summary>가입 완료 (ResponseResigterUserDatadb): 만화의 마지막 페이지와 대사를 보여주고 터치하면 메인으로.</summary>
+	/// <summary>Registered (ResponseResigterUserDatadb): shows the cartoon's last page and line; a touch goes to the main screen.</summary>
 	public void ShowLastDialogue()
 	{
 		GameMng.GetInstance().HideLoadingIndicator();

@@ -2,9 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// 캐릭터 변경 화면 (MainUI.UITYPE.CHARCHANGE). 캐릭터표의 캐릭터를 하나씩 넘겨 보며(OnLeft/OnRight)
-/// 가진 캐릭터는 장착(OnChangeBtn → Equip), 없는 캐릭터는 상점(OnBuyChar), 강화 창(OnLevelUp)으로 간다.
-/// 처음 열 때는 장착 중인 캐릭터를 보여준다.
+/// The character change screen (MainUI.UITYPE.CHARCHANGE). Pages through the character table one by one (OnLeft/OnRight):
+/// an owned character can be equipped (OnChangeBtn → Equip), one not owned leads to the shop (OnBuyChar); OnLevelUp opens the upgrade window.
+/// It first opens on the equipped character.
 /// </summary>
 public class CharChangeUI : UiBase
 {
@@ -14,8 +14,8 @@ public class CharChangeUI : UiBase
 	public UILabel m_Name;
 	public UILabel m_Level;
 	public UILabel m_Desc;
-	public GameObject m_Equip;		// 장착 중 표시
-	public GameObject m_Lock;		// 가지지 않은 캐릭터
+	public GameObject m_Equip;		// Equipped mark
+	public GameObject m_Lock;		// A character not owned
 	public UIButton m_ChangeBtn;
 	public UIButton m_ShopBtn;
 
@@ -27,7 +27,7 @@ public class CharChangeUI : UiBase
 		base.OnEnable();
 		g_CharChangeUI = this;
 
-		// 빈 캐릭터(상대 없음 표시용)는 고를 수 없다
+		// The empty character (shown when there is no opponent) cannot be chosen
 		m_charList.Clear();
 		foreach (KeyValuePair<int, CharacterTable.CharcterData> pair in Singleton<CharacterTable>.Instance.m_charList)
 		{
@@ -45,7 +45,7 @@ public class CharChangeUI : UiBase
 		return m_charList[m_index];
 	}
 
-	/// <summary>보고 있는 캐릭터를 다시 그린다 (레벨, 보유, 장착 변경 뒤).</summary>
+	/// <summary>Redraws the character shown (after a level, ownership or equip change).</summary>
 	public void UpdateItem()
 	{
 		if (m_charList.Count == 0)
@@ -90,7 +90,7 @@ public class CharChangeUI : UiBase
 		int charID = CurCharID();
 		if (Singleton<CharacterTable>.Instance.HaveChar(charID))
 		{
-			// 이미 장착한 캐릭터는 요청하지 않는다
+			// A character already equipped is not requested
 			if (charID != Singleton<ResouceDB>.Instance.m_charID)
 				UserRequestController.GetInstance().Equip(UserRequestController.REQ_TYPE.Char, charID);
 		}
@@ -117,7 +117,7 @@ public class CharChangeUI : UiBase
 
 	void LateUpdate()
 	{
-		// 장착 응답(ResponseEquip) 뒤 한 번 다시 그린다
+		// Redraws once after the equip reply (ResponseEquip)
 		if (Singleton<UpdateFlag>.Instance.charSelectUpdate)
 		{
 			UpdateItem();

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// 캐릭터 강화 창 (Prefab/UI/CharUpgradeUI, GameMng.ShowCharLevelUpUI). 현재 → 다음 레벨의 체력과 능력치,
-/// 강화 비용을 보여주고 OnUpgrade 로 서버에 강화를 요청한다. 응답(ResponseCharacterLevel)이 bClickEnable 을 풀고
-/// RefreshData 로 다시 그린다.
+/// The character upgrade window (Prefab/UI/CharUpgradeUI, GameMng.ShowCharLevelUpUI). Shows the current → next level's health and stats
+/// and the upgrade cost; OnUpgrade asks the server for the upgrade. The reply (ResponseCharacterLevel) releases bClickEnable and
+/// redraws with RefreshData.
 /// </summary>
 public class CharUpgradeUI : UiBase
 {
@@ -46,7 +46,7 @@ public class CharUpgradeUI : UiBase
 		m_CharIcon.spriteName = charData.m_iconName;
 	}
 
-	/// <summary>강화 버튼. 골드 부족 등은 서버가 답한다 (100 → 골드 상점 안내).</summary>
+	/// <summary>Upgrade button. The server answers a shortage of gold and the like (100 → the gold shop prompt).</summary>
 	public void OnUpgrade()
 	{
 		int level = Singleton<CharacterTable>.Instance.GetCharLevel(m_charID);

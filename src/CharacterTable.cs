@@ -4,20 +4,20 @@ using System.Collections.Generic;
 using DocsPin;
 
 /// <summary>
-/// 캐릭터 시트(CharacterTable)와 보유 캐릭터, 캐릭터 레벨.
+/// The character sheet (CharacterTable), the owned characters and their levels.
 /// </summary>
 public class CharacterTable : Singleton<CharacterTable>
 {
 	public enum AI_DIALOGUE_TYPE
 	{
-		ROUND_WIN,		// AI 가 라운드를 이겼을 때
-		ROUND_LOSE,		// AI 가 라운드를 졌을 때
-		FINAL_WIN,		// AI 가 최종 승리했을 때
+		ROUND_WIN,		// When the AI wins a round
+		ROUND_LOSE,		// When the AI loses a round
+		FINAL_WIN,		// When the AI wins the match
 	}
 
 	public readonly Dictionary<int, CharcterData> m_charList = new Dictionary<int, CharcterData>();
 
-	// 보유 캐릭터 (id -> id) 와 레벨
+	// Owned characters (id -> id) and their levels
 	public readonly Dictionary<int, int> m_haveList = new Dictionary<int, int>();
 	public readonly Dictionary<int, int> m_charLevel = new Dictionary<int, int>();
 
@@ -85,7 +85,7 @@ public class CharacterTable : Singleton<CharacterTable>
 		return string.Empty;
 	}
 
-	// 메인 화면 캐릭터 대사 (index 0~2), 대사가 없으면 빈 문자열
+	// Main screen character line (index 0 to 2); an empty string when there is none
 	public string GetMainDialog(int charID, int index)
 	{
 		if (m_charList.ContainsKey(charID))
@@ -94,7 +94,7 @@ public class CharacterTable : Singleton<CharacterTable>
 		return string.Empty;
 	}
 
-	// 보유하지 않은 캐릭터는 0 레벨
+	// A character not owned is level 0
 	public int GetCharLevel(int charID)
 	{
 		if (m_charLevel.ContainsKey(charID))
@@ -108,7 +108,7 @@ public class CharacterTable : Singleton<CharacterTable>
 		return m_haveList.ContainsKey(charID);
 	}
 
-	// 캐릭터 하나 추가 (0 레벨), 이미 있으면 무시
+	// Adds one character (level 0); ignored if already owned
 	public void SetHaveChar(int charID)
 	{
 		if (m_haveList.ContainsKey(charID))
@@ -118,7 +118,7 @@ public class CharacterTable : Singleton<CharacterTable>
 		m_charLevel[charID] = 0;
 	}
 
-	// 서버의 보유 목록으로 교체
+	// Replaced by the server's owned list
 	public void SetHaveChar(Dictionary<int, CRemoteCharacterData_S> list)
 	{
 		m_haveList.Clear();
@@ -140,20 +140,20 @@ public class CharacterTable : Singleton<CharacterTable>
 	}
 
 	/// <summary>
-	/// 캐릭터 시트 한 줄.
+	/// One row of the character sheet.
 	/// </summary>
 	public class CharcterData
 	{
 		public int m_charID;
 		public string m_name;
-		public int m_skinNo;			// 1 = 기본 캐릭터, 그 외 = 스킨
+		public int m_skinNo;			// 1 = base character, others = skins
 		public bool m_premium;
 
 		public int m_base_hp;
 		public int m_levelup_hp;
 
-		public string m_iconName;		// NGUI 스프라이트
-		public string m_imgMain;		// Resources 경로
+		public string m_iconName;		// NGUI sprite
+		public string m_imgMain;		// Resources path
 		public string m_imgAim;
 		public string m_imgAsm;
 		public string m_imgFall;
@@ -167,7 +167,7 @@ public class CharacterTable : Singleton<CharacterTable>
 		public float m_AddsetupSpeed;
 
 		public string m_dialogueWin;
-		public string[] m_dialogueRoundWin = new string[3];		// 라운드 수(0~)별 대사
+		public string[] m_dialogueRoundWin = new string[3];		// Lines by round count (from 0)
 		public string[] m_dialogueRoundLose = new string[3];
 		public string m_missDesc;
 		public string[] m_mainDialog = new string[3];
@@ -183,7 +183,7 @@ public class CharacterTable : Singleton<CharacterTable>
 		public float GetAimSize()		{ return m_AddaimSize; }
 		public float GetSetupSpeed()	{ return m_AddsetupSpeed; }
 
-		// 시트는 퍼센트, 예) gold_up 10 -> 0.1
+		// The sheet holds percents, e.g. gold_up 10 -> 0.1
 		public float GetAddGoldRate()
 		{
 			return m_goldUp * 0.01f;
@@ -208,28 +208,28 @@ public class CharacterTable : Singleton<CharacterTable>
 		}
 
 		/// <summary>
-		/// 추가 스탯 목록 (GunData.GetGunInpo 와 같은 문구). simple 이면 추가 스탯만, 아니면 설명 + 추가 스탯.
+		/// The extra stats list (same wording as GunData.GetGunInpo). simple gives the extra stats only, otherwise the description + extra stats.
 		/// </summary>
 		public string GetDesc(bool simple)
 		{
 			string str = string.Empty;
 
 			if (m_AddpartsMoveSpeed != 0.0f)
-				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1130, Mathf.Round(m_AddpartsMoveSpeed * 100.0f).ToString()), "\n");	//부품 이동 속도
+				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1130, Mathf.Round(m_AddpartsMoveSpeed * 100.0f).ToString()), "\n");	//parts move speed
 			if (m_AddaimSize != 0.0f)
-				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1131, Mathf.Round(m_AddaimSize * 100.0f).ToString()), "\n");		//조준 영역
+				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1131, Mathf.Round(m_AddaimSize * 100.0f).ToString()), "\n");		//aim area
 			if (m_AddaimSpeed != 0.0f)
-				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1132, Mathf.Round(m_AddaimSpeed * 100.0f).ToString()), "\n");		//조준 속도
+				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1132, Mathf.Round(m_AddaimSpeed * 100.0f).ToString()), "\n");		//aim speed
 			if (m_AddreloadSpeed != 0.0f)
-				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1155, Mathf.Round(m_AddreloadSpeed * 100.0f).ToString()), "\n");	//장전 속도
+				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1155, Mathf.Round(m_AddreloadSpeed * 100.0f).ToString()), "\n");	//reload speed
 			if (m_AddsetupSpeed != 0.0f)
-				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1128, Mathf.Round(m_AddsetupSpeed * 100.0f).ToString()), "\n");	//자세 변경
+				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1128, Mathf.Round(m_AddsetupSpeed * 100.0f).ToString()), "\n");	//stance change
 			if (m_goldUp != 0)
-				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1133, m_goldUp), "\n");											//골드
+				str += StringMng.Instance.Sum(" -", StringMng.Instance.Get(1133, m_goldUp), "\n");											//gold
 
 			string strAdd = string.Empty;
 			if (str.Length > 0)
-				strAdd = StringMng.Instance.Sum(StringMng.Instance.Get(1027), "\n", str);	//추가스탯
+				strAdd = StringMng.Instance.Sum(StringMng.Instance.Get(1027), "\n", str);	//extra stats
 
 			if (simple)
 				return strAdd;

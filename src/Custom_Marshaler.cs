@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using Nettention.Proud;
 
 /// <summary>
-/// 게임 레코드용 마샬러. 생성된 S2C Proxy/Stub 이 컬렉션과 레코드를 이것으로 쓰고 읽는다.
-/// List&lt;int&gt; = int 개수 + 값들, Dictionary&lt;int, T&gt; = int 개수 + (int 키, T 의 필드들) 반복,
-/// 레코드 하나 = 필드들을 선언 순서대로. 읽기는 null 을 돌려주지 않는다: 메시지가 짧으면 그때까지 읽은 것만
-/// 담고 false 를 돌려준다.
+/// Marshaler for the game's records. The generated S2C Proxy/Stub write and read collections and records with it.
+/// List&lt;int&gt; = int count + values, Dictionary&lt;int, T&gt; = int count + (int key, T's fields) repeated,
+/// a record = its fields in declaration order. Reads never return null: on a short message they hold only what was read
+/// so far and return false.
 /// </summary>
 public static class Custom_Marshaler
 {
@@ -68,7 +68,7 @@ public static class Custom_Marshaler
 				Marshaler.Write(msg, value);
 	}
 
-	// 항목이 도중에 끊기면 그 항목은 버린다.
+	// An entry cut off midway is dropped.
 	static bool ReadDict<T>(Message msg, out Dictionary<int, T> b, Func<Message, T, bool> fields) where T : new()
 	{
 		b = new Dictionary<int, T>();

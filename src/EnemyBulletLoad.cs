@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// 상대의 장전. SetData 의 시간이 지나면(RunProcess) 장전 표시와 장전 소리를 내고 상대를 조준 상태로 바꾼다.
-/// PvP 에서는 시간이 0 이고 상대가 보낸 BULLET_LOAD 때 RunProcess 가 불린다.
+/// The opponent's load. When SetData's time has passed (RunProcess), shows the load mark, plays the load sound and sets the opponent to aiming.
+/// In PvP the time is 0, and RunProcess is called on the BULLET_LOAD the opponent sends.
 /// </summary>
 public class EnemyBulletLoad : MonoBehaviour
 {
@@ -20,7 +20,7 @@ public class EnemyBulletLoad : MonoBehaviour
 
 	public void RunProcess()
 	{
-		// 꺼진 오브젝트에서는 코루틴을 시작할 수 없다
+		// A coroutine cannot start on an inactive object
 		if (gameObject.activeInHierarchy)
 		{
 			_LoadCoroutine = StartCoroutine(Load());

@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// 대전 화면의 상대 캐릭터 그림. 조립(asm) → 조준(aim) → 쓰러짐(fall) 그림을 바꾸고, 들고 있는 부품(m_Parts)을 보이거나 숨긴다.
-/// 상대는 PVP/GHOST/FOLLOW 이면 PvpData, 그 밖에는 AiTable 의 캐릭터. 빈 캐릭터(EmptyCharID)면 그리지 않는다.
+/// The opponent's character picture in battle. Switches the assembly (asm) → aim (aim) → fall (fall) pictures and shows or hides the part it holds (m_Parts).
+/// The opponent is PvpData for PVP/GHOST/FOLLOW, otherwise AiTable's character. The empty character (EmptyCharID) is not drawn.
 /// </summary>
 public class EnemyCharControl : MonoBehaviour
 {
@@ -56,7 +56,7 @@ public class EnemyCharControl : MonoBehaviour
 			SetImage(GetChar().GetAimImagePath());
 	}
 
-	/// <summary>상대가 조준에 실패: 총을 내렸다가 aimTime 뒤에 다시 조준한다.</summary>
+	/// <summary>The opponent failed to aim: lowers the gun and aims again after aimTime.</summary>
 	public void FailAim(float aimTime)
 	{
 		StopAllCoroutines();
@@ -74,7 +74,7 @@ public class EnemyCharControl : MonoBehaviour
 			ShowAim();
 	}
 
-	/// <summary>명중할 때마다 불린다. 체력이 남아 있으면 그대로 둔다.</summary>
+	/// <summary>Called on every hit. Left as is while health remains.</summary>
 	public void ShowDead()
 	{
 		if (Singleton<EnemyData>.Instance.m_hp > 0)

@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// 씬 전환 페이드. EndScene 은 fadeTime 동안 화면을 어둡게 한 뒤 씬을 읽고, 같은 시간 동안 다시 밝힌다.
-/// 덮개(m_Cover)는 알파만 바꾼다. 일시정지(timeScale 0) 중에도 전환되도록 실제 시간으로 센다.
+/// Scene change fade. EndScene darkens the screen over fadeTime, loads the scene, then brightens it again over the same time.
+/// Only the cover's (m_Cover) alpha changes. It counts in real time so that scenes change during a pause (timeScale 0) too.
 /// </summary>
 public class Fading : MonoBehaviour
 {
@@ -24,7 +24,7 @@ public class Fading : MonoBehaviour
 
 	public void EndScene(string sceneName, float fadeTime)
 	{
-		// 전환 중에 다시 불리면 새 전환이 이긴다
+		// Called again during a change, the new change wins
 		StopAllCoroutines();
 		StartCoroutine(Fade(sceneName, fadeTime));
 	}

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// 총 강화 창 (Prefab/UI/GunUpgradeUI, GameMng.ShowGunLevelUpUI). 현재 → 다음 레벨의 공격력과 능력치,
-/// 강화 비용을 보여주고 OnUpgrade 로 서버에 강화를 요청한다. 응답(ResponseGunLevel)이 bClickEnable 을 풀고
-/// RefreshData 로 다시 그린다.
+/// The gun upgrade window (Prefab/UI/GunUpgradeUI, GameMng.ShowGunLevelUpUI). Shows the current → next level's attack and stats
+/// and the upgrade cost; OnUpgrade asks the server for the upgrade. The reply (ResponseGunLevel) releases bClickEnable and
+/// redraws with RefreshData.
 /// </summary>
 public class GunUpgradeUI : UiBase
 {
@@ -42,13 +42,13 @@ public class GunUpgradeUI : UiBase
 			GunTable.GetTotalGunDamageRound(gun.m_baseDamage, gun.m_levelup_damage, next),
 			Singleton<GunUpgradeTable>.Instance.GetStatRate(level, gun.m_gunType).ToString("f2"),
 			Singleton<GunUpgradeTable>.Instance.GetStatRate(next, gun.m_gunType).ToString("f2"));
-		// 비용은 지금 레벨 줄의 cost (0 레벨 → 1 레벨은 0 레벨 줄)
+		// The cost is the current level row's cost (level 0 → 1 uses the level 0 row)
 		m_Cost.text = bMax ? "-" : Singleton<Util>.Instance.GetNumberFormat(Singleton<GunUpgradeTable>.Instance.GetUpgradeCost(level));
 		m_UpgradeBtn.isEnabled = !bMax;
 		m_GunSprite.sprite2D = Resources.Load(gun.GetGunImagePath(), typeof(Sprite)) as Sprite;
 	}
 
-	/// <summary>강화 버튼. 골드 부족 등은 서버가 답한다 (100 → 골드 상점 안내).</summary>
+	/// <summary>Upgrade button. The server answers a shortage of gold and the like (100 → the gold shop prompt).</summary>
 	public void OnUpgrade()
 	{
 		int level = Singleton<GunTable>.Instance.GetGunLevel(m_gunID);

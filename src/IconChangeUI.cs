@@ -2,16 +2,16 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// 아이콘 변경 화면 (MainUI.UITYPE.ICON). 상점표의 아이콘을 하나씩 넘겨 보며(OnLeft/OnRight)
-/// 가진 아이콘은 장착(OnChangeBtn → Equip), 없는 아이콘은 상점(MainUI.GoBuyIcon)으로 간다.
-/// 처음 열 때는 장착 중인 아이콘을 보여준다. 아이콘 id 는 상점표 줄의 value.
+/// The icon change screen (MainUI.UITYPE.ICON). Pages through the shop table's icons one by one (OnLeft/OnRight):
+/// an owned icon can be equipped (OnChangeBtn → Equip), one not owned leads to the shop (MainUI.GoBuyIcon).
+/// It first opens on the equipped icon. An icon's id is its shop table row's value.
 /// </summary>
 public class IconChangeUI : UiBase
 {
 	public UISprite m_Icon;
 	public UILabel m_Name;
-	public GameObject m_Equip;		// 장착 중 표시
-	public GameObject m_Lock;		// 가지지 않은 아이콘
+	public GameObject m_Equip;		// Equipped mark
+	public GameObject m_Lock;		// An icon not owned
 
 	List<int> m_iconList = new List<int>();
 	int m_index = 0;
@@ -66,7 +66,7 @@ public class IconChangeUI : UiBase
 		int iconID = m_iconList[m_index];
 		if (!Singleton<ShopTable>.Instance.HaveIcon(iconID))
 			MainUI.GetInstance().GoBuyIcon(iconID);
-		// 이미 장착한 아이콘은 요청하지 않는다
+		// An icon already equipped is not requested
 		else if (iconID != Singleton<ResouceDB>.Instance.selectIcon)
 			UserRequestController.GetInstance().Equip(UserRequestController.REQ_TYPE.Icon, iconID);
 	}
@@ -78,7 +78,7 @@ public class IconChangeUI : UiBase
 
 	void LateUpdate()
 	{
-		// 장착 응답(ResponseEquip) 뒤 한 번 다시 그린다
+		// Redraws once after the equip reply (ResponseEquip)
 		if (Singleton<UpdateFlag>.Instance.iconSelectUpdate)
 		{
 			UpdateItem();

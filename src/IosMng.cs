@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 구글 계정 없이 들어오는 유저의 기기 id (iOS 의 vendor id 에 해당) 로그인.
-/// 저장해 둔 id 가 있으면 그것을 쓰므로 같은 기기는 같은 계정으로 들어온다.
+/// Login by device id (like iOS's vendor id) for users who come in without a Google account.
+/// A stored id is used when there is one, so the same device comes in as the same account.
 /// </summary>
 public class IosMng : MonoBehaviour
 {
@@ -21,14 +21,14 @@ public class IosMng : MonoBehaviour
 		return instance;
 	}
 
-	/// <summary>로그인 id 를 기기 id 로 바꾼다 (Title.Login 전에 부른다).</summary>
+	/// <summary>Switches the login id to the device id (called before Title.Login).</summary>
 	public void SetVenderID()
 	{
 		string venderID = PlayerPrefs.GetString(VENDER_KEY, SystemInfo.deviceUniqueIdentifier);
 		GooglePlayMng.GetInstance().SetGuid(venderID);
 	}
 
-	/// <summary>검수 모드에서 가입할 때, 가입한 id 를 기기에 남긴다.</summary>
+	/// <summary>On sign-up in review mode, keeps the signed-up id on the device.</summary>
 	public void SaveVender()
 	{
 		PlayerPrefs.SetString(VENDER_KEY, GooglePlayMng.GetInstance().m_googleID);

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 대전 중 스킬(아이템) 버튼 (PlayMng.m_skillButton1/2). 한 번 쓰면 bUse, 다른 스킬을 쓰면 잠깐 잠긴다.
+/// A skill (item) button in battle (PlayMng.m_skillButton1/2). Once used it is bUse; using the other skill locks it for a moment.
 /// </summary>
 public class ItemButoonUI : MonoBehaviour
 {
@@ -17,7 +17,7 @@ public class ItemButoonUI : MonoBehaviour
 		m_Button.isEnabled = enable;
 	}
 
-	/// <summary>time 초 동안 잠근다. 그 사이 이 스킬을 쓰지 않았으면 다시 누를 수 있다.</summary>
+	/// <summary>Locks it for time seconds. If this skill was not used meanwhile, it can be pressed again.</summary>
 	public void DisableButton(float time)
 	{
 		ButtonEnable(false);

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// 로딩 씬. 앞 씬(SceneChange)이 정해 둔 NextLevel 을 한 프레임 뒤에 읽는다.
+/// The loading scene. One frame later it loads the NextLevel that the previous scene (SceneChange) set.
 /// </summary>
 public class LoadingMng : MonoBehaviour
 {
@@ -10,7 +10,7 @@ public class LoadingMng : MonoBehaviour
 
 	IEnumerator Start()
 	{
-		// 로딩 화면이 한 번 그려진 뒤에 다음 씬을 읽는다
+		// Loads the next scene once the loading screen has been drawn
 		yield return null;
 		Application.LoadLevel(NextLevel);
 	}

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 조준 마커 (TargetMng.MarkerCurveList 의 곡선 프리팹에 붙는다). 움직임은 같은 오브젝트의 TweenPosition 이 맡고,
-/// TargetMng.CheckSucess 가 이 마커의 위치로 명중을 잰다.
+/// An aim marker (on the curve prefabs of TargetMng.MarkerCurveList). The TweenPosition on the same object moves it,
+/// and TargetMng.CheckSucess measures a hit by this marker's position.
 /// </summary>
 public class Marker : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// 메르센 트위스터(MT19937) 난수 발생기. GameMng.Awake 에서 Init 으로 한 번 시드를 넣고 전역으로 쓴다.
+/// Mersenne Twister (MT19937) random number generator. GameMng.Awake seeds it once with Init; it is used globally.
 /// </summary>
 public class MersenTwister
 {
@@ -31,7 +31,7 @@ public class MersenTwister
 		uint y;
 		if (mti >= N)
 		{
-			// Init 전에 불리면 기본 시드로 초기화
+			// Called before Init: seeds with the default seed
 			if (mti == N + 1)
 				Init(5489);
 
@@ -59,7 +59,7 @@ public class MersenTwister
 		return y;
 	}
 
-	// min 이상 max 미만 (UnityEngine.Random.Range(int, int) 와 같은 범위)
+	// From min up to but not including max (the same range as UnityEngine.Random.Range(int, int))
 	public static int RandomRange(int min, int max)
 	{
 		if (max <= min)
@@ -67,7 +67,7 @@ public class MersenTwister
 		return min + (int)(GenRand() % (uint)(max - min));
 	}
 
-	// min 이상 max 이하
+	// From min up to and including max
 	public static float RandomRange(float min, float max)
 	{
 		return min + (max - min) * (float)(GenRand() * (1.0 / 4294967295.0));

@@ -1,12 +1,12 @@
 /// <summary>
-/// 미니게임 보상. 한 발 맞출 때마다 PlayUI.OnShootMiniGame 이 ORDER 값을 그대로 골드, 주문량으로 넘긴다.
-/// 최종 보상은 서버가 결과(RequestMiniGameResuelt)의 적중 수로 계산해 돌려준다.
+/// Mini game rewards. On each hit PlayUI.OnShootMiniGame passes the ORDER values as they are, as gold and order amount.
+/// The server computes the final reward from the hit count in the result (RequestMiniGameResuelt) and sends it back.
 /// </summary>
 public class MiniGame
 {
 	public enum ORDER
 	{
-		SHOOT = 1,		// 적중 1회당 주문량
-		GOLD = 10,		// 적중 1회당 골드
+		SHOOT = 1,		// Order amount per hit
+		GOLD = 10,		// Gold per hit
 	}
 }

@@ -4,12 +4,12 @@ using System.Collections.Generic;
 using DocsPin;
 
 /// <summary>
-/// 크리스탈 인앱 결제. 상품 목록은 PurchaseTable 시트(키 = 스토어 상품 id)에서 읽는다.
-/// 스토어 결제 -> 서버 영수증 검증(GameMng.m_purchaseType 의 스토어) -> 서버가 크리스탈을 주고 응답하면 Consume.
+/// In-app purchase of crystals. The product list is read from the PurchaseTable sheet (key = store product id).
+/// Store payment -> server receipt check (the store of GameMng.m_purchaseType) -> the server gives the crystals and replies, then Consume.
 /// </summary>
 public class Purchase : Singleton<Purchase>
 {
-	// 스토어 종류 (서버 검증 요청에 이름이 type 으로 간다)
+	// Store kinds (the name goes as type in the server check request)
 	public enum PurchaseType
 	{
 		NONE,
@@ -30,7 +30,7 @@ public class Purchase : Singleton<Purchase>
 
 	public readonly Dictionary<string, CrystalData> crystalList = new Dictionary<string, CrystalData>();
 
-	// 결제는 됐지만 서버 검증 후 소모(Consume)되지 않은 상품 (상품 id -> 영수증)
+	// Products paid for but not yet consumed (Consume) after the server check (product id -> receipt)
 	readonly Dictionary<string, string> m_unconsumed = new Dictionary<string, string>();
 
 	public void LoadData()
@@ -55,7 +55,7 @@ public class Purchase : Singleton<Purchase>
 		}
 	}
 
-	// 메인 화면 진입 시: 소모되지 않은 결제를 다시 검증 요청
+	// On entering the main screen: asks again for a check of the payments not consumed
 	public void InitMarket()
 	{
 		foreach (KeyValuePair<string, string> pair in m_unconsumed)
@@ -68,7 +68,7 @@ public class Purchase : Singleton<Purchase>
 		{
 			if (!paid)
 			{
-				// 결제 취소/실패: 아무것도 주지 않는다
+				// Payment cancelled or failed: gives nothing
 				GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.PURCHASE_FAIL));
 				return;
 			}
@@ -78,7 +78,7 @@ public class Purchase : Singleton<Purchase>
 		});
 	}
 
-	// 서버 검증 성공(error 0 또는 4) 후 UserResponseController 가 부른다
+	// Called by UserResponseController after a successful server check (error 0 or 4)
 	public void Consume(string productID)
 	{
 		m_unconsumed.Remove(productID);

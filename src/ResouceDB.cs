@@ -1,37 +1,37 @@
 using UnityEngine;
 
 /// <summary>
-/// 유저 재화(골드, 크리스탈, 주문 마일리지, 행동력)와 프로필, 전적. 로그인/유저 데이터 응답의 SetBaseData 로
-/// 채워지고, 이후 서버 응답과 로컬 보상으로 갱신된다. 값이 바뀌면 MainUI 라벨 갱신 플래그를 세운다.
+/// The user's currencies (gold, crystals, order mileage, action points), profile and record. Filled by SetBaseData from the login/user data
+/// replies, then updated by server replies and local rewards. A change sets the MainUI label refresh flag.
 /// </summary>
 public class ResouceDB : Singleton<ResouceDB>
 {
-	// 랭킹 시즌 종료까지 남은 시간(초)과 그 값을 받은 시각
+	// Seconds left until the ranking season ends, and when that value came
 	public static int rank_reward_time;
 	public static float rank_reward_Recivetime;
 
 	public string m_guID;
-	public string m_userID;			// 닉네임
+	public string m_userID;			// Nickname
 	public int m_level;
 
 	public string m_rank;
 	public int m_rankPoint;
 	public int m_rankPointBest;
-	public string m_rankAcm;		// 최고 랭크
+	public string m_rankAcm;		// Best rank
 
 	public int m_gold;
-	public int m_cash;				// 크리스탈
+	public int m_cash;				// Crystals
 	public int m_orderMoney;
 
 	public int m_actionPointCur;
 	public int m_ActionPointMax;
 
-	public int m_wins;				// 연승
+	public int m_wins;				// Win streak
 	public int m_totalWins;
 	public int m_loseCount;
 	public int m_seasonWins;
-	public int m_bestWinsCount;		// 최다 연승
-	public int m_pvpCount;			// 총 대전 수 (계급 기준)
+	public int m_bestWinsCount;		// Longest win streak
+	public int m_pvpCount;			// Total battles (the basis of the grade)
 	public float m_pvpBestTime;
 	public float m_bestTimeAttack;
 
@@ -42,11 +42,11 @@ public class ResouceDB : Singleton<ResouceDB>
 	public int m_ghostPoint;
 	public bool m_bMail;
 
-	public int m_miniGameCount;		// 미니게임 티켓
-	public bool m_miniGameAdFlag;	// 광고로 미니게임 추가 플레이를 이미 썼는지
+	public int m_miniGameCount;		// Mini game tickets
+	public bool m_miniGameAdFlag;	// Whether the extra mini game play by ad is already used
 
 	/// <summary>
-	/// 인자 순서는 CRemoteUserData_S 를 넘기는 UserResponseController.SetBaseData 와 같다.
+	/// The arguments are in the order of UserResponseController.SetBaseData, which passes CRemoteUserData_S.
 	/// </summary>
 	public void SetBaseData(string guid, string userId, int level, string rank, int rankPoint, int money, int cash, int orderMoney,
 		int pointCur, int pointMax, int pointTime, int winLocal, int loseLocal, int character, int gun, float pvpBestTime,
@@ -81,12 +81,12 @@ public class ResouceDB : Singleton<ResouceDB>
 		m_miniGameCount = ticket;
 		m_miniGameAdFlag = minigameAd;
 
-		// 남은 충전 시간은 각 타이머로
+		// The refill time left goes to each timer
 		ActionPointTimer.GetInstance().SetTime(pointTime);
 		MiniGameTimer.GetInstance().SetTime(ticketTime);
 
 		Singleton<PlayData>.Instance.NationalCode(country);
-		// 장착 캐릭터 (총은 MainUI 로 들어갈 때 GameMng.ChangeScene 이 설정)
+		// Equipped character (the gun is set by GameMng.ChangeScene on entering MainUI)
 		Singleton<PlayerData>.Instance.SetCharData(character);
 
 		Refresh();
@@ -97,8 +97,8 @@ public class ResouceDB : Singleton<ResouceDB>
 		Singleton<UpdateFlag>.Instance.MainUpdate(true);
 	}
 
-	#region 행동력
-	// 타이머 회복은 최대치까지만
+	#region Action points
+	// Timer refills only up to the maximum
 	public void AddActionPoint()
 	{
 		if (m_actionPointCur < m_ActionPointMax)
@@ -124,7 +124,7 @@ public class ResouceDB : Singleton<ResouceDB>
 	}
 	#endregion
 
-	#region 재화
+	#region Currencies
 	public void AddGold(int gold)			{ m_gold += gold; Refresh(); }
 	public void SetGold(int gold)			{ m_gold = gold; Refresh(); }
 	public void UseGold(int gold)			{ m_gold -= gold; Refresh(); }
@@ -138,7 +138,7 @@ public class ResouceDB : Singleton<ResouceDB>
 	public void UseOrderMoney(int money)	{ m_orderMoney -= money; Refresh(); }
 	#endregion
 
-	#region 전적, 랭크
+	#region Record, rank
 	public void AddRankPoint(int point)		{ m_rankPoint += point; Refresh(); }
 	public void SetRankPoint(int point)		{ m_rankPoint = point; Refresh(); }
 	public void SetRank(string rank)		{ m_rank = rank; Refresh(); }
@@ -157,7 +157,7 @@ public class ResouceDB : Singleton<ResouceDB>
 	}
 	#endregion
 
-	#region 장착, 알림
+	#region Equipment, notices
 	public void SetChar(int charID)		{ m_charID = charID; }
 	public void SetGun(int gunID)		{ m_gunID = gunID; }
 	public void SetIcon(int iconID)		{ selectIcon = iconID; Refresh(); }
@@ -173,7 +173,7 @@ public class ResouceDB : Singleton<ResouceDB>
 	}
 	#endregion
 
-	#region 미니게임
+	#region Mini game
 	public bool MiniGameAble()
 	{
 		return m_miniGameCount > 0;

@@ -3,14 +3,14 @@ using System.Collections;
 using System.Collections.Generic;
 
 /// <summary>
-/// 캠페인 승리 보상 룰렛 (ResultUI_Campaign.m_RouletteUI). 서버가 정한 칸(probIndex)에서 멈추도록
-/// 칸들을 점점 느리게 돌린 뒤, 결과를 잠깐 보여주고 target 에 "RoultteEnd" 를 보낸다.
-/// prob_id 0 인 칸은 골드 보상(prob_value).
+/// The campaign win reward roulette (ResultUI_Campaign.m_RouletteUI). Spins the slots slower and slower to stop at the slot the
+/// server chose (probIndex), shows the result for a moment and sends "RoultteEnd" to target.
+/// A slot with prob_id 0 is a gold reward (prob_value).
 /// </summary>
 public class RouletteUI : MonoBehaviour
 {
-	const int ROUND = 3;			// 멈추기 전에 도는 바퀴 수
-	const float STEP_MIN = 0.05f;	// 칸 사이 시간 (처음 ~ 끝)
+	const int ROUND = 3;			// Turns before stopping
+	const float STEP_MIN = 0.05f;	// Time between slots (start to end)
 	const float STEP_MAX = 0.35f;
 	const float RESULT_TIME = 1.0f;
 

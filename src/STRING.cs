@@ -1,9 +1,9 @@
 /// <summary>
-/// stringtable 의 문자열 id. StringMng.Get(int, ...) 에 그대로 넘긴다.
+/// String ids of the stringtable, passed as they are to StringMng.Get(int, ...).
 /// </summary>
 public class STRING
 {
-	// 기록(RecordUI) 항목 이름
+	// Record (RecordUI) item names
 	public const int NATION = 1086;
 	public const int LOGIN_SERVER = 1087;
 	public const int USER_ID = 1088;
@@ -19,23 +19,23 @@ public class STRING
 	public const int MAX_GET_CASH = 1098;
 	public const int TITLE_TOTAL_STATUS_POINT = 1099;
 
-	// 결과 화면
+	// Result screen
 	public const int WL_REVIEW = 1100;
 	public const int WL_CAMPAIGNCLEAR = 1103;
 	public const int RESULT_POINT_MSG = 1106;
 
-	// 인앱 결제가 완료되지 않음
+	// In-app purchase not completed
 	public const int PURCHASE_FAIL = 1113;
 
-	// 서버 응답 메시지
+	// Server reply messages
 	public class ID
 	{
 		public const int ST_CampaignStartErr = 1107;
-		public const int ST_Follow_Not_Exist = 1109;	// %s 이름
+		public const int ST_Follow_Not_Exist = 1109;	// %s: name
 		public const int ST_Common_Err_Code = 1110;
 		public const int ST_Follow_Full = 1118;
 		public const int ST_DuplicateName = 1119;
-		public const int ST_Follow_Exist = 1068;		// %s 이름
-		public const int ST_MiniGameErr = 1135;			// %s 남은 시간
+		public const int ST_Follow_Exist = 1068;		// %s: name
+		public const int ST_MiniGameErr = 1135;			// %s: time left
 	}
 }

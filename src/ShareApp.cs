@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 친구 초대 문구 공유. 안드로이드 액티비티의 shareText 가 공유 창을 띄운다.
+/// Shares the friend invitation text. The Android activity's shareText opens the share window.
 /// </summary>
 public class ShareApp : Singleton<ShareApp>
 {

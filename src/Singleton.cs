@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 게임 전역 데이터/매니저의 베이스. 씬 오브젝트가 아닌 일반 클래스로, 처음 접근할 때 한 번 생성되어
-/// 씬이 바뀌어도 계속 유지된다.
+/// Base of the game's global data and managers. A plain class, not a scene object, made once on first access
+/// and kept across scene changes.
 /// </summary>
 public class Singleton<T> where T : class, new()
 {
@@ -23,7 +23,7 @@ public class Singleton<T> where T : class, new()
 		return Instance;
 	}
 
-	// 하위 클래스들이 MonoBehaviour 처럼 print 로 로그를 남긴다.
+	// Subclasses log with print as a MonoBehaviour does.
 	public static void print(object message)
 	{
 		Debug.Log(message);

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// T스토어 결제 영수증. 자바 쪽이 AndroidMng.TStoreFirstRecipet / TStoreSecondRecipet 로
-/// 거래 id 와 서명 데이터를 차례로 넘기면, 둘을 모아 서버 검증을 요청한다.
-/// 상품 id 는 서버가 거래 id 로 찾는다.
+/// T store payment receipt. When the Java side, through AndroidMng.TStoreFirstRecipet / TStoreSecondRecipet,
+/// passes the transaction id and the signature data in turn, it joins the two and asks the server to check them.
+/// The server finds the product id by the transaction id.
 /// </summary>
 public class TStoreMng : MonoBehaviour
 {

@@ -2,27 +2,27 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// 튜토리얼 대전 진행. 대사는 TutorialDialogueTable 의 단계를 차례로 보여주고(마지막 단계는 이긴 때),
-/// 대사창 터치(OnNext)로 다음 진행:
-///  대전 시작 → 라운드 시작(PlayUI.On_Start) / 조립 시작 → 첫 조합 안내 / 첫 조합 → 나머지 조합 안내 /
-///  조립 완료 → 장전(PlayMng.EndAssemble) + 장전 화살표 / 장전 끝(BulletLoadMng) → 조준 화살표 /
-///  적 쓰러뜨림 → 만화 씬(닉네임 입력)으로.
-/// 조합은 부품표에서 순서대로 한 쌍씩 안내한다 (PartsMng.SetTutorialData: 그 두 부품만 터치 가능, 손가락 표시).
+/// The tutorial battle's progress. Shows the lines of TutorialDialogueTable's steps in order (the last step on a win),
+/// and a touch on the talk box (OnNext) moves on:
+///  battle start → round start (PlayUI.On_Start) / assembly start → first join guide / first join → guide for the other joins /
+///  assembly done → load (PlayMng.EndAssemble) + load arrow / load done (BulletLoadMng) → aim arrow /
+///  enemy down → the cartoon scene (nickname entry).
+/// Joins are guided one pair at a time in the parts table's order (PartsMng.SetTutorialData: only those two parts can be touched, a finger shows them).
 /// </summary>
 public class TutorialMng : MonoBehaviour
 {
 	enum STEP
 	{
 		NONE,
-		START,		// 대전 시작 대사, 터치하면 라운드 시작
-		ASSEMBLE,	// 조립 시작 대사, 터치하면 첫 조합 안내
-		JOIN,		// 첫 조합 뒤 대사, 터치하면 다음 조합 안내
-		COMPLETE,	// 조립 완료 대사, 터치하면 장전
-		AIM,		// 조준 대사, 터치하면 닫기만
-		WIN,		// 적을 쓰러뜨린 대사, 터치하면 만화 씬
+		START,		// Battle start line; a touch starts the round
+		ASSEMBLE,	// Assembly start line; a touch guides the first join
+		JOIN,		// Line after the first join; a touch guides the next joins
+		COMPLETE,	// Assembly done line; a touch loads
+		AIM,		// Aim line; a touch only closes it
+		WIN,		// Enemy down line; a touch goes to the cartoon scene
 	}
 
-	public GameObject m_TalkBox;		// 자식 "Label" 에 대사
+	public GameObject m_TalkBox;		// The child "Label" holds the line
 	public GameObject m_TargetArrow;
 	public GameObject m_BulletLoadArrow;
 
@@ -34,7 +34,7 @@ public class TutorialMng : MonoBehaviour
 	int m_dialogue = 0;
 	STEP m_step = STEP.NONE;
 
-	// 안내할 조합 {부품1, 부품2, 결과}, 조합한 순서대로
+	// Joins to guide {part1, part2, result}, in join order
 	List<int[]> m_joinList = new List<int[]>();
 	int m_joinIndex = 0;
 
@@ -72,8 +72,8 @@ public class TutorialMng : MonoBehaviour
 	}
 
 	/// <summary>
-	/// 처음 보이는 부품(100번대)부터 "ableparts 가 남은 부품에 있는" 쌍을 찾아 결과 부품으로 바꾸기를 반복해
-	/// 조립 순서를 만든다. 부품표는 쌍이 대칭(A↔B)이므로 먼저 찾은 쪽 기준으로 한 번만 넣는다.
+	/// From the parts shown first (the 100s), repeatedly finds a pair "whose ableparts is among the remaining parts" and turns it into the result part,
+	/// which builds the assembly order. The parts table's pairs are symmetric (A↔B), so each goes in once, by the side found first.
 	/// </summary>
 	void MakeJoinList()
 	{
@@ -109,8 +109,8 @@ public class TutorialMng : MonoBehaviour
 	}
 
 	/// <summary>
-	/// 튜토리얼 진행 지점마다 불린다: 대전 시작(PlayUI.Start), 조립 시작(PlayMng.GameStart),
-	/// 안내한 조합 완성(PartsMng), 조립 완료(PartsMng), 장전 끝(BulletLoadMng), 적 쓰러뜨림(PlayUI.FireSucess).
+	/// Called at each tutorial point: battle start (PlayUI.Start), assembly start (PlayMng.GameStart),
+	/// a guided join done (PartsMng), assembly done (PartsMng), load done (BulletLoadMng), enemy down (PlayUI.FireSucess).
 	/// </summary>
 	public void ShowDialLogue()
 	{
@@ -119,7 +119,7 @@ public class TutorialMng : MonoBehaviour
 
 		if (!m_bStarted)
 		{
-			// 대전 씬의 첫 호출. 적 체력은 아직 이전 값일 수 있어 먼저 본다
+			// The battle scene's first call. Checked first, since the enemy's health may still hold the old value
 			m_bStarted = true;
 			Show(STEP.START, m_dialogue++);
 		}
@@ -142,7 +142,7 @@ public class TutorialMng : MonoBehaviour
 		}
 		else
 		{
-			// 안내한 조합이 끝났다
+			// The guided joins are done
 			m_joinIndex++;
 			if (m_joinIndex >= m_joinList.Count)
 			{
@@ -162,7 +162,7 @@ public class TutorialMng : MonoBehaviour
 
 	void Show(STEP step, int dialogue)
 	{
-		// 마지막 대사는 이긴 때만 쓴다
+		// The last line is used only on a win
 		int last = Singleton<TutorialDialogueTable>.Instance.GetLastDialougeNum();
 		if (step != STEP.WIN && dialogue >= last)
 			dialogue = last - 1;
@@ -177,7 +177,7 @@ public class TutorialMng : MonoBehaviour
 		PartsMng.GetInstance().SetTutorialData(join[2], join[0], join[1]);
 	}
 
-	/// <summary>대사창 터치: 보여준 대사에 따라 다음으로 진행한다.</summary>
+	/// <summary>Talk box touch: moves on according to the line shown.</summary>
 	public void OnNext()
 	{
 		STEP step = m_step;
@@ -202,7 +202,7 @@ public class TutorialMng : MonoBehaviour
 			EnableBulletLoadArrow(true);
 			break;
 		case STEP.WIN:
-			// 튜토리얼 대전은 여기서 끝. 만화 씬이 닉네임을 받는다 (PlayData.m_cartoonNum == 1)
+			// The tutorial battle ends here. The cartoon scene takes the nickname (PlayData.m_cartoonNum == 1)
 			m_bEnable = false;
 			Singleton<PlayData>.Instance.m_bIsTutorial = false;
 			GameMng.GetInstance().ChangeScene(GameMng.SCENE_TYPE.CartoonUI, 0.5f);

@@ -5,11 +5,11 @@ using System.Collections.Generic;
 using esLibs.Detector.Util;
 
 /// <summary>
-/// 숫자/시간 표시 형식, 버전 확인, 스토어 이동, 난수 같은 공용 기능.
+/// Shared helpers: number/time formats, the version check, store links, random numbers and the like.
 /// </summary>
 public class Util : Singleton<Util>
 {
-	// 해킹 감지 이벤트를 받을 옵저버 목록 (HackingEventMng 가 등록/해제)
+	// Observers of hacking detection events (HackingEventMng adds and removes them)
 	public static readonly HackEvent mHackEvent = new HackEvent();
 
 	public class HackEvent
@@ -28,7 +28,7 @@ public class Util : Singleton<Util>
 		}
 	}
 
-	// 스토어 페이지 (업데이트, 리뷰)
+	// Store page (update, review)
 	const string MARKET_URL_ANDROID = "market://details?id=APP_ID_PLACEHOLDER";
 	const string MARKET_URL_IOS = "itms-apps://itunes.apple.com/app/APP_ID_PLACEHOLDER";
 
@@ -39,15 +39,15 @@ public class Util : Singleton<Util>
 		Debug.Log("[CustomLog] " + log);
 	}
 
-	// 무료 앱 빌드 (서버에는 pay_check = !IsFreeApp() 로 전달)
+	// Free app build (passed to the server as pay_check = !IsFreeApp())
 	public bool IsFreeApp()
 	{
 		return true;
 	}
 
 	/// <summary>
-	/// 서버가 알려준 버전과 GameMng.version 을 '.' 단위 숫자로 비교해서 클라이언트가 같거나 높으면 true.
-	/// 예) 클라 1.2.0, 서버 1.2 -> true / 클라 1.1.9, 서버 1.2.0 -> false (업데이트 안내)
+	/// Compares the server's version with GameMng.version number by number between '.'; true when the client's is the same or higher.
+	/// E.g. client 1.2.0, server 1.2 -> true / client 1.1.9, server 1.2.0 -> false (update prompt)
 	/// </summary>
 	public bool CheckVersion(string serverVersion)
 	{
@@ -78,7 +78,7 @@ public class Util : Singleton<Util>
 		return number.ToString("#,0", System.Globalization.CultureInfo.InvariantCulture);
 	}
 
-	// 초 -> "분:초.1/100초", 예) 83.456 -> "01:23.45", -1.5 -> "-00:01.50"
+	// Seconds -> "min:sec.1/100 sec", e.g. 83.456 -> "01:23.45", -1.5 -> "-00:01.50"
 	public string GetTimeformat(float time)
 	{
 		string sign = (time < 0f) ? "-" : string.Empty;
@@ -86,7 +86,7 @@ public class Util : Singleton<Util>
 		return string.Format("{0}{1:D2}:{2:D2}.{3:D2}", sign, centi / 6000, (centi / 100) % 60, centi % 100);
 	}
 
-	// showDay 면 하루 이상 남았을 때 "1d 02:03:04", 아니면 전체 시간 "26:03:04"
+	// With showDay and a day or more left, "1d 02:03:04"; otherwise the whole time, "26:03:04"
 	public string TimeFormat(TimeSpan time, bool showDay)
 	{
 		if (showDay && time.Days > 0)
@@ -95,7 +95,7 @@ public class Util : Singleton<Util>
 		return string.Format("{0:D2}:{1:D2}:{2:D2}", (int)time.TotalHours, time.Minutes, time.Seconds);
 	}
 
-	// 하루 이상이면 일수만 "2 Days", 아니면 "05:03:04"
+	// A day or more shows only the days, "2 Days"; otherwise "05:03:04"
 	public string DayTimeFormat(TimeSpan time)
 	{
 		if (time.Days > 1)
@@ -105,7 +105,7 @@ public class Util : Singleton<Util>
 		return TimeFormat(time, false);
 	}
 
-	// percent% 확률로 true
+	// true with a percent% chance
 	public bool DoHaveChance(int percent)
 	{
 		return MersenTwister.RandomRange(0, 100) < percent;

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// 공지/커뮤니티 웹 페이지 창 (GameMng.prefabShowURL).
-/// 이 프로젝트의 WebView 는 대역(stand-in)이다: 아무것도 그리지 않고 아무것도 받아오지 않는다.
-/// 창이 열려 있는지(뒤로 가기가 닫는다)와 "오늘 하루 보지 않기"(PlayerPrefs "NOTICE_SHOW"+url)만 다룬다.
+/// The notice/community web page window (GameMng.prefabShowURL).
+/// This project's WebView is a stand-in: it draws nothing and fetches nothing.
+/// It only tracks whether the window is open (Back closes it) and "don't show again today" (PlayerPrefs "NOTICE_SHOW"+url).
 /// </summary>
 public class WebView : MonoBehaviour
 {
@@ -21,7 +21,7 @@ public class WebView : MonoBehaviour
 		Debug.Log("WebView (stand-in, not loaded) : " + url);
 	}
 
-	/// <summary>"오늘 하루 보지 않기": GameMng.ShowURL 이 같은 날에는 이 주소를 다시 열지 않는다.</summary>
+	/// <summary>"Don't show again today": GameMng.ShowURL does not open this address again on the same day.</summary>
 	public void OnNotToday()
 	{
 		if (m_bShowDate)
