@@ -266,6 +266,7 @@ public class ShopTable : Singleton<ShopTable>
                     GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1046));
                     break;
                 case ShopTable.Shop_Type.CHARACTER:
+                case ShopTable.Shop_Type.PREMIUM_CHAR:
                     Singleton<CharacterTable>.Instance.SetHaveChar(shopData.value);
                     // Characters are paid in gold when price_gold is nonzero, otherwise in
                     // crystals; a row never charges both.

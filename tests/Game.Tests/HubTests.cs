@@ -124,7 +124,7 @@ public class HubTests
 	public void GunAndCharacterDetailPagesBuyPremiumGunsWithOrderMoney()
 	{
 		GameServer.Record r = Known("Collector");
-		r.order = 600;
+		r.order = 600; r.cash = 150;
 		Play.ToMain("Collector");
 		Play.Tap("UI/MainUI", "OnShopBtn");
 
@@ -145,8 +145,19 @@ public class HubTests
 		Assert.Contains("UI/ShopUI/charDetail/charName: Desert Kid", Player.Show());
 		Play.Tap("UI/ShopUI/charDetail", "OnBuy");
 		Says("You bought Desert Kid.");
-		Assert.Equal(50, r.cash);
+		Assert.Equal(100, r.cash);
 		Assert.True(r.chars.ContainsKey(2));
+		Close();
+
+		Play.Tap("UI/ShopUI", "OnPremiumSelect");
+		Play.Tap("UI/ShopUI", "OnTab2Press");  // the premium characters
+		Play.Until(() => Play.Shows("UI/ShopUI/grid/032/name: Lady Lola"));
+		Play.Tap("UI/ShopUI/grid/032", "OnDetailShow");
+		Play.Tap("UI/ShopUI/charDetail", "OnBuy");
+		Says("You bought Lady Lola.");
+		Assert.Contains("m_lbCash: 0\n", Player.Show());
+		Assert.True(Singleton<CharacterTable>.Instance.HaveChar(3));
+		Assert.Equal(0, r.cash);
 	}
 
 	[Fact]
