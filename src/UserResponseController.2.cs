@@ -457,7 +457,7 @@ public class UserResponseController : Singleton<UserResponseController>
         }
         else if (error_code == 102)
         {
-            ResourceChkMng.GetInstance().ShowMessage(ShopTable.Shop_Type.CRYSTAL);
+            ResourceChkMng.GetInstance().ShowMessage(ShopTable.Shop_Type.GOLD);
         }
 
         DBController.GetInstance().Disconnect();

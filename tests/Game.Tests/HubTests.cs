@@ -316,5 +316,16 @@ public class HubTests
 		Assert.Contains("m_lbGold: 100\n", Player.Show());
 		Assert.Equal(2, r.statPoints);
 		Assert.Equal(100, r.gold);
+
+		// Spent again, the reset is refused for the gold it costs.
+		Play.Tap("UI/StatusUI/statusList1", "OnPlusButton");
+		Play.Tap("UI/StatusUI", "OnOkButton");
+		Says("Applied.");
+		Close();
+		Play.Tap("UI/StatusUI", "SendStatusReset");
+		Play.Until(() => Play.Shows("UI/prefabMessageBoxResource/m_ResourceGold/Label: 500"));
+		Yes("UI/prefabMessageBoxResource");
+		Says("Not enough gold. Go to the shop?");
+		Assert.Equal(new[] { 0, 1, 0, 0 }, r.stats);
 	}
 }
