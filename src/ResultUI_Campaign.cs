@@ -184,8 +184,8 @@ public class ResultUI_Campaign : MonoBehaviour
 		m_bIsWin = bIsWin;	
 		int nROulRondomValue = 0;
 		
-		// A stage that was already cleared yields no gold or stat reward.
-		if(Singleton<AiTable>.Instance.m_curChapter.IsClearStage() == true)
+		// A loss, or a stage that was already cleared, yields no gold or stat reward.
+		if(m_bIsWin == false || Singleton<AiTable>.Instance.m_curChapter.IsClearStage() == true)
 		{
 			m_nClearGetGold = 0;
 			m_nClearGetStat = 0;

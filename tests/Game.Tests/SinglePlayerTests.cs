@@ -61,7 +61,10 @@ public class SinglePlayerTests
 		Assert.Equal(8, r.ap);
 		for (int round = 0; round < 2; round++) Battle.GoOn();  // lost: the enemy shoots
 		Play.Until(() => Player.Scene == "Result_Campaign");
-		Play.Until(() => Play.Shows("m_labelGoldUp: +0"));
+		Play.Until(() => Play.Shows("m_labelGoldUp: +0") && Play.Shows("m_labelStatPointUp: +0"));
+		// A loss earns nothing: the labels stop at the gold and points the player holds.
+		Assert.Contains("m_labelGold: " + Singleton<Util>.Instance.GetNumberFormat(Singleton<ResouceDB>.Instance.m_gold) + "\n", Player.Show());
+		Assert.Contains("m_labelStatPoint: " + Singleton<StatusMng>.Instance.remainPoint + "\n", Player.Show());
 		Play.Tap("UI/ResultUI_Campaign", "OnEnd");
 		Play.Until(() => Player.Scene == "MainUI" && Play.Shows("m_lbGold: " + Singleton<Util>.Instance.GetNumberFormat(r.gold)));
 		Assert.Equal(1, r.chapters[1]);
