@@ -408,7 +408,7 @@ public class EnemyMng : MonoBehaviour {
 	
 	/// <summary>
 	/// While time is paused, a shot timed after the current play time counts as the enemy's win;
-	/// earlier shots are sent only as a shot.
+	/// earlier shots, and every shot while time runs, are sent as the enemy's loss (ENEMY_ACTION.LOSE).
 	/// </summary>
 	void DecideWin(float fRate, float enemyTime)
 	{
