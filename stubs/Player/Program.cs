@@ -29,7 +29,7 @@ public static class Player
 		return string.IsNullOrEmpty(v) ? value : v;
 	}
 
-	// A fresh engine (every object gone) with these settings and the scene table, then scene "Title".
+	// A fresh engine (every object gone) with these settings and the scene table, then the first scene "Splash".
 	public static void Boot(string dataDir, string playerId, string host, int port)
 	{
 		DataDir = dataDir; PlayerId = playerId; Host = host; Port = port;
@@ -40,7 +40,7 @@ public static class Player
 		Engine.Reset();  // also reads the PlayerPrefs of the data folder
 		Engine.SceneLoader = name => { Scene = name; Scenes.Build(name); };
 		Engine.Prefabs = Scenes.Prefabs;
-		Engine.LoadScene("Title");
+		Engine.LoadScene("Splash");
 	}
 
 	// What a touch on an NGUI button does: the method sent to the object found by name or path.

@@ -12,6 +12,15 @@ public static class Scenes
 {
 	public static readonly Dictionary<string, Action> Table = new Dictionary<string, Action>
 	{
+		// The first scene (its name is not in the code): after a short delay its Fading fades to the loading scene, which opens Title.
+		["Splash"] = () =>
+		{
+			SceneChange c = Go("Splash", typeof(SceneChange), typeof(Fading)).GetComponent<SceneChange>();
+			c.NextSceneName = "Loading";
+			c.Delay = 0.5f;
+		},
+		["Loading"] = () => Go("Loading", typeof(LoadingMng)),
+
 		["Title"] = () =>
 		{
 			// The persistent objects (GameMng.ReStart destroys both before it reloads Title).
