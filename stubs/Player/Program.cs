@@ -16,6 +16,7 @@ public static class Player
 	public static string PlayerId = Env("PLAYER_ID", "player1");
 	public static string DataDir = Env("DATA_DIR", "data");
 	public static bool PhoneGranted = Env("PHONE_PERMISSION", "GRANTED") == "GRANTED";
+	public static bool AccountGranted = Env("ACCOUNT_PERMISSION", "GRANTED") == "GRANTED";
 	public static SystemLanguage Language = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), Env("LANGUAGE", "English"), true);
 	// The build's server type (GameMng.serverType): SolvaLin_PC, or LiveSever for a live build that asks for its region.
 	public static DBController.ServerType ServerType = (DBController.ServerType)Enum.Parse(typeof(DBController.ServerType), Env("SERVER_TYPE", "SolvaLin_PC"), true);
@@ -37,6 +38,7 @@ public static class Player
 		Engine.PlayerId = playerId;
 		Engine.Language = Language;
 		Engine.PhoneGranted = PhoneGranted;
+		Engine.AccountGranted = AccountGranted;
 		Engine.Reset();  // also reads the PlayerPrefs of the data folder
 		Engine.SceneLoader = name => { Scene = name; Scenes.Build(name); };
 		Engine.Prefabs = Scenes.Prefabs;

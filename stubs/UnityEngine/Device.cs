@@ -19,9 +19,9 @@ namespace UnityEngine
                 case "checkPermission":
                     Answer("SetPermissionCheck", Engine.PhoneGranted ? "true" : "false");
                     Answer("Set_ReadPhone_Permission", Engine.PhoneGranted ? "GRANTED" : "DENIED");
-                    Answer("Set_GetAccount_Permission", "GRANTED");
+                    Answer("Set_GetAccount_Permission", Engine.AccountGranted ? "GRANTED" : "DENIED");
                     break;
-                case "requestPermission": Answer("RequestPermissionsResult", "true"); break;
+                case "requestPermission": Answer("RequestPermissionsResult", Engine.AccountGranted ? "true" : "false"); break;  // DENIED: the user refuses it
                 case "requestPermissionPhoneState": Engine.PhoneGranted = true; Answer("RequestPermissionsPhoneStateResult", "0"); break;  // the user allows it
                 case "GetNationalCode": Answer("SetNationalCode", Engine.NationalCode); break;
             }

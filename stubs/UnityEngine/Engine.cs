@@ -15,6 +15,7 @@ namespace UnityEngine
         public static string PlayerId = "player1";
         public static string NationalCode = "KR";
         public static bool PhoneGranted = true;  // READ_PHONE_STATE already allowed (else asked when the game requests it)
+        public static bool AccountGranted = true;  // GET_ACCOUNTS allowed (else the player refuses it when asked)
         public static bool QuitRequested { get; private set; }
         public static int FrameCount { get; private set; }
         public static event Action<string> Logged;

@@ -49,6 +49,24 @@ public class StartTests
 		Assert.Contains("m_lbCash: " + Singleton<Util>.Instance.GetNumberFormat(r.cash), screen);
 	}
 
+	// The account permission refused when asked: the game logs in with the device id, and a new device goes on to the tutorial.
+	[Fact]
+	public void RefusedAccountPermissionLogsInWithTheDeviceId()
+	{
+		Player.AccountGranted = false;
+		try
+		{
+			string id = Play.Boot();
+			Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+			Play.Tap("UI/Title", "OnTouch");
+			Play.Until(() => Play.Shows("prefabMessageBox/m_Label: " + Singleton<StringMng>.Instance.Get(1144)));
+			Play.Tap("UI/prefabMessageBox", "OnClose");
+			Play.Until(() => GooglePlayMng.GetInstance().m_googleID == "device-" + id, 600);
+			Play.Until(() => Player.Scene == "CartoonUI");
+		}
+		finally { Player.AccountGranted = true; }
+	}
+
 	static void Talk(string shown)
 	{
 		Play.Until(() => Play.Shows("m_TalkBox/Label: " + shown), 600);
