@@ -64,11 +64,12 @@ public static class Player
 		return true;
 	}
 
-	// An EasyTouch touch start and up on the object.
+	// An EasyTouch touch start and up on the object; EasyTouch picks only an active object with an enabled collider.
 	public static bool Touch(string path)
 	{
 		GameObject go = Find(path);
 		if (go == null) return false;
+		if (!go.activeInHierarchy || !go.GetComponents<Collider>().Any(c => c.enabled)) { Debug.Log("Player: " + path + " is not touchable now"); return false; }
 		EasyTouch.Touch(go);
 		return true;
 	}

@@ -129,6 +129,7 @@ public static class Scenes
 			// Up to 10 parts on the table at the start; dummyN holds the places for N parts.
 			PartsMng parts = Go("PartsMng", typeof(PartsMng)).GetComponent<PartsMng>();
 			parts.partsList = Row<GunTouch>(parts.gameObject, Num("partsList", 10), typeof(Animator));
+			foreach (GunTouch t in parts.partsList) t.m_collider = t.gameObject.AddComponent<BoxCollider>();  // the part's own touch area
 			parts.dummy7 = Row<Transform>(parts.gameObject, Num("dummy7_", 7));
 			parts.dummy8 = Row<Transform>(parts.gameObject, Num("dummy8_", 8));
 			parts.dummy9 = Row<Transform>(parts.gameObject, Num("dummy9_", 9));

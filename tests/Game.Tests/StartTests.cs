@@ -99,6 +99,7 @@ public class StartTests
 		// Assembly by touch: the guided pairs, each joined part taking the result's name.
 		Talk("A rival wants a duel!");
 		Talk("Touch two glowing parts");
+		Assert.False(Player.Touch("PartsMng/103"));  // not a guided part: its collider is off
 		foreach (int[] j in new[] { new[] { 101, 102, 201 }, new[] { 201, 103, 202 }, new[] { 202, 104, 203 }, new[] { 203, 105, 204 }, new[] { 204, 106, 205 }, new[] { 205, 107, 206 } })
 		{
 			Assert.True(Player.Touch("PartsMng/" + j[0]) && Player.Touch("PartsMng/" + j[1]));
