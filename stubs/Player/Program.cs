@@ -104,15 +104,17 @@ public static class Player
 			case "tap" when w.Length >= 3: Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null); break;
 			case "touch" when w.Length == 2: Touch(w[1]); break;
 			case "back": Engine.PressKey(KeyCode.Escape); break;
+			case "home": Engine.Pause(true); break;
+			case "resume": Engine.Pause(false); break;
 			case "wait" when w.Length == 2 && float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out sec):
 				wait = (int)(sec * 60); break;
 			case "show": Console.Write(Show()); break;
 			case "quit": Application.Quit(); break;
-			default: Console.WriteLine("commands: tap OBJECT METHOD [ARG] | touch OBJECT | back | wait SECONDS | show | quit"); break;
+			default: Console.WriteLine("commands: tap OBJECT METHOD [ARG] | touch OBJECT | back | home | resume | wait SECONDS | show | quit"); break;
 		}
 	}
 
-	// Frames at 60 per second of real time until Application.Quit; one typed command between two frames.
+	// Frames at 60 per second of real time until Application.Quit (none while the app is in the background); one typed command between two frames.
 	static void Main()
 	{
 		Boot(DataDir, PlayerId, Host, Port);
@@ -131,7 +133,7 @@ public static class Player
 		{
 			if (wait > 0) wait--;
 			else if (input.TryDequeue(out cmd)) Run(cmd, ref wait);
-			Engine.Frame();
+			if (!Engine.Paused) Engine.Frame();
 			long ahead = ++frames * 1000 / 60 - clock.ElapsedMilliseconds;
 			if (ahead > 0) Thread.Sleep((int)ahead);
 		}

@@ -16,6 +16,7 @@ namespace UnityEngine
         public static string NationalCode = "KR";
         public static bool PhoneGranted = true;  // READ_PHONE_STATE already allowed (else asked when the game requests it)
         public static bool AccountGranted = true;  // GET_ACCOUNTS allowed (else the player refuses it when asked)
+        public static bool Paused { get; private set; }  // the app in the background (the Home key)
         public static bool QuitRequested { get; private set; }
         public static int FrameCount { get; private set; }
         public static event Action<string> Logged;
@@ -48,7 +49,7 @@ namespace UnityEngine
             objects.Clear(); scripts.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear();
             sleeping.Clear(); later.Clear(); keys.Clear(); pressed.Clear();
             time = unscaled = 0; timeScale = 1; FrameCount = 0; pendingLoad = null;
-            QuitRequested = false; building = false;
+            QuitRequested = false; Paused = false; building = false;
             PlayerPrefs.Load();
             Social.user = new LocalUser();
             Random.rng = new System.Random(1);
@@ -498,6 +499,14 @@ namespace UnityEngine
         // ---------------- misc ----------------
 
         public static void Later(double delay, Action act) => later.Add((unscaled + delay, act));
+
+        // The app going to the background (the Home key) or coming back: OnApplicationPause on every script, as the engine does.
+        public static void Pause(bool paused)
+        {
+            Paused = paused;
+            foreach (var b in scripts.ToArray())
+                if (b._awake && !b._dead && Method(b.GetType(), "OnApplicationPause", 1) is MethodInfo m) Run(b, m, new object[] { paused });
+        }
 
         internal static void Quit()
         {

@@ -156,6 +156,27 @@ public class OnlineTests
 		Assert.Equal(1, Play.Server.Get("k-Quitter").wins);
 	}
 
+	// The Home key: a campaign battle pauses and stays paused on coming back. A ranked match drops the connection, and on
+	// coming back message 1111's OK reports the forfeit (PanelCheck) and goes to the main screen.
+	[Fact]
+	public void HomeKeyPausesACampaignBattleAndForfeitsARankedMatch()
+	{
+		Play.ToMain("Sleeper");
+		Battle.Start("OnCampainBtn", "UI/CampaginUI", "OnStart");
+		Engine.Pause(true);
+		Engine.Pause(false);
+		Engine.RunSeconds(1);
+		Assert.True(PlayUI.GetInstance().IsPause());
+
+		Peer peer = ToRankedRound("Sleeper", "Waker");
+		Engine.Pause(true);
+		Engine.Pause(false);
+		Play.Until(() => Play.Shows("prefabMessageBox/m_Label: " + Singleton<StringMng>.Instance.Get(1111)), 60);
+		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Until(peer, () => Player.Scene == "MainUI" && peer.Got.Contains("p2p leave"));
+		peer.Net.Disconnect();
+	}
+
 	// Alone in the waiting room, the player meets a registered ghost, which replays its recorded times.
 	[Fact]
 	public void GhostMatchForALonePlayer()
