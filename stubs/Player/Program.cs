@@ -16,6 +16,7 @@ public static class Player
 	public static string PlayerId = Env("PLAYER_ID", "player1");
 	public static string DataDir = Env("DATA_DIR", "data");
 	public static bool PhoneGranted = Env("PHONE_PERMISSION", "GRANTED") == "GRANTED";
+	public static bool AccountGranted = Env("ACCOUNT_PERMISSION", "GRANTED") == "GRANTED";
 	public static SystemLanguage Language = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), Env("LANGUAGE", "English"), true);
 	// The build's server type (GameMng.serverType): SolvaLin_PC, or LiveSever for a live build that asks for its region.
 	public static DBController.ServerType ServerType = (DBController.ServerType)Enum.Parse(typeof(DBController.ServerType), Env("SERVER_TYPE", "SolvaLin_PC"), true);
@@ -29,7 +30,7 @@ public static class Player
 		return string.IsNullOrEmpty(v) ? value : v;
 	}
 
-	// A fresh engine (every object gone) with these settings and the scene table, then scene "Title".
+	// A fresh engine (every object gone) with these settings and the scene table, then the first scene "Splash".
 	public static void Boot(string dataDir, string playerId, string host, int port)
 	{
 		DataDir = dataDir; PlayerId = playerId; Host = host; Port = port;
@@ -37,10 +38,11 @@ public static class Player
 		Engine.PlayerId = playerId;
 		Engine.Language = Language;
 		Engine.PhoneGranted = PhoneGranted;
+		Engine.AccountGranted = AccountGranted;
 		Engine.Reset();  // also reads the PlayerPrefs of the data folder
 		Engine.SceneLoader = name => { Scene = name; Scenes.Build(name); };
 		Engine.Prefabs = Scenes.Prefabs;
-		Engine.LoadScene("Title");
+		Engine.LoadScene("Splash");
 	}
 
 	// What a touch on an NGUI button does: the method sent to the object found by name or path.
@@ -62,11 +64,12 @@ public static class Player
 		return true;
 	}
 
-	// An EasyTouch touch start and up on the object.
+	// An EasyTouch touch start and up on the object; EasyTouch picks only an active object with an enabled collider.
 	public static bool Touch(string path)
 	{
 		GameObject go = Find(path);
 		if (go == null) return false;
+		if (!go.activeInHierarchy || !go.GetComponents<Collider>().Any(c => c.enabled)) { Debug.Log("Player: " + path + " is not touchable now"); return false; }
 		EasyTouch.Touch(go);
 		return true;
 	}
@@ -101,15 +104,17 @@ public static class Player
 			case "tap" when w.Length >= 3: Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null); break;
 			case "touch" when w.Length == 2: Touch(w[1]); break;
 			case "back": Engine.PressKey(KeyCode.Escape); break;
+			case "home": Engine.Pause(true); break;
+			case "resume": Engine.Pause(false); break;
 			case "wait" when w.Length == 2 && float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out sec):
 				wait = (int)(sec * 60); break;
 			case "show": Console.Write(Show()); break;
 			case "quit": Application.Quit(); break;
-			default: Console.WriteLine("commands: tap OBJECT METHOD [ARG] | touch OBJECT | back | wait SECONDS | show | quit"); break;
+			default: Console.WriteLine("commands: tap OBJECT METHOD [ARG] | touch OBJECT | back | home | resume | wait SECONDS | show | quit"); break;
 		}
 	}
 
-	// Frames at 60 per second of real time until Application.Quit; one typed command between two frames.
+	// Frames at 60 per second of real time until Application.Quit (none while the app is in the background); one typed command between two frames.
 	static void Main()
 	{
 		Boot(DataDir, PlayerId, Host, Port);
@@ -128,7 +133,7 @@ public static class Player
 		{
 			if (wait > 0) wait--;
 			else if (input.TryDequeue(out cmd)) Run(cmd, ref wait);
-			Engine.Frame();
+			if (!Engine.Paused) Engine.Frame();
 			long ahead = ++frames * 1000 / 60 - clock.ElapsedMilliseconds;
 			if (ahead > 0) Thread.Sleep((int)ahead);
 		}

@@ -49,6 +49,24 @@ public class StartTests
 		Assert.Contains("m_lbCash: " + Singleton<Util>.Instance.GetNumberFormat(r.cash), screen);
 	}
 
+	// The account permission refused when asked: the game logs in with the device id, and a new device goes on to the tutorial.
+	[Fact]
+	public void RefusedAccountPermissionLogsInWithTheDeviceId()
+	{
+		Player.AccountGranted = false;
+		try
+		{
+			string id = Play.Boot();
+			Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+			Play.Tap("UI/Title", "OnTouch");
+			Play.Until(() => Play.Shows("prefabMessageBox/m_Label: " + Singleton<StringMng>.Instance.Get(1144)));
+			Play.Tap("UI/prefabMessageBox", "OnClose");
+			Play.Until(() => GooglePlayMng.GetInstance().m_googleID == "device-" + id, 600);
+			Play.Until(() => Player.Scene == "CartoonUI");
+		}
+		finally { Player.AccountGranted = true; }
+	}
+
 	static void Talk(string shown)
 	{
 		Play.Until(() => Play.Shows("m_TalkBox/Label: " + shown), 600);
@@ -81,6 +99,7 @@ public class StartTests
 		// Assembly by touch: the guided pairs, each joined part taking the result's name.
 		Talk("A rival wants a duel!");
 		Talk("Touch two glowing parts");
+		Assert.False(Player.Touch("PartsMng/103"));  // not a guided part: its collider is off
 		foreach (int[] j in new[] { new[] { 101, 102, 201 }, new[] { 201, 103, 202 }, new[] { 202, 104, 203 }, new[] { 203, 105, 204 }, new[] { 204, 106, 205 }, new[] { 205, 107, 206 } })
 		{
 			Assert.True(Player.Touch("PartsMng/" + j[0]) && Player.Touch("PartsMng/" + j[1]));
