@@ -79,6 +79,7 @@ public static class Scenes
 			foreach (FieldInfo f in typeof(RankingUI).GetFields())
 				if (typeof(RankingUI).GetField(f.Name.Split('_')[0] + "_RankUI") is FieldInfo b && b != f && f.GetValue(rank) is UnityEngine.Object w)
 					(w as GameObject ?? ((Component)w).gameObject).transform.parent = ((GameObject)b.GetValue(rank)).transform;
+			Add(Inactive(rank.m_RankingReward), typeof(RankingReward), typeof(TweenAlpha));  // the reward info, shown on request
 			// The language list writes the picked item to its label, then tells OptionUI.
 			OptionUI opt = Go("UI/OptionUI").GetComponent<OptionUI>();
 			opt.languagePopUP.onChange.Add(new EventDelegate(opt.langagueLabel, "SetCurrentSelection"));

@@ -156,7 +156,7 @@ public class MailOptionsTests
 		See("WINS_ListView/0/LabelName: Ace0");
 		Assert.False(Play.Shows("TIMEATTACK_ListView"));  // one board at a time
 		Play.Tap("UI/RankingUI", "ShowRankingReward");
-		Assert.True(Engine.FindByPath("UI/RankingUI/m_RankingReward").activeInHierarchy);
+		See("m_RankingReward/m_notice: Season rewards are sent to your mailbox by rank");
 		Play.Tap("UI/MainUI", "ShowGradeUI");
 		See("GradeTableUI/grid/0000000002/Mark/Label: Sheriff");
 	}
