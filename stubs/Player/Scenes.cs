@@ -84,6 +84,9 @@ public static class Scenes
 			OptionUI opt = Go("UI/OptionUI").GetComponent<OptionUI>();
 			opt.languagePopUP.onChange.Add(new EventDelegate(opt.langagueLabel, "SetCurrentSelection"));
 			opt.languagePopUP.onChange.Add(new EventDelegate(opt, "OnChangeLangauage"));
+			// The coupon window's prefab (its copies are the window), with the code field's label.
+			CouponUI coupon = Add(Inactive(opt.CouponUIPrefab), typeof(CouponUI)).GetComponent<CouponUI>();
+			coupon.m_Input.label = coupon.m_Input.transform.FindChild("Label").GetComponent<UILabel>();
 			Go("UI/StatusUI").GetComponent<StatusUI>().statusList = Row<Status_Item>(Go("UI/StatusUI"), Num("statusList", 4));
 		},
 

@@ -238,13 +238,16 @@ public class MailOptionsTests
 	public void CouponRepliesEachCode()
 	{
 		GameServer.Record r = Main("Couponer");
+		Options();
+		Play.Tap("UI/OptionUI", "OnCoupon");
 		(string code, string text)[] cases =
 		{
 			("9007", "Coupon accepted!"), ("9007", "This coupon has already"), ("1234", "This coupon does not"), ("9006-20200101", "This coupon has expired"),
 		};
 		foreach (var c in cases)
 		{
-			UserRequestController.GetInstance().CouponSend(c.code);
+			Play.Tap("UI/CouponUIPrefab/m_Input", "OnInput", c.code);
+			Play.Tap("UI/CouponUIPrefab", "OnOK");
 			See("prefabMessageBox/m_Label: " + c.text);
 			Play.Tap("UI/prefabMessageBox", "OnClose");
 			Engine.RunSeconds(1);
