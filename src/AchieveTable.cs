@@ -19,6 +19,8 @@ public class AchieveTable : Singleton<AchieveTable>
 	public class AchieveData
 	{
 		public int id;
+		public string title;
+		public string desc;
 		public ACHIEVE_TYPE type;
 		public int goal;
 		public bool bGet;		// 보상 받음
@@ -58,6 +60,8 @@ public class AchieveTable : Singleton<AchieveTable>
 				string key = keys[i].ToString();
 				AchieveData data = new AchieveData();
 				data.id = int.Parse(key);
+				data.title = docs.get<string>(key, "title");
+				data.desc = docs.get<string>(key, "desc");
 				data.type = (ACHIEVE_TYPE)System.Enum.Parse(typeof(ACHIEVE_TYPE), docs.get<string>(key, "type"));
 				data.goal = docs.get<int>(key, "goal");
 				m_achieveList.Add(data.id, data);

@@ -58,7 +58,7 @@ public static class Scenes
 			main.m_BtnList = types.Select(t => Go("UI/MainUI/Btn" + t + "/Icon").transform.parent.gameObject).ToArray();
 			// The tab panels in UITYPE order, inactive until shown (null: the code has no class for that screen).
 			Type[] panels = { typeof(HomeUI), typeof(CampaginUI), typeof(MiniGameUI), typeof(PVPUI), typeof(ShopUI), typeof(FollowUI),
-				typeof(OptionUI), typeof(RankingUI), typeof(GunChangeUI), typeof(CharChangeUI), typeof(MailUI), typeof(IconChangeUI), null, typeof(StatusUI), null };
+				typeof(OptionUI), typeof(RankingUI), typeof(GunChangeUI), typeof(CharChangeUI), typeof(MailUI), typeof(IconChangeUI), typeof(AchieveUI), typeof(StatusUI), null };
 			main.m_UiObjectList = types.Select((t, i) => Off("UI/" + (panels[i] == null ? t : panels[i].Name), panels[i])).ToArray();
 
 			GameObject home = Go("UI/HomeUI");
@@ -87,6 +87,10 @@ public static class Scenes
 			// The coupon window's prefab (its copies are the window), with the code field's label.
 			CouponUI coupon = Add(Inactive(opt.CouponUIPrefab), typeof(CouponUI)).GetComponent<CouponUI>();
 			coupon.m_Input.label = coupon.m_Input.transform.FindChild("Label").GetComponent<UILabel>();
+			// The achievement row: its receive button's caption; the row under an inactive holder, so only its copies show.
+			AchieveUI ach = Go("UI/AchieveUI").GetComponent<AchieveUI>();
+			Add(ach.itemPrefab.transform.FindChild("GetBtn").gameObject, typeof(UILabel)).GetComponent<UILabel>().text = "Receive";
+			ach.itemPrefab.transform.parent = Off("UI/AchieveUI/Prefabs").transform;
 			Go("UI/StatusUI").GetComponent<StatusUI>().statusList = Row<Status_Item>(Go("UI/StatusUI"), Num("statusList", 4));
 		},
 

@@ -109,16 +109,20 @@ public class MailOptionsTests
 	}
 
 	[Fact]
-	public void QuestRewardIsClaimedOnceAndSentByMail()
+	public void AchievementRewardIsReceivedOnceFromTheListAndSentByMail()
 	{
-		GameServer.Record r = Main("Quester");
-		UserRequestController.GetInstance().QuestSend(1);
+		GameServer.Record r = Main("Quester", x => x.pvpCount = 1);
+		Play.Tap("UI/HomeUI", "OnAchieve");
+		See("UI/AchieveUI/grid/1/Value: 1 / 1");
+		Assert.True(Play.Shows("grid/2/Title: First win") && !Play.Shows("grid/2/GetBtn"));  // not reached: no receive button
+		Play.Tap("UI/AchieveUI/grid/1/GetBtn", "OnClick");
 		See("Quest complete! The reward was sent to your mailbox.");
-		Assert.True(Singleton<AchieveTable>.Instance.m_achieveList[1].bGet && Singleton<ResouceDB>.Instance.m_bMail);
 		Play.Tap("UI/prefabMessageBox", "OnClose");
-		UserRequestController.GetInstance().QuestSend(1);  // already claimed: the server refuses, nothing shows
 		Engine.RunSeconds(1);
-		Assert.False(Play.Shows("Quest complete!"));
+		Assert.False(Player.Tap("UI/AchieveUI/grid/1/GetBtn", "OnClick"));  // received: its button is gone
+		Play.Tap("UI/AchieveUI", "OnClose");
+		Play.Tap("UI/HomeUI", "OnMail");
+		See("titleLabel: Quest reward");
 		Assert.Single(r.gifts);
 	}
 
