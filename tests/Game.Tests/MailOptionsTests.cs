@@ -109,16 +109,20 @@ public class MailOptionsTests
 	}
 
 	[Fact]
-	public void QuestRewardIsClaimedOnceAndSentByMail()
+	public void AchievementRewardIsReceivedOnceFromTheListAndSentByMail()
 	{
-		GameServer.Record r = Main("Quester");
-		UserRequestController.GetInstance().QuestSend(1);
+		GameServer.Record r = Main("Quester", x => x.pvpCount = 1);
+		Play.Tap("UI/HomeUI", "OnAchieve");
+		See("UI/AchieveUI/grid/1/Value: 1 / 1");
+		Assert.True(Play.Shows("grid/2/Title: First win") && !Play.Shows("grid/2/GetBtn"));  // not reached: no receive button
+		Play.Tap("UI/AchieveUI/grid/1/GetBtn", "OnClick");
 		See("Quest complete! The reward was sent to your mailbox.");
-		Assert.True(Singleton<AchieveTable>.Instance.m_achieveList[1].bGet && Singleton<ResouceDB>.Instance.m_bMail);
 		Play.Tap("UI/prefabMessageBox", "OnClose");
-		UserRequestController.GetInstance().QuestSend(1);  // already claimed: the server refuses, nothing shows
 		Engine.RunSeconds(1);
-		Assert.False(Play.Shows("Quest complete!"));
+		Assert.False(Player.Tap("UI/AchieveUI/grid/1/GetBtn", "OnClick"));  // received: its button is gone
+		Play.Tap("UI/AchieveUI", "OnClose");
+		Play.Tap("UI/HomeUI", "OnMail");
+		See("titleLabel: Quest reward");
 		Assert.Single(r.gifts);
 	}
 
@@ -156,7 +160,7 @@ public class MailOptionsTests
 		See("WINS_ListView/0/LabelName: Ace0");
 		Assert.False(Play.Shows("TIMEATTACK_ListView"));  // one board at a time
 		Play.Tap("UI/RankingUI", "ShowRankingReward");
-		Assert.True(Engine.FindByPath("UI/RankingUI/m_RankingReward").activeInHierarchy);
+		See("m_RankingReward/m_notice: Season rewards are sent to your mailbox by rank");
 		Play.Tap("UI/MainUI", "ShowGradeUI");
 		See("GradeTableUI/grid/0000000002/Mark/Label: Sheriff");
 	}
@@ -238,13 +242,16 @@ public class MailOptionsTests
 	public void CouponRepliesEachCode()
 	{
 		GameServer.Record r = Main("Couponer");
+		Options();
+		Play.Tap("UI/OptionUI", "OnCoupon");
 		(string code, string text)[] cases =
 		{
 			("9007", "Coupon accepted!"), ("9007", "This coupon has already"), ("1234", "This coupon does not"), ("9006-20200101", "This coupon has expired"),
 		};
 		foreach (var c in cases)
 		{
-			UserRequestController.GetInstance().CouponSend(c.code);
+			Play.Tap("UI/CouponUIPrefab/m_Input", "OnInput", c.code);
+			Play.Tap("UI/CouponUIPrefab", "OnOK");
 			See("prefabMessageBox/m_Label: " + c.text);
 			Play.Tap("UI/prefabMessageBox", "OnClose");
 			Engine.RunSeconds(1);
