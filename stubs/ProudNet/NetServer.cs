@@ -100,17 +100,6 @@ namespace Nettention.Proud
 			lock (SyncRoot) groups.Remove(group);
 		}
 
-		// Closes the client's socket; its reader thread then runs the leave (P2P leave events, ClientLeaveHandler).
-		public bool CloseConnection(HostID client)
-		{
-			lock (SyncRoot)
-			{
-				if (!clients.TryGetValue(client, out Client c)) return false;
-				c.tcp.Close();
-				return true;
-			}
-		}
-
 		public override bool Send(HostID[] remotes, RmiContext rmiContext, Message msg)
 		{
 			lock (SyncRoot) return Relay(HostID.HostID_Server, false, remotes, msg);

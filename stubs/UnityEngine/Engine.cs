@@ -470,13 +470,11 @@ namespace UnityEngine
             catch (Exception e) { Fail(e); }
         }
 
-        internal static void Send(GameObject go, string name, object value, SendMessageOptions opt, bool broadcast)
+        internal static void Send(GameObject go, string name, object value, SendMessageOptions opt)
         {
             bool got = false;
-            foreach (var g in broadcast ? Tree(go, true) : new List<GameObject> { go })
-            {
-                if (!g.activeInHierarchy) continue;
-                foreach (var c in g._comps.ToArray())
+            if (go.activeInHierarchy)
+                foreach (var c in go._comps.ToArray())
                 {
                     if (c is not MonoBehaviour b || b._dead) continue;
                     var t = b.GetType();
@@ -492,7 +490,6 @@ namespace UnityEngine
                     else continue;
                     got = true;
                 }
-            }
             if (!got && opt == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + name + " has no receiver!");
         }
 

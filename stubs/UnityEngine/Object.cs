@@ -133,10 +133,8 @@ namespace UnityEngine
 
         public static GameObject Find(string name) => Engine.Lookup(name, true);
 
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => Engine.Send(this, methodName, value, options, false);
-        public void SendMessage(string methodName, SendMessageOptions options) => Engine.Send(this, methodName, null, options, false);
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => Engine.Send(this, methodName, value, options, true);
-        public void BroadcastMessage(string methodName, SendMessageOptions options) => Engine.Send(this, methodName, null, options, true);
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => Engine.Send(this, methodName, value, options);
+        public void SendMessage(string methodName, SendMessageOptions options) => Engine.Send(this, methodName, null, options);
     }
 
     public class Component : Object
@@ -151,8 +149,6 @@ namespace UnityEngine
         public T[] GetComponents<T>() => _go is null ? new T[0] : _go.GetComponents<T>();
         public T GetComponentInParent<T>() => _go is null ? default : _go.GetComponentInParent<T>();
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => _go?.SendMessage(methodName, value, options);
-        public void SendMessage(string methodName, SendMessageOptions options) => _go?.SendMessage(methodName, options);
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => _go?.BroadcastMessage(methodName, value, options);
     }
 
     // Translation-only hierarchy: world position = parent's world position + local position.

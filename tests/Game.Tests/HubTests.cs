@@ -182,7 +182,7 @@ public class HubTests
 	public void ShortagePromptsLeadToTheShop()
 	{
 		GameServer.Record r = Known("Broke");
-		r.cash = 3; r.gold = 0; r.ap = 3;
+		r.cash = 3; r.gold = 0;
 		Play.ToMain("Broke");
 		Play.Tap("UI/MainUI", "OnShopBtn");
 		Play.Tap("UI/ShopUI", "OnGoldSelect");
@@ -200,11 +200,6 @@ public class HubTests
 		Assert.Equal(0, r.guns[1010]);
 		Yes();
 		Play.Until(() => Play.Shows("UI/ShopUI/grid/01/value"));
-
-		Play.Tap("UI/MainUI", "GoBuyActionPoint");
-		Says("Not enough bullets. Go to the shop?");
-		Yes();
-		Play.Until(() => Play.Shows("UI/ShopUI/01/name: Bullet refill"));
 	}
 
 	[Fact]

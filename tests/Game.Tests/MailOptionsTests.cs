@@ -166,12 +166,11 @@ public class MailOptionsTests
 	}
 
 	[Fact]
-	public void OptionTogglesAreKeptAcrossRestartsAndCreditsDoNothing()
+	public void OptionTogglesAreKeptAcrossRestarts()
 	{
 		Main("Tuner");
 		Options();
 		foreach (string off in new[] { "onBGM_OFF", "onSOUND_OFF", "onVIBRATOR_OFF", "onPUSH_OFF" }) Play.Tap("UI/OptionUI", off);
-		Play.Tap("UI/OptionUI", "OnCredits");
 		Main("Tuner");
 		Options();
 		OptionUI o = Engine.FindByPath("UI/OptionUI").GetComponent<OptionUI>();

@@ -47,8 +47,6 @@ class Peer
 		Net.Connect(param);
 	}
 
-	public bool Has(string line) { Net.FrameMove(); return Got.Contains(line); }
-
 	// Sends a battle action to the game's player (EnemyMng.ENEMY_ACTION).
 	public void Act(EnemyMng.ENEMY_ACTION a, float rate = 100, float time = 1) { C2C.P2PRequestGunCheck(Other, Ctx, (int)a, rate, time); }
 }

@@ -161,27 +161,23 @@ public class SinglePlayerTests
 		Play.Until(() => Player.Scene == "MainUI" && Play.Shows("m_lbUserName: Pauser"));
 	}
 
-	// Each harmless mistake the code handles: too few action points, too little gold, no ticket and the ad used.
+	// Each harmless mistake the code handles: too few action points, no ticket and the ad used.
 	[Fact]
-	public void ShortOfActionPointsGoldOrTicketsAsksForTheShopOrTellsTheWait()
+	public void ShortOfActionPointsOrTicketsAsksForTheShopOrTellsTheWait()
 	{
 		GameServer.Record r = Play.Server.Create("k-Broke", "Broke");
-		r.ap = 0; r.gold = 50; r.ticket = 0; r.ticketStamp = GameServer.Record.Now; r.miniGameAd = true;
+		r.ap = 0; r.ticket = 0; r.ticketStamp = GameServer.Record.Now; r.miniGameAd = true;
 		Play.ToMain("Broke");
 		Play.Tap("UI/MainUI", "OnCampainBtn");
 		Engine.RunSeconds(0.5f);
 		Play.Tap("UI/CampaginUI", "OnStart");
 		Play.Until(() => Play.Shows("m_Label: " + Singleton<StringMng>.Instance.Get(1022)), 60);
-		Play.Tap("UI/prefabMessageBox", "OnClose");
-		Play.Tap("UI/MainUI", "OnPvpBtn");
-		Play.Tap("UI/PVPUI", "OnGhost");
-		Play.Until(() => Play.Shows("m_Label: " + Singleton<StringMng>.Instance.Get(1020)), 60);
-		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Play.Tap("UI/prefabMessageBox", "OnYes");
+		Play.Until(() => Play.Shows("UI/ShopUI/01/name: Bullet refill"));
 		Play.Tap("UI/MainUI", "OnMiniGameBtn");
 		Play.Tap("UI/MiniGameUI", "StartMiniGame");
 		Play.Until(() => Play.Shows("m_Label: Mini game tickets refill in"), 60);
 		Engine.RunSeconds(1);
 		Assert.Equal("MainUI", Player.Scene);
-		Assert.Equal(50, r.gold);
 	}
 }

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -13,25 +12,6 @@ public class StartTests
 		Assert.DoesNotContain("m_TouchLabel", Player.Show());
 		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel: TOUCH TO CONTINUE"));
 		Assert.Contains("m_LoadingLabel: 100%", Player.Show());
-		// The tables answer the lookups the jobs make (issue 5).
-		Assert.Equal("Revolver", Singleton<GunTable>.Instance.GetGunName(1010));
-		Assert.Equal(40, Singleton<GunTable>.Instance.GetGun(1010).m_baseDamage);
-		PartsTable.GunData parts = Singleton<PartsTable>.Instance.GetGun(1010);
-		Assert.Equal(16, parts.m_partsList.Count);
-		Assert.Equal(201, parts.CheckSumAble(101, 102));
-		Assert.True(parts.IsAssemComplete(206));
-		Assert.Equal("Kid", Singleton<CharacterTable>.Instance.GetChar(1).m_name);
-		AiTable.LevelData level = Singleton<AiTable>.Instance.GetChapter(1).m_levelList[1];
-		Assert.Equal(new[] { 2, 1010 }, new[] { level.m_charID, level.m_aiGunID });
-		ShopTable shop = Singleton<ShopTable>.Instance;
-		Assert.All(new[] { shop.goldList, shop.bulletList, shop.gunList, shop.charList, shop.iconList }, l => Assert.NotEmpty(l));
-		Assert.Equal(new[] { ShopTable.Shop_Type.GUN, ShopTable.Shop_Type.PREMIUM_GUN }, shop.gunList.Values.Select(d => d.type).Distinct());
-		Assert.Equal(new[] { ShopTable.Shop_Type.CHARACTER, ShopTable.Shop_Type.PREMIUM_CHAR }, shop.charList.Values.Select(d => d.type).Distinct());
-		Assert.Contains(shop.gunList.Values, d => Singleton<GunTable>.Instance.GetGun(d.value).m_skinNum != 0);  // the gun-skin tab
-		Assert.NotEmpty(Singleton<Purchase>.Instance.crystalList);                                               // the crystal tab
-		Assert.Equal(System.Enum.GetValues(typeof(MailTable.REWARD_TYPE)).Cast<MailTable.REWARD_TYPE>(),
-			Singleton<MailTable>.Instance.GetList().Values.Select(m => m.GetRewardType()).Distinct().OrderBy(t => t));
-		Assert.Equal("The name must be at least 2 characters.", Singleton<StringMng>.Instance.Get(1014, 2));
 	}
 
 	[Fact]

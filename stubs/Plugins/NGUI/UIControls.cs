@@ -29,21 +29,18 @@ public class UIToggle : UIWidgetContainer
 	static readonly List<UIToggle> list = new List<UIToggle>();
 	public static UIToggle current;
 	public int group;
-	public bool startsActive;
-	public bool optionCanBeNone;
 	public List<EventDelegate> onChange = new List<EventDelegate>();
-	bool mIsActive, mStarted, mInit;
+	bool mIsActive, mStarted;
 
-	public bool value { get { return mInit ? mIsActive : startsActive; } set { Set(value); } }
+	public bool value { get { return mIsActive; } set { Set(value); } }
 
 	void OnEnable() { if (!list.Contains(this)) list.Add(this); }
 	void OnDisable() { list.Remove(this); }
-	void Start() { if (!mInit) { mIsActive = startsActive; mInit = true; } mStarted = true; }
+	void Start() { mStarted = true; }
 
 	// Before Start the state is only stored; afterwards a change turns off the rest of the group and runs onChange.
 	public void Set(bool state)
 	{
-		mInit = true;
 		if (!mStarted) { mIsActive = state; return; }
 		if (mIsActive == state) return;
 		if (state && group != 0)
@@ -57,61 +54,45 @@ public class UIToggle : UIWidgetContainer
 
 	public void OnClick()
 	{
-		if (!enabled || (group != 0 && value && !optionCanBeNone)) return;
+		if (!enabled || (group != 0 && value)) return;
 		value = !value;
 	}
 }
 
 public class UIGrid : UIWidgetContainer
 {
-	public enum Arrangement { Horizontal, Vertical }
-	public Arrangement arrangement = Arrangement.Horizontal;
-	public int maxPerLine;
-	public float cellWidth = 200f, cellHeight = 200f;
 	public bool repositionNow;
 
 	void Start() { Reposition(); }
 
 	void Update() { if (repositionNow) { repositionNow = false; Reposition(); } }
 
-	// Lays the active children out in cells, in child order, row by row (or column by column).
+	// Lays the active children out in 200-unit cells, in child order, in one row.
 	public void Reposition()
 	{
 		int i = 0;
 		foreach (Transform t in NGUITools.ActiveChildren(transform))
-		{
-			int line = maxPerLine > 0 ? i / maxPerLine : 0, pos = maxPerLine > 0 ? i % maxPerLine : i;
-			t.localPosition = arrangement == Arrangement.Horizontal
-				? new Vector3(pos * cellWidth, -line * cellHeight, 0f)
-				: new Vector3(line * cellWidth, -pos * cellHeight, 0f);
-			i++;
-		}
+			t.localPosition = new Vector3(i++ * 200f, 0f, 0f);
 	}
 }
 
 public class UITable : UIWidgetContainer
 {
-	public int columns;
-	public float padding;
 	public bool repositionNow;
 
 	void Start() { Reposition(); }
 
 	void Update() { if (repositionNow) { repositionNow = false; Reposition(); } }
 
-	// Stacks the active children downwards by their widget heights (in rows of `columns` when set).
+	// Stacks the active children downwards by their widget heights.
 	public void Reposition()
 	{
-		float x = 0f, y = 0f, rowHeight = 0f;
-		int col = 0;
+		float y = 0f;
 		foreach (Transform t in NGUITools.ActiveChildren(transform))
 		{
 			UIWidget w = t.GetComponent<UIWidget>();
-			float wid = w ? w.width : 0f, hei = w ? w.height : 0f;
-			t.localPosition = new Vector3(x, y, 0f);
-			if (hei > rowHeight) rowHeight = hei;
-			if (columns > 0 && ++col < columns) { x += wid + padding * 2f; continue; }
-			col = 0; x = 0f; y -= rowHeight + padding * 2f; rowHeight = 0f;
+			t.localPosition = new Vector3(0f, y, 0f);
+			y -= w ? w.height : 0f;
 		}
 	}
 }

@@ -18,8 +18,6 @@ public abstract class UITweener : MonoBehaviour
 	int mDirection = 1;
 	bool mStarted;
 
-	public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp(value, 0f, 1f); } }
-
 	void OnDisable() { mStarted = false; }
 
 	void Update()

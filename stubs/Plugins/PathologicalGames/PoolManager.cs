@@ -22,7 +22,6 @@ namespace PathologicalGames
 				if (!pools.TryGetValue(key, out pool) || !pool)
 				{
 					pool = new GameObject(key + "Pool").AddComponent<SpawnPool>();
-					pool.poolName = key;
 					pools[key] = pool;
 				}
 				return pool;
@@ -50,7 +49,6 @@ namespace PathologicalGames
 	{
 		// Live instances kept per pool; the oldest is destroyed beyond this (the effects despawn themselves in the game).
 		const int MaxLive = 16;
-		public string poolName = "";
 		public readonly PrefabsDict prefabs = new PrefabsDict();
 		readonly Queue<GameObject> live = new Queue<GameObject>();
 
