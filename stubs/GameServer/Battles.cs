@@ -98,6 +98,20 @@ namespace GameServer
 				g.gun, g.character, g.rankPoint, g.Rank, r.ap, g.icon, r.Stat(), g.country, g.GunLevel, g.CharLevel, o == null ? 200 : 0);
 		}
 
+		// A ranked battle's bookkeeping: the signed change of the rank points.
+		int Book(Record r, string ut, bool win, int ghost, float time)
+		{
+			int rp = win ? RankStep : -Math.Min(RankStep, r.rankPoint);
+			r.pvpCount++;
+			if (win) { r.wins++; r.seasonWins++; r.winStreak++; r.gold += WinGold; if (time > 0 && (r.pvpBestTime <= 0 || time < r.pvpBestTime)) r.pvpBestTime = time; }
+			else { r.losses++; r.winStreak = 0; }
+			r.bestWinStreak = Math.Max(r.bestWinStreak, r.winStreak);
+			r.rankPoint += rp;
+			r.rankPointBest = Math.Max(r.rankPointBest, r.rankPoint);
+			if (ghost == 1 && !win && records.TryGetValue(ut ?? "", out Record owner)) owner.ghostPoint += RankStep;   // the ghost won: its maker's points
+			return rp;
+		}
+
 		void WireBattles()
 		{
 			var s = stub;
@@ -114,16 +128,9 @@ namespace GameServer
 			s.RequestBattleResult = (h, c, u, ut, victory, ghost, time, oldVictory, revenge) =>
 			{
 				Record r = R(u, h);
-				bool win = victory == 1;
-				int rp = win ? RankStep : -Math.Min(RankStep, r.rankPoint), gold = win ? WinGold : 0;
-				r.pvpCount++;
-				if (win) { r.wins++; r.seasonWins++; r.winStreak++; r.gold += gold; if (time > 0 && (r.pvpBestTime <= 0 || time < r.pvpBestTime)) r.pvpBestTime = time; }
-				else { r.losses++; r.winStreak = 0; }
-				r.bestWinStreak = Math.Max(r.bestWinStreak, r.winStreak);
-				r.rankPoint += rp;
-				r.rankPointBest = Math.Max(r.rankPointBest, r.rankPoint);
-				if (ghost == 1 && !win && records.TryGetValue(ut ?? "", out Record owner)) owner.ghostPoint += RankStep;   // the ghost won: its maker's points
-				p.ResponseBattleResult(h, Ctx, r.wins, r.losses, rp, r.Rank, gold, r.winStreak, r.ap, false);
+				int rp = Book(r, ut, victory == 1, ghost, time);
+				// The client takes rank_point as a size and signs it by the result (PvpData.ResultSync).
+				p.ResponseBattleResult(h, Ctx, r.wins, r.losses, Math.Abs(rp), r.Rank, victory == 1 ? WinGold : 0, r.winStreak, r.ap, false);
 				return true;
 			};
 			// The answer goes to the other member only.
@@ -135,6 +142,8 @@ namespace GameServer
 			s.RequestRevengeUsePoint = (h, c, guid) => { R(guid, h).SpendAp(Docs.Common("pvpMatch_NeedPoint")); return true; };
 			s.ReqeustPanelCheck = (h, c, u, ut) =>
 			{
+				// Leaving a live match forfeits it: a lost battle (the client sends this only from ranked play).
+				if (matches.Keys.Any(g => net.GetP2PGroupMembers(g).Contains(h))) Book(R(u, h), ut, false, 0, 0);
 				foreach (HostID g in matches.Keys.ToList()) net.LeaveP2PGroup(h, g);
 				lobby.RemoveAll(w => w.host == h);
 				p.ResponsePanelCheck(new[] { h }, Ctx, 0);

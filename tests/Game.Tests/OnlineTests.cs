@@ -84,14 +84,16 @@ public class OnlineTests
 	[Fact]
 	public void RankedMatchResultRematchAndUpgradeSuggestion()
 	{
+		Play.Server.Create("k-Duelist", "Duelist").rankPoint = 10;
 		Peer peer = ToRankedRound("Duelist", "Rival");
 		PlayerPrefs.SetInt("LOST", 0);
 		Assert.Contains("UI/PlayUI/m_EnemyNameLabel: Rival", Player.Show());
 		LoseMatch(peer, 1);
 		Until(peer, () => Play.Shows("m_labelWinUp"));
 		GameServer.Record me = Play.Server.Get("k-Duelist"), rival = Play.Server.Get(peer.Guid);
-		Assert.Equal(1, me.losses);
-		Assert.Contains("UI/ResultUI_PVP/m_labelPoint: " + me.rankPoint, Player.Show());
+		Assert.Equal((1, 0), (me.losses, me.rankPoint));
+		Assert.Contains("UI/ResultUI_PVP/m_labelPointUpDown: [ff0000]-10\n", Player.Show());
+		Assert.Contains("UI/ResultUI_PVP/m_labelPoint: 0\n", Player.Show());
 		Assert.Contains("UI/ResultUI_PVP/m_labelGold: " + Singleton<Util>.Instance.GetNumberFormat(me.gold), Player.Show());
 
 		Rematch(peer, 3);
@@ -131,17 +133,20 @@ public class OnlineTests
 		peer.Net.Disconnect();
 	}
 
-	// Back in an online battle asks to leave; leaving reports it (PanelCheck) and goes to the main screen.
+	// Back in an online battle asks to leave; leaving forfeits it (PanelCheck: a lost battle) and goes to the main screen.
 	// The opponent leaving mid-match shows it on the battle screen, and the player left wins.
 	[Fact]
 	public void LeavingAnOnlineMatch()
 	{
+		Play.Server.Create("k-Quitter", "Quitter").winStreak = 2;
 		Peer peer = ToRankedRound("Quitter", "Stayer");
 		Engine.PressKey(KeyCode.Escape);
 		Engine.Frame();
 		Play.Until(() => Play.Shows("Leave the battle?"));
 		Yes();
 		Until(peer, () => Player.Scene == "MainUI" && peer.Got.Contains("p2p leave"));
+		GameServer.Record me = Play.Server.Get("k-Quitter");
+		Assert.Equal((1, 1, 0), (me.losses, me.pvpCount, me.winStreak));  // the forfeit is a lost battle
 		peer.Net.Disconnect();
 
 		peer = ToRankedRound("Quitter", "Leaver");
@@ -153,7 +158,7 @@ public class OnlineTests
 		if (Player.Scene == "Battle") Battle.WinRound();
 		Play.Until(() => Play.Shows("m_labelWinUp: [ffff00]+1"));
 		Assert.Contains("m_labelGoldUp: +100", Player.Show());
-		Assert.Equal(1, Play.Server.Get("k-Quitter").wins);
+		Assert.Equal((1, 1, 2), (me.wins, me.losses, me.pvpCount));
 	}
 
 	// Alone in the waiting room, the player meets a registered ghost, which replays its recorded times.
