@@ -195,7 +195,11 @@ namespace GameServer
 			return 0;
 		}
 
-		Dictionary<int, CRemoteUserRanking_S> Ranking(int toggle, Record me, out int place)
+		// Each board's places (guid -> place) at its previous request: the rows' moves are told against them.
+		readonly Dictionary<int, Dictionary<string, int>> places = new Dictionary<int, Dictionary<string, int>>();
+
+		// moved: the player's own move since the board's previous request (RankingUI shows up > 0, down < 0, none 0).
+		Dictionary<int, CRemoteUserRanking_S> Ranking(int toggle, Record me, out int place, out int moved)
 		{
 			IEnumerable<Record> rs = records.Values;
 			IOrderedEnumerable<Record> all = toggle == 1 ? rs.Where(r => r.taBest > 0).OrderBy(r => r.taBest)
@@ -203,10 +207,14 @@ namespace GameServer
 				: rs.OrderByDescending(r => r.rankPoint);
 			List<Record> list = all.ThenBy(r => r.name).Take(100).ToList();
 			place = list.IndexOf(me) + 1;
+			var old = places.TryGetValue(toggle, out var o) ? o : new Dictionary<string, int>();
+			Func<Record, int, int> move = (r, now) => now > 0 && old.TryGetValue(r.guid, out int was) ? was - now : 0;
+			moved = move(me, place);
+			places[toggle] = list.Select((r, i) => (r, i)).ToDictionary(x => x.r.guid, x => x.i + 1);
 			return Dict(list.Select((r, i) => new CRemoteUserRanking_S
 			{
-				name = r.name, rank = r.Rank, rank_point = r.rankPoint, pvp_count = r.pvpCount, old_rank = i + 1, country = r.country,
-				gun_id = r.gun, gun_level = r.GunLevel, time_attack = r.taBest, ta_old_rank = i + 1, season_win_cct = r.seasonWins,
+				name = r.name, rank = r.Rank, rank_point = r.rankPoint, pvp_count = r.pvpCount, old_rank = move(r, i + 1), country = r.country,
+				gun_id = r.gun, gun_level = r.GunLevel, time_attack = r.taBest, ta_old_rank = move(r, i + 1), season_win_cct = r.seasonWins,
 			}));
 		}
 
@@ -356,8 +364,8 @@ namespace GameServer
 			};
 			s.RequestRankList = (h, c, id, toggle) =>
 			{
-				var list = Ranking(toggle, R(id, h), out int place);
-				p.ResponseRankList(h, Ctx, list, place, SeasonLeft, toggle, place, 0);
+				var list = Ranking(toggle, R(id, h), out int place, out int moved);
+				p.ResponseRankList(h, Ctx, list, place, SeasonLeft, toggle, moved, 0);
 				return true;
 			};
 			s.RequestSeasonOffCheck = (h, c) => { p.ResponseSeasonOffCheck(new[] { h }, Ctx, false); return true; };

@@ -147,6 +147,7 @@ public class MailOptionsTests
 		Play.Tap("UI/PVPUI", "OnRanking");
 		See("PVP_ListView/0/LabelName: Ace2");
 		Assert.True(Play.Shows("PVP_ListView/2/LabelPoint: 5000") && Play.Shows("PVP_MyLabelName: Ranker"));
+		Assert.False(Play.Shows("/Up/") || Play.Shows("/Down/"));  // the board's first request: no moves
 		Play.Tap("UI/RankingUI/PVP_RankUI/PVP_ListView/1", "OnShowDetailGun");
 		See("PVPInfoDetail/nickName: Ace1");
 		Assert.Contains("PVPInfoDetail/gunName: Revolver", Player.Show());
@@ -159,6 +160,13 @@ public class MailOptionsTests
 		Assert.True(Engine.FindByPath("UI/RankingUI/m_RankingReward").activeInHierarchy);
 		Play.Tap("UI/MainUI", "ShowGradeUI");
 		See("GradeTableUI/grid/0000000002/Mark/Label: Sheriff");
+
+		Play.Server.Get("k-Ace0").rankPoint = 6000;  // from third to first: the two others one place down
+		Main("Ranker");
+		Play.Tap("UI/MainUI", "OnPvpBtn");
+		Play.Tap("UI/PVPUI", "OnRanking");
+		See("PVP_ListView/0/Up/Label: 2");
+		Assert.True(Play.Shows("PVP_ListView/0/LabelName: Ace0") && Play.Shows("PVP_ListView/1/Down/Label: 1") && Play.Shows("PVP_ListView/2/Down/Label: 1"));
 	}
 
 	[Fact]
