@@ -385,11 +385,12 @@ namespace GameServer
 			{
 				Record r = R(id, h);
 				string row = Docs.AiRow(chapter, level);
-				if (win == 1 && row != null)
+				// Only a level not cleared yet pays its reward (ResultUI_Campaign: IsClearStage).
+				if (win == 1 && row != null && level >= (r.chapters.TryGetValue(chapter, out int cur) ? cur : 0))
 				{
 					r.gold += Docs.Int("AiTable", row, "gold");
 					r.statPoints += Docs.Int("AiTable", row, "stat");
-					r.chapters[chapter] = Math.Min(Docs.ChapterLevels(chapter), Math.Max(level + 1, r.chapters.TryGetValue(chapter, out int cur) ? cur : 0));
+					r.chapters[chapter] = Math.Min(Docs.ChapterLevels(chapter), level + 1);
 				}
 				// A win spins the roulette (ResultUI_Campaign reads it on every win): gold prizes of the level, one drawn here.
 				int g = Math.Max(10, Docs.Int("AiTable", row ?? "", "gold")), pick = win == 1 ? random.Next(4) : 0;

@@ -65,6 +65,24 @@ public class SinglePlayerTests
 		Play.Tap("UI/ResultUI_Campaign", "OnEnd");
 		Play.Until(() => Player.Scene == "MainUI" && Play.Shows("m_lbGold: " + Singleton<Util>.Instance.GetNumberFormat(r.gold)));
 		Assert.Equal(1, r.chapters[1]);
+
+		// The cleared level played again: only the roulette's prize, no level reward.
+		(int gold, int stat) = (r.gold, r.statPoints);
+		Play.Tap("UI/MainUI", "OnCampainBtn");
+		Engine.RunSeconds(0.5f);
+		Play.Tap("UI/CampaginUI", "OnLeftTrainning");
+		Play.Tap("UI/CampaginUI", "OnStart");
+		Play.Until(() => Player.Scene == "Battle");
+		for (int round = 0; round < 2; round++)
+		{
+			Battle.WinRound();
+			Battle.GoOn();
+		}
+		Play.Until(() => Player.Scene == "Result_Campaign" && Play.Shows("m_labelStatPointUp: +0"));
+		prize = ResultUI_Campaign.m_RouletteValues[ResultUI_Campaign.m_RouletteSelectIndex];
+		Assert.Equal((gold + prize.prob_value, stat), (r.gold, r.statPoints));
+		Play.Tap("UI/ResultUI_Campaign", "OnEnd");
+		Play.Until(() => Player.Scene == "MainUI" && Play.Shows("m_lbGold: " + Singleton<Util>.Instance.GetNumberFormat(r.gold)));
 	}
 
 	[Fact]
