@@ -107,10 +107,13 @@ namespace GameServer
 
 		Record ByName(string name) { return records.Values.FirstOrDefault(r => r.name == name); }
 
+		// The premium shop: one premium gun row at a time, the next one at each ShopPeriod.
 		Dictionary<int, CRemoteOrderShopData_S> ShopOrder()
 		{
-			return Docs.Keys("ShopTable").Where(k => Docs.Str("ShopTable", k, "type") == "PREMIUM_GUN")
-				.Select((k, i) => (k, i)).ToDictionary(x => x.i, x => new CRemoteOrderShopData_S { shop_id = int.Parse(x.k) });
+			var rows = Docs.Keys("ShopTable").Where(k => Docs.Str("ShopTable", k, "type") == "PREMIUM_GUN").ToList();
+			var order = new Dictionary<int, CRemoteOrderShopData_S>();
+			if (rows.Count > 0) order[0] = new CRemoteOrderShopData_S { shop_id = int.Parse(rows[(int)((Record.Now - started) / ShopPeriod % rows.Count)]) };
+			return order;
 		}
 
 		public int ShopPeriod = 86400;   // s between premium ("order") shop changes

@@ -1,4 +1,5 @@
 using System.Text.RegularExpressions;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -158,11 +159,22 @@ public class HubTests
 			Play.ToMain("Premium");
 			Play.Tap("UI/MainUI", "OnShopBtn");
 			Play.Tap("UI/ShopUI", "OnPremiumSelect");
-			Play.Until(() => Play.Shows("UI/ShopUI/refreshPremium/Label: Refresh"));  // the sale's 1-3 s are over
-			Play.Tap("UI/ShopUI", "OnRefreshPremium");
-			Play.Until(() => !Play.Shows("refreshPremium"));  // the new sale time has come
+			Play.Until(() => Play.Shows("UI/ShopUI/grid/02"));
+			string[] guns = { "UI/ShopUI/grid/023/name: Silver Sniper", "UI/ShopUI/grid/024/name: Golden Sniper" };
+			string first = Play.Shows(guns[0]) ? guns[0] : guns[1], next = first == guns[0] ? guns[1] : guns[0];
+			// Refreshed each time the sale's 1-3 s are over, until the server's clock (real time) brings the next gun.
+			for (int i = 0; i < 40 && !Play.Shows(next); i++)
+			{
+				Play.Until(() => Play.Shows("UI/ShopUI/refreshPremium/Label: Refresh"));
+				float sale = ShopUI.PremiumUpdateTime;
+				Play.Tap("UI/ShopUI", "OnRefreshPremium");
+				Play.Until(() => ShopUI.PremiumUpdateTime != sale);  // the new sale time has come
+				Engine.RunSeconds(0.2f);
+				Thread.Sleep(200);
+			}
+			Assert.Contains(next, Player.Show());
+			Assert.DoesNotContain(first, Player.Show());
 			Assert.Contains("m_SaleTimeLabel: Sale ends in | 00:00:0", Player.Show());
-			Assert.Contains("UI/ShopUI/grid/023/name: Silver Sniper", Player.Show());
 		}
 		finally { Play.Server.ShopPeriod = 86400; }
 	}
