@@ -758,7 +758,8 @@ public class UserResponseController : Singleton<UserResponseController>
 	}  
 	
 	/// <summary>
-	/// cash is the new total. plus_cash is the amount added, passed on for display.
+	/// cash is the new total; plus_cash is the amount added, credited once by OfferWallMng.AddCrystal
+	/// when its message box closes.
 	/// </summary>
 	public bool ResponseOfferWallReward(
 		HostID remote,
@@ -769,7 +770,6 @@ public class UserResponseController : Singleton<UserResponseController>
 	{
 		if ( error_code == 0)
 		{
-			Singleton<ResouceDB>.Instance.SetCash(cash);
 			OfferWallMng.GetInstance().GetRewardServer(plus_cash);
 		}
 		DBController.GetInstance().Disconnect();
