@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Start: the server stand-in in the background, the Player in the foreground; the server stops when the Player quits.
-# Settings (environment): LOGIN_PORT, GAME_PORT, PLAYER_ID, DATA_DIR, LANGUAGE, SERVER_TYPE, PHONE_PERMISSION, VERIFY_MODE (see the README).
+# Settings (environment): LOGIN_PORT, GAME_PORT, PLAYER_ID, DATA_DIR, LANGUAGE, SERVER_TYPE, PHONE_PERMISSION, VERIFY_MODE, OFFER_POINTS (see the README).
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Game.sln -v q -nologo >&2

@@ -292,9 +292,12 @@ public class MailOptionsTests
 		See("m_Label: " + Singleton<StringMng>.Instance.Get(1145));  // why the permission is asked
 		Play.Tap("UI/prefabMessageBox", "OnClose");
 		Play.Until(() => Logged("Nas: offer wall opened for Earner") && AndroidMng.GetInstance().bReadPhone_Permisson == "GRANTED");
-		Play.Tap("Manager", "requestReward", "5");  // the wall's callback for a completed offer
-		See("m_Label: " + Singleton<StringMng>.Instance.Get(1105, 5));
-		Assert.Equal(105, r.cash);
+		Play.Tap("UI/MainUI", "OnShopBtn");  // the shop asks the wall for the points of the completed offer
+		See("m_Label: " + Singleton<StringMng>.Instance.Get(1105, Nas.Plugin.OfferPoints));
+		Assert.Equal(100 + Nas.Plugin.OfferPoints, r.cash);
+		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Engine.RunSeconds(1);
+		Assert.Contains("m_lbCash: " + r.cash + "\n", Player.Show());  // credited once
 	}
 
 	[Fact]
