@@ -151,6 +151,7 @@ public class MailOptionsTests
 		Play.Tap("UI/PVPUI", "OnRanking");
 		See("PVP_ListView/0/LabelName: Ace2");
 		Assert.True(Play.Shows("PVP_ListView/2/LabelPoint: 5000") && Play.Shows("PVP_MyLabelName: Ranker"));
+		Assert.False(Play.Shows("/Up/") || Play.Shows("/Down/"));  // the board's first request: no moves
 		Play.Tap("UI/RankingUI/PVP_RankUI/PVP_ListView/1", "OnShowDetailGun");
 		See("PVPInfoDetail/nickName: Ace1");
 		Assert.Contains("PVPInfoDetail/gunName: Revolver", Player.Show());
@@ -163,6 +164,13 @@ public class MailOptionsTests
 		See("m_RankingReward/m_notice: Season rewards are sent to your mailbox by rank");
 		Play.Tap("UI/MainUI", "ShowGradeUI");
 		See("GradeTableUI/grid/0000000002/Mark/Label: Sheriff");
+
+		Play.Server.Get("k-Ace0").rankPoint = 6000;  // from third to first: the two others one place down
+		Main("Ranker");
+		Play.Tap("UI/MainUI", "OnPvpBtn");
+		Play.Tap("UI/PVPUI", "OnRanking");
+		See("PVP_ListView/0/Up/Label: 2");
+		Assert.True(Play.Shows("PVP_ListView/0/LabelName: Ace0") && Play.Shows("PVP_ListView/1/Down/Label: 1") && Play.Shows("PVP_ListView/2/Down/Label: 1"));
 	}
 
 	[Fact]
@@ -290,9 +298,12 @@ public class MailOptionsTests
 		See("m_Label: " + Singleton<StringMng>.Instance.Get(1145));  // why the permission is asked
 		Play.Tap("UI/prefabMessageBox", "OnClose");
 		Play.Until(() => Logged("Nas: offer wall opened for Earner") && AndroidMng.GetInstance().bReadPhone_Permisson == "GRANTED");
-		Play.Tap("Manager", "requestReward", "5");  // the wall's callback for a completed offer
-		See("m_Label: " + Singleton<StringMng>.Instance.Get(1105, 5));
-		Assert.Equal(105, r.cash);
+		Play.Tap("UI/MainUI", "OnShopBtn");  // the shop asks the wall for the points of the completed offer
+		See("m_Label: " + Singleton<StringMng>.Instance.Get(1105, Nas.Plugin.OfferPoints));
+		Assert.Equal(100 + Nas.Plugin.OfferPoints, r.cash);
+		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Engine.RunSeconds(1);
+		Assert.Contains("m_lbCash: " + r.cash + "\n", Player.Show());  // credited once
 	}
 
 	[Fact]
