@@ -149,7 +149,6 @@ namespace GameServer
 				p.ResponsePanelCheck(new[] { h }, Ctx, 0);
 				return true;
 			};
-			s.RequestDestoryP2PGroup = (h, c, group) => { net.DestroyP2PGroup(group); matches.Remove(group); return true; };
 
 			// Ghosts.
 			s.RequestGostRegisterStart = (h, c, guid, again) =>

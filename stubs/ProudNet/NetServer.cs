@@ -94,12 +94,6 @@ namespace Nettention.Proud
 			}
 		}
 
-		public void DestroyP2PGroup(HostID group)
-		{
-			foreach (HostID m in GetP2PGroupMembers(group)) LeaveP2PGroup(m, group);
-			lock (SyncRoot) groups.Remove(group);
-		}
-
 		public override bool Send(HostID[] remotes, RmiContext rmiContext, Message msg)
 		{
 			lock (SyncRoot) return Relay(HostID.HostID_Server, false, remotes, msg);
