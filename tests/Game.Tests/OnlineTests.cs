@@ -179,6 +179,7 @@ public class OnlineTests
 		Play.Until(() => Play.Shows("prefabMessageBox/m_Label: " + Singleton<StringMng>.Instance.Get(1111)), 60);
 		Play.Tap("UI/prefabMessageBox", "OnClose");
 		Until(peer, () => Player.Scene == "MainUI" && peer.Got.Contains("p2p leave"));
+		Assert.Equal(1, Play.Server.Get("k-Sleeper").losses);  // the forfeit
 		peer.Net.Disconnect();
 	}
 
