@@ -323,6 +323,7 @@ public class HubTests
 		Assert.Contains("m_lbGold: 100\n", Player.Show());
 		Assert.Equal(2, r.statPoints);
 		Assert.Equal(100, r.gold);
+		Close();
 
 		// Spent again, the reset is refused for the gold it costs.
 		Play.Tap("UI/StatusUI/statusList1", "OnPlusButton");
