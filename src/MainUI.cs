@@ -120,6 +120,8 @@ public class MainUI : MonoBehaviour
         {
             bShowOnce = true;
 
+            OfferWallMng.GetInstance().Init();
+
             if (!AttendanceCheckUI.bReciveToday)
                 ShowAttendanceCheckUI();
 

@@ -291,19 +291,23 @@ public class MailOptionsTests
 	[Fact]
 	public void OfferWallAsksForThePhonePermissionOpensOnKoreanDevicesAndRewardsCrystals()
 	{
-		(Player.Language, Player.PhoneGranted) = (SystemLanguage.Korean, false);
+		Player.Language = SystemLanguage.Korean;
 		GameServer.Record r;
-		try { r = Main("Earner"); } finally { (Player.Language, Player.PhoneGranted) = (SystemLanguage.English, true); }
-		Play.Tap("UI/HomeUI", "OnOfferWall");
-		See("m_Label: " + Singleton<StringMng>.Instance.Get(1145));  // why the permission is asked
-		Play.Tap("UI/prefabMessageBox", "OnClose");
-		Play.Until(() => Logged("Nas: offer wall opened for Earner") && AndroidMng.GetInstance().bReadPhone_Permisson == "GRANTED");
+		try { r = Main("Earner", firstEntry: true); } finally { Player.Language = SystemLanguage.English; }
+		Play.Tap("UI/HomeUI", "OnOfferWall");  // the permission was given before: the wall opens at once
+		Play.Until(() => Logged("Nas: offer wall opened for Earner"));
 		Play.Tap("UI/MainUI", "OnShopBtn");  // the shop asks the wall for the points of the completed offer
 		See("m_Label: " + Singleton<StringMng>.Instance.Get(1105, Nas.Plugin.OfferPoints));
 		Assert.Equal(100 + Nas.Plugin.OfferPoints, r.cash);
 		Play.Tap("UI/prefabMessageBox", "OnClose");
 		Engine.RunSeconds(1);
 		Assert.Contains("m_lbCash: " + r.cash + "\n", Player.Show());  // credited once
+		(Player.Language, Player.PhoneGranted) = (SystemLanguage.Korean, false);
+		try { Main("Earner"); } finally { (Player.Language, Player.PhoneGranted) = (SystemLanguage.English, true); }
+		Play.Tap("UI/HomeUI", "OnOfferWall");
+		See("m_Label: " + Singleton<StringMng>.Instance.Get(1145));  // why the permission is asked
+		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Play.Until(() => Logged("Nas: offer wall opened for Earner") && AndroidMng.GetInstance().bReadPhone_Permisson == "GRANTED");
 	}
 
 	[Fact]
