@@ -9,7 +9,7 @@ namespace GameServer
 	public partial class Server
 	{
 		class Wait { public HostID host; public string guid; }
-		class Match { public HostID group; public HashSet<HostID> ready = new HashSet<HostID>(); public HashSet<string> guids; }
+		class Match { public HashSet<HostID> ready = new HashSet<HostID>(); }
 
 		readonly List<Wait> lobby = new List<Wait>();
 		readonly List<(string u, string ut, HostID host)> friendWaits = new List<(string, string, HostID)>();
@@ -33,7 +33,7 @@ namespace GameServer
 			{
 				if (!Connected(a) || !Connected(b)) return;
 				HostID g = net.CreateP2PGroup(a, b);
-				matches[g] = new Match { group = g, guids = new HashSet<string>(records.Values.Where(r => r.host == a || r.host == b).Select(r => r.guid)) };
+				matches[g] = new Match();
 				Log("group " + g + ": " + a + ", " + b);
 			});
 		}
@@ -142,9 +142,9 @@ namespace GameServer
 			s.RequestRevengeUsePoint = (h, c, guid) => { R(guid, h).SpendAp(Docs.Common("pvpMatch_NeedPoint")); return true; };
 			s.ReqeustPanelCheck = (h, c, u, ut) =>
 			{
-				// Leaving a live match forfeits it: a lost battle (the client sends this only from ranked play), also after the
-				// Home key dropped the connection (the player is known by guid then).
-				if (matches.Values.Any(m => m.guids.Remove(u))) Book(R(u, h), ut, false, 0, 0);
+				// The client sends this when its player leaves a ranked or ghost battle (Back, or the Home key's message): the
+				// leaver never reports a result, so the forfeit is booked here as a lost battle.
+				Book(R(u, h), ut, false, 0, 0);
 				foreach (HostID g in matches.Keys.ToList()) net.LeaveP2PGroup(h, g);
 				lobby.RemoveAll(w => w.host == h);
 				p.ResponsePanelCheck(new[] { h }, Ctx, 0);

@@ -23,8 +23,10 @@ public static class Scenes
 
 		["Title"] = () =>
 		{
-			// The persistent objects (GameMng.ReStart destroys both before it reloads Title).
-			GameObject m = Go("Manager", typeof(Manager), typeof(GameMng), typeof(DBController), typeof(GooglePlayMng),
+			// The persistent objects (GameMng.ReStart destroys both before it reloads Title). DBController sits on a child of its
+			// own: its request methods share names with the request controllers', and a message sent to those (e.g. the
+			// leave box's "PanelCheck") must reach one component only.
+			GameObject m = Go("Manager", typeof(Manager), typeof(GameMng), typeof(GooglePlayMng),
 				typeof(UserRequestController), typeof(PVPRequestController), typeof(CamPaignRequestController),
 				typeof(FollowRequestController), typeof(MiniGameRequestController), typeof(TimeMng), typeof(ActionPointTimer),
 				typeof(GhostTimer), typeof(MiniGameTimer), typeof(UnityAds), typeof(OfferWallMng), typeof(AndroidMng),
@@ -47,7 +49,7 @@ public static class Scenes
 			rec.m_Desc = Row<UILabel>(g.prefabRecordUI, Num("m_Desc", 13));
 			Prefab(g.prefabShowURL, typeof(WebView));
 			// Login addresses: every server type and live region points at the server stand-in.
-			DBController db = m.GetComponent<DBController>();
+			DBController db = Go("Manager/DBController", typeof(DBController)).GetComponent<DBController>();
 			foreach (string f in new[] { "serverLoginIP", "liveServerLoginIP" }) Set(db, f, Enumerable.Repeat(Player.Host, 4).ToArray());
 			foreach (string f in new[] { "serverLoginPort", "liveServerLoginPort" }) Set(db, f, Enumerable.Repeat((ushort)Player.Port, 4).ToArray());
 			m.GetComponent<OfferWallMng>().HandlerName = "Manager";
