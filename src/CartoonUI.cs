@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The new user's cartoon scene. At first (PlayData.m_cartoonNum == 0) it turns the cartoon pages (up to the last page), then goes
-/// to the tutorial battle (VsUI → Battle); back from the battle (m_cartoonNum == 1), it asks for the nickname.
+/// to the tutorial battle (VsUI -> Battle); back from the battle (m_cartoonNum == 1), it asks for the nickname.
 /// Once registered (ShowLastDialogue), the last page and line, then the main screen.
 /// A screen touch is OnNext, the nickname OK button OnNameOK (the value of the input m_Input).
 /// </summary>
@@ -102,7 +102,7 @@ public class CartoonUI : MonoBehaviour
 		m_NameInput.SetActive(true);
 	}
 
-	/// <summary>Nickname OK: checks the length and banned words and, if they pass, registers (login → sign-up).</summary>
+	/// <summary>Nickname OK: checks the length and banned words and, if they pass, registers (login -> sign-up).</summary>
 	public void OnNameOK()
 	{
 		if (m_state != STATE.NAME_INPUT)

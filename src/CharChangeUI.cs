@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The character change screen (MainUI.UITYPE.CHARCHANGE). Pages through the character table one by one (OnLeft/OnRight):
-/// an owned character can be equipped (OnChangeBtn → Equip), one not owned leads to the shop (OnBuyChar); OnLevelUp opens the upgrade window.
+/// an owned character can be equipped (OnChangeBtn -> Equip), one not owned leads to the shop (OnBuyChar); OnLevelUp opens the upgrade window.
 /// It first opens on the equipped character.
 /// </summary>
 public class CharChangeUI : UiBase

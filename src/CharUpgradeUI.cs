@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The character upgrade window (Prefab/UI/CharUpgradeUI, GameMng.ShowCharLevelUpUI). Shows the current → next level's health and stats
+/// The character upgrade window (Prefab/UI/CharUpgradeUI, GameMng.ShowCharLevelUpUI). Shows the current -> next level's health and stats
 /// and the upgrade cost; OnUpgrade asks the server for the upgrade. The reply (ResponseCharacterLevel) releases bClickEnable and
 /// redraws with RefreshData.
 /// </summary>
@@ -46,7 +46,7 @@ public class CharUpgradeUI : UiBase
 		m_CharIcon.spriteName = charData.m_iconName;
 	}
 
-	/// <summary>Upgrade button. The server answers a shortage of gold and the like (100 → the gold shop prompt).</summary>
+	/// <summary>Upgrade button. The server answers a shortage of gold and the like (100 -> the gold shop prompt).</summary>
 	public void OnUpgrade()
 	{
 		int level = Singleton<CharacterTable>.Instance.GetCharLevel(m_charID);

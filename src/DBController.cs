@@ -40,11 +40,11 @@ public class DBController : MonoBehaviour
     }
 
     // DB Connect
-    [SerializeField] private ushort[]  serverLoginPort = { 33336, 33337 };
-    [SerializeField] private string[] serverLoginIP = { "203.0.113.10", "203.0.113.10" };
+    private ushort[]  serverLoginPort = { 33336, 33337 };
+    private string[] serverLoginIP = { "203.0.113.10", "203.0.113.10" };
 
-    [SerializeField] private ushort[] liveServerLoginPort = { 33336 };
-    [SerializeField] private string[] liveServerLoginIP = { "203.0.113.20" };
+    private ushort[] liveServerLoginPort = { 33336 };
+    private string[] liveServerLoginIP = { "203.0.113.20" };
     // 그 후 게임 서버
     public static ushort gameServerPort;
     public static string gameServerIP;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// The opponent's character picture in battle. Switches the assembly (asm) → aim (aim) → fall (fall) pictures and shows or hides the part it holds (m_Parts).
+/// The opponent's character picture in battle. Switches the assembly (asm) -> aim (aim) -> fall (fall) pictures and shows or hides the part it holds (m_Parts).
 /// The opponent is PvpData for PVP/GHOST/FOLLOW, otherwise AiTable's character. The empty character (EmptyCharID) is not drawn.
 /// </summary>
 public class EnemyCharControl : MonoBehaviour

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The gun upgrade window (Prefab/UI/GunUpgradeUI, GameMng.ShowGunLevelUpUI). Shows the current → next level's attack and stats
+/// The gun upgrade window (Prefab/UI/GunUpgradeUI, GameMng.ShowGunLevelUpUI). Shows the current -> next level's attack and stats
 /// and the upgrade cost; OnUpgrade asks the server for the upgrade. The reply (ResponseGunLevel) releases bClickEnable and
 /// redraws with RefreshData.
 /// </summary>
@@ -42,13 +42,13 @@ public class GunUpgradeUI : UiBase
 			GunTable.GetTotalGunDamageRound(gun.m_baseDamage, gun.m_levelup_damage, next),
 			Singleton<GunUpgradeTable>.Instance.GetStatRate(level, gun.m_gunType).ToString("f2"),
 			Singleton<GunUpgradeTable>.Instance.GetStatRate(next, gun.m_gunType).ToString("f2"));
-		// The cost is the current level row's cost (level 0 → 1 uses the level 0 row)
+		// The cost is the current level row's cost (level 0 -> 1 uses the level 0 row)
 		m_Cost.text = bMax ? "-" : Singleton<Util>.Instance.GetNumberFormat(Singleton<GunUpgradeTable>.Instance.GetUpgradeCost(level));
 		m_UpgradeBtn.isEnabled = !bMax;
 		m_GunSprite.sprite2D = Resources.Load(gun.GetGunImagePath(), typeof(Sprite)) as Sprite;
 	}
 
-	/// <summary>Upgrade button. The server answers a shortage of gold and the like (100 → the gold shop prompt).</summary>
+	/// <summary>Upgrade button. The server answers a shortage of gold and the like (100 -> the gold shop prompt).</summary>
 	public void OnUpgrade()
 	{
 		int level = Singleton<GunTable>.Instance.GetGunLevel(m_gunID);

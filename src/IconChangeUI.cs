@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The icon change screen (MainUI.UITYPE.ICON). Pages through the shop table's icons one by one (OnLeft/OnRight):
-/// an owned icon can be equipped (OnChangeBtn → Equip), one not owned leads to the shop (MainUI.GoBuyIcon).
+/// an owned icon can be equipped (OnChangeBtn -> Equip), one not owned leads to the shop (MainUI.GoBuyIcon).
 /// It first opens on the equipped icon. An icon's id is its shop table row's value.
 /// </summary>
 public class IconChangeUI : UiBase

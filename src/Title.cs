@@ -2,8 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The title screen. Shows the DocsPin loading progress and, once loading is done, waits for a screen touch.
-/// A touch (OnTouch, which the NGUI screen button's OnClick sends to this object) goes through the server check (LoginCheck) →
-/// login setup (LoginProcess) → login (Login). A new user starts from the cartoon (CartoonUI) through StartTutorial.
+/// A touch (OnTouch, which the NGUI screen button's OnClick sends to this object) goes through the server check (LoginCheck) ->
+/// login setup (LoginProcess) -> login (Login). A new user starts from the cartoon (CartoonUI) through StartTutorial.
 /// </summary>
 public class Title : MonoBehaviour
 {

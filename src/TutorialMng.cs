@@ -4,9 +4,9 @@ using System.Collections.Generic;
 /// <summary>
 /// The tutorial battle's progress. Shows the lines of TutorialDialogueTable's steps in order (the last step on a win),
 /// and a touch on the talk box (OnNext) moves on:
-///  battle start → round start (PlayUI.On_Start) / assembly start → first join guide / first join → guide for the other joins /
-///  assembly done → load (PlayMng.EndAssemble) + load arrow / load done (BulletLoadMng) → aim arrow /
-///  enemy down → the cartoon scene (nickname entry).
+///  battle start -> round start (PlayUI.On_Start) / assembly start -> first join guide / first join -> guide for the other joins /
+///  assembly done -> load (PlayMng.EndAssemble) + load arrow / load done (BulletLoadMng) -> aim arrow /
+///  enemy down -> the cartoon scene (nickname entry).
 /// Joins are guided one pair at a time in the parts table's order (PartsMng.SetTutorialData: only those two parts can be touched, a finger shows them).
 /// </summary>
 public class TutorialMng : MonoBehaviour
@@ -73,7 +73,7 @@ public class TutorialMng : MonoBehaviour
 
 	/// <summary>
 	/// From the parts shown first (the 100s), repeatedly finds a pair "whose ableparts is among the remaining parts" and turns it into the result part,
-	/// which builds the assembly order. The parts table's pairs are symmetric (A↔B), so each goes in once, by the side found first.
+	/// which builds the assembly order. The parts table's pairs are symmetric (A<->B), so each goes in once, by the side found first.
 	/// </summary>
 	void MakeJoinList()
 	{

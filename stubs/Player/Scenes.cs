@@ -280,7 +280,7 @@ public static class Scenes
 
 	static string[] Num(string name, int n) { return Enumerable.Range(0, n).Select(i => name + i).ToArray(); }
 
-	// A private [SerializeField] setting.
+	// A private field, set as an inspector would.
 	static void Set(object o, string field, object value)
 	{
 		o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
