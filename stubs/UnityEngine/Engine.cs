@@ -501,15 +501,20 @@ namespace UnityEngine
         public static void Pause(bool paused)
         {
             Paused = paused;
-            foreach (var b in scripts.ToArray())
-                if (b._awake && !b._dead && Method(b.GetType(), "OnApplicationPause", 1) is MethodInfo m) Run(b, m, new object[] { paused });
+            Raise("OnApplicationPause", paused);
         }
 
         internal static void Quit()
         {
-            foreach (var b in scripts.ToArray())
-                if (b._awake && !b._dead && Method(b.GetType(), "OnApplicationQuit", 0) is MethodInfo m) Run(b, m, null);
+            Raise("OnApplicationQuit");
             QuitRequested = true;
+        }
+
+        // An application message to every awake script that has it.
+        static void Raise(string name, params object[] args)
+        {
+            foreach (var b in scripts.ToArray())
+                if (b._awake && !b._dead && Method(b.GetType(), name, args.Length) is MethodInfo m) Run(b, m, args);
         }
 
         internal static Camera MainCamera()
