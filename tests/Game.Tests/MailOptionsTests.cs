@@ -212,9 +212,7 @@ public class MailOptionsTests
 		Player.ServerType = DBController.ServerType.LiveSever;
 		try
 		{
-			Play.Boot(Known("Voyager").guid);
-			See("UI/Title/m_TouchLabel");
-			Play.Tap("UI/Title", "OnTouch");
+			Play.BootAndTouch(Known("Voyager").guid);
 			Play.Until(() => Engine.FindByPath("UI/prefabServerSelectUI") is GameObject g && g.activeInHierarchy);
 			Play.Tap("UI/prefabServerSelectUI/Europe", "OnClick");
 			Play.Tap("UI/prefabServerSelectUI", "OnOK");

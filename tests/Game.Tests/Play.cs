@@ -70,10 +70,17 @@ public static class Play
 	{
 		string id = "k-" + name;
 		if (Server.Get(id) == null) Server.Create(id, name);
-		Boot(id);
+		BootAndTouch(id);
+		Until(() => Player.Scene == "MainUI" && Shows(name));
+		return id;
+	}
+
+	// A start (id: a known player's, else a new one) up to the touch on Title's screen.
+	public static string BootAndTouch(string id = null)
+	{
+		id = Boot(id);
 		Until(() => Shows("UI/Title/m_TouchLabel"));
 		Tap("UI/Title", "OnTouch");
-		Until(() => Player.Scene == "MainUI" && Shows(name));
 		return id;
 	}
 }

@@ -36,9 +36,7 @@ public class StartTests
 		Player.AccountGranted = false;
 		try
 		{
-			string id = Play.Boot();
-			Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
-			Play.Tap("UI/Title", "OnTouch");
+			string id = Play.BootAndTouch();
 			Play.Until(() => Play.Shows("prefabMessageBox/m_Label: " + Singleton<StringMng>.Instance.Get(1144)));
 			Play.Tap("UI/prefabMessageBox", "OnClose");
 			Play.Until(() => GooglePlayMng.GetInstance().m_googleID == "device-" + id, 600);
@@ -66,9 +64,7 @@ public class StartTests
 	[Fact]
 	public void NewPlayerPlaysTheTutorialThenRegistersAndGetsTheReward()
 	{
-		string id = Play.Boot();
-		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
-		Play.Tap("UI/Title", "OnTouch");
+		string id = Play.BootAndTouch();
 		Play.Until(() => Player.Scene == "CartoonUI");
 		Engine.Frame();  // the scene's first frame shows the first page
 		Play.Tap("UI/CartoonUI", "OnNext");
@@ -120,9 +116,7 @@ public class StartTests
 		Play.Server.Version = "1.0.1";
 		try
 		{
-			Play.Boot();
-			Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
-			Play.Tap("UI/Title", "OnTouch");
+			Play.BootAndTouch();
 			Play.Until(() => Play.Shows("m_Label: A new version is available."));
 			Play.Tap("UI/prefabMessageBox", "OnClose");
 			Play.Until(() => Engine.QuitRequested, 600);
@@ -137,9 +131,7 @@ public class StartTests
 		Play.Server.Check = 1;
 		try
 		{
-			Play.Boot();
-			Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
-			Play.Tap("UI/Title", "OnTouch");
+			Play.BootAndTouch();
 			Play.Until(() => Play.Shows("m_Label: A server error occurred."));
 			Play.Tap("UI/prefabMessageBox", "OnClose");
 			Play.Until(() => Engine.QuitRequested, 600);
