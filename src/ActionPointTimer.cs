@@ -47,10 +47,10 @@ public class ActionPointTimer : MonoBehaviour {
 			if (m_ReaminTime <= 0){
                 // カウンターゼロになったタイミングで 回復
                 {
-                    // The timer restarts before the point is added; if that point fills stamina,
-                    // the next frame lets the countdown keep running until it reaches zero again.
-                    RefreshMaxTime();
+                    // The point is added first; the timer restarts only while stamina is still
+                    // below the maximum, otherwise the countdown stays stopped.
                     Singleton<ResouceDB>.Instance.AddActionPoint();
+                    if (!Singleton<ResouceDB>.Instance.IsPointMax()) RefreshMaxTime();
                 }
 			}
 		}
