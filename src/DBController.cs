@@ -504,13 +504,15 @@ public class DBController : MonoBehaviour
         if (!netClient.Connect(param))
         {
             print("m_client failed to connect to server!!");
+            IsConnectWaiting = false;
+            GameMng.GetInstance().HideLoadingIndicator();
         }
         else
         {
             // Connect Time Check
             long time = DateTime.Now.Ticks;
-            // If Connect returns false this loop never runs and IsConnectWaiting stays true, so
-            // the caller keeps polling until something else stops it.
+            // If Connect returns false this loop never runs; the waiting flag is cleared in the
+            // failure branch above so the caller stops polling.
             while (IsConnectWaiting)
             {
                 yield return new WaitForSeconds(m_WaitTime);
@@ -520,9 +522,11 @@ public class DBController : MonoBehaviour
                 // DateTime ticks are 100 ns each, so 100000000 ticks is 10 seconds.
                 if( currentTime - time > 100000000 )
                 {
-                    // StopAllCoroutines also ends the waiting request coroutine on this component,
-                    // so a timed-out request is dropped, not sent late.
-                    StopAllCoroutines();                  
+                    // The pending join is cancelled and the flag cleared, so the waiting request
+                    // finds no connection and is dropped, while other coroutines keep running.
+                    netClient.Disconnect();
+                    IsConnectWaiting = false;
+                    GameMng.GetInstance().HideLoadingIndicator();
                     break;
                 }
             }
