@@ -36,7 +36,7 @@ public class EnemyParts : MonoBehaviour {
 
     /// <summary>
     /// Starting again while a run is active does nothing, because shakeCoroutin is cleared only at
-    /// the end of ShakeColor.
+    /// the end of ShakeColor or when the part is disabled.
     /// </summary>
     public void StartShakeGuide()
     {
@@ -109,6 +109,8 @@ public class EnemyParts : MonoBehaviour {
     {
         gameObject.SetActive(false);
         m_Hand.SetActive(false);
+        m_GuideMark.SetActive(false);
+        shakeCoroutin = null;
     }
 
     /// <summary>
