@@ -133,7 +133,8 @@ public class GooglePlayMng : MonoBehaviour {
             else
             {
                 CallGameCenter();
-                ReLogin();
+                // A failed sign-in is asked again after 3 seconds, as in Login, not at once.
+                Invoke("ReLogin", 3f);
             }
         });
     }
