@@ -31,10 +31,10 @@ public class GunChangeDetail : UiBase
 	{
 		string strGunSpritePath = Singleton<GunTable>.Instance.GetGunImagePath(this.nGunID);
 		string strGunSprite = Singleton<GunTable>.Instance.GetGunImageName(this.nGunID);
-		// Both the name and the path are cut from strGunSpritePath, so the sprite name comes from
-		// the path, not from GetGunImageName.
+		// The name and the path are each cut from their own value, so the sprite name comes from
+		// GetGunImageName.
 		strGunSpritePath = StringMng.RightString(strGunSpritePath, 4);
-		strGunSprite = StringMng.RightString(strGunSpritePath, 4);
+		strGunSprite = StringMng.RightString(strGunSprite, 4);
 		// The suffix 0001 is appended to both the path and the name to pick the sprite.
 		strGunSpritePath = Singleton<StringMng>.Instance.Sum(new object[]
 		{
