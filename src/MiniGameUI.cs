@@ -64,10 +64,10 @@ public class MiniGameUI : MonoBehaviour {
 			m_miniGameCount.text	=	string.Format("1 / {0}", Singleton<ResouceDB>.Instance.m_miniGameCount);
 			// Greys the slots for used plays, counted as MiniGame_Max minus the plays left.
 			// m_CountSprite needs at least MiniGame_Max entries.
-			for(int i=0; i<Singleton<ConstData>.Instance.MiniGame_Max - Singleton<ResouceDB>.Instance.m_miniGameCount; i++)
+			for(int i=0; i<Singleton<ConstData>.Instance.MiniGame_Max; i++)
 			{
 				// gray*gray gives about 0.25 per channel, which is darker than plain gray.
-				m_CountSprite[i].color	=	Color.gray * Color.gray;
+				m_CountSprite[i].color	=	i < Singleton<ConstData>.Instance.MiniGame_Max - Singleton<ResouceDB>.Instance.m_miniGameCount ? Color.gray * Color.gray : Color.white;
 			}
 			m_miniRemainTime.text	=	"-";
 		}
