@@ -47,6 +47,7 @@ public class PartsMng : MonoBehaviour
 	{
 		// m_startCount picks the layout table; a count outside 7 to 10 adds no positions, and
 		// SetReadyAction would then index an empty m_vPartsList.
+		m_vPartsList.Clear();
 		for(int i=0; i<(int)Singleton<PlayerData>.Instance.selectGunParts.m_startCount; ++i)
 		{
 			if(Singleton<PlayerData>.Instance.selectGunParts.m_startCount == 7)
