@@ -407,6 +407,8 @@ public class PlayMng : MonoBehaviour {
                 if((Singleton<ConstData>.Instance.MiniGame_LimitTime - TimeMng.m_playTime) <= 0)
                 {
                     StopTimer();
+                    m_bIsGame = false;
+                    TimeMng.m_bPause = true;
                     TargetMng.GetInstance().HideAll();
                     m_TimeLabel.text = Singleton<Util>.Instance.GetTimeformat(0);
                     PlayUI.GetInstance().SuccessAction();                 
