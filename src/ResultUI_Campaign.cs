@@ -352,11 +352,11 @@ public class ResultUI_Campaign : MonoBehaviour
 				m_bStatUp = false;
 				
 				m_labelStatPointUp.gameObject.SetActive(true);
+				// Runs on the frame the stat count-up ends, so the button coroutine starts once.
+				ShowNextEndButton();
 			}
 			
 			m_labelStatPoint.text = Singleton<Util>.Instance.GetNumberFormat((int)m_StatPoint);
-			// Runs on the frame the stat count-up ends, so the button coroutine starts once.
-			ShowNextEndButton();
 		}
 		
 		//체력 갱신되면 갱신.
