@@ -131,6 +131,9 @@ public class RevengeUI : MonoBehaviour {
 
 	IEnumerator StartRevenge() {
 		yield return new WaitForSeconds(1.5f);
+		if(state != RevengeState.P_START) {
+			yield break;
+		}
 		// The 1.5s delay lets the start message show before data is sent and points are spent.
 		StartCoroutine(DBController.GetInstance().SendMyData());
 		PVPRequestController.GetInstance().RevengeUsePoint();

@@ -130,7 +130,20 @@ public class OnlineTests
 		int refusals = peer.Got.FindAll(x => x == "revenge 0").Count;
 		Until(peer, () => peer.Got.FindAll(x => x == "revenge 0").Count > refusals);
 		Until(peer, () => !Play.Shows("Take your revenge!"));
+
+		// Both accept, then the other player drops during the start's delay: the revenge is called off and costs nothing.
+		Rematch(peer, 7);
+		LoseMatch(peer, 7);
+		Until(peer, () => Play.Shows("Take your revenge!"));
+		Play.Tap("UI/ResultUI_PVP/m_Revenge", "OnRevengeOK");
+		peer.C2S.RequestRevengeSend(HostID.HostID_Server, Ctx, peer.Guid, 1, peer.Group);
+		Until(peer, () => Play.Shows("The rematch begins!"));
+		int ap = Play.Server.Get("k-Avenger").ap;
 		peer.Net.Disconnect();
+		Thread.Sleep(300);
+		Engine.RunSeconds(3);
+		Assert.True(Play.Shows("The rematch was declined.") && Player.Scene == "PVP_ResultUI");
+		Assert.Equal(ap, Play.Server.Get("k-Avenger").ap);
 	}
 
 	// Back in an online battle asks to leave; leaving forfeits it (PanelCheck: a lost battle) and goes to the main screen.
