@@ -54,7 +54,7 @@ public class Shop_Gun_Detail : UiBase
         string strGunSprite = Singleton<GunTable>.Instance.GetGunImageName(gunData.value);
 
         strGunSpritePath = StringMng.RightString(strGunSpritePath, 4);
-        strGunSprite = StringMng.RightString(strGunSpritePath, 4);
+        strGunSprite = StringMng.RightString(strGunSprite, 4);
 
         strGunSpritePath = Singleton<StringMng>.Instance.Sum(strGunSpritePath, "0001");
         strGunSprite = Singleton<StringMng>.Instance.Sum(strGunSprite, "0001");
