@@ -160,10 +160,18 @@ public class SoundMng : MonoBehaviour {
      */
     public void PlayMusic(string strName, bool bLoop = true)
     {
-        // Asking for the track already playing is ignored, so a repeated call does not restart or
-        // fade it.
+        // Asking for the track already playing does not restart it; a pending fade of it is
+        // cancelled so it keeps playing.
         if (m_currentMusicAudioSource != null && m_currentMusicAudioSource.clip.name.CompareTo(strName) == 0 && m_currentMusicAudioSource.isPlaying)
+        {
+            if (bFadeMusic)
+            {
+                bFadeMusic = false;
+                m_nextMusicAudioSource = null;
+                m_currentMusicAudioSource.volume = m_MuteBGM ? 0f : defultMusicVolume;
+            }
             return;
+        }
 
         string musicName = strName;
 
@@ -191,9 +199,9 @@ public class SoundMng : MonoBehaviour {
             m_AudioMusicSources.Add(audioSource.clip.name, audioSource);
         }
 
-        // While a track is current, the new one is only queued and the fade in Update swaps them;
+        // While another track is current, the new one is only queued and the fade in Update swaps them;
         // calling again before the fade ends replaces the queued track.
-        if (m_currentMusicAudioSource)
+        if (m_currentMusicAudioSource && m_currentMusicAudioSource != audioSource)
         {
             m_nextMusicAudioSource = audioSource;
             if (m_MuteBGM)
