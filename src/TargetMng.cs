@@ -57,6 +57,7 @@ public class TargetMng : MonoBehaviour
 
 	private float m_accTime;
 	private bool m_bReLoad = false;
+	private Coroutine m_reloadDoneCo;
 
 
 	void Start () {
@@ -389,7 +390,10 @@ public class TargetMng : MonoBehaviour
 
 	IEnumerator ShowReloadUI() {
 
-		StopCoroutine(ReloadEffectDone());
+		if (m_reloadDoneCo != null) {
+			StopCoroutine(m_reloadDoneCo);
+			m_reloadDoneCo = null;
+		}
 		StopMarker();
 
 		m_Reroad.gameObject.SetActive(true);
@@ -447,7 +451,7 @@ public class TargetMng : MonoBehaviour
 				// m_bReLoad, which lets HideAll hide the gauge again.
 				RunTargeting();
 
-				StartCoroutine(ReloadEffectDone());
+				m_reloadDoneCo = StartCoroutine(ReloadEffectDone());
 				yield break;
 			}
 			
