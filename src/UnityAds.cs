@@ -177,8 +177,11 @@ public class UnityAds : MonoBehaviour
 	System.TimeSpan GetRemainGoldTime ()
 	{
 		// The claim time is parsed with the current culture, as it was written by
-		// DateTime.ToString in ShowMessgeGetGold.
-		System.DateTime getDate = System.Convert.ToDateTime(PlayerPrefs.GetString ("UnityAdsGoldReward"));
+		// DateTime.ToString in ShowMessgeGetGold; a value the culture cannot read counts as long ago.
+		System.DateTime getDate;
+		if (!System.DateTime.TryParse (PlayerPrefs.GetString ("UnityAdsGoldReward"), out getDate)) {
+			getDate = System.DateTime.MinValue;
+		}
 		System.DateTime compareDate = System.DateTime.Now;
 		System.TimeSpan diff = compareDate - getDate;
 
