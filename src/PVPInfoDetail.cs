@@ -38,10 +38,9 @@ public class PVPInfoDetail : UiBase
 	{
 		string strGunSpritePath = Singleton<GunTable>.Instance.GetGunImagePath(nGunID);
 		string strGunSprite = Singleton<GunTable>.Instance.GetGunImageName(nGunID);
-	    // Both names are built from the path's trailing part with "0001" added, so the image name
-	    // taken from the table is overwritten.
+	    // The path and the name are each cut from their own value before "0001" is added.
 	    strGunSpritePath = StringMng.RightString(strGunSpritePath, 4);
-		strGunSprite = StringMng.RightString(strGunSpritePath, 4);
+		strGunSprite = StringMng.RightString(strGunSprite, 4);
 		strGunSpritePath = Singleton<StringMng>.Instance.Sum(strGunSpritePath, "0001");
 		strGunSprite = Singleton<StringMng>.Instance.Sum(strGunSprite, "0001");
 		gunSprite.sprite2D 	= 	PrefabCacheMng.InstantiateSprite(strGunSpritePath, strGunSprite);
