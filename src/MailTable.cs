@@ -67,6 +67,8 @@ public class MailTable : Singleton<MailTable> {
             ReceveMail receveMail = new ReceveMail(enumerator.Current.Value.id, enumerator.Current.Value.time, enumerator.Current.Value.gift_id, enumerator.Current.Value.rank_value);
             m_receveList.Add(receveMail.handle, receveMail);
         }
+        // The mail screen's clock restarts with each new list, whose times count from now.
+        MailUI.fastTime = 0;
 		// 우편 수신 뱃지 갱신
 		if( m_receveList.Count > 0 )
 		{

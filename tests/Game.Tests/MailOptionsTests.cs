@@ -106,6 +106,19 @@ public class MailOptionsTests
 		ResouceDB db = Singleton<ResouceDB>.Instance;
 		Assert.Equal((r.cash, r.gold, r.order, 1), (db.m_cash, db.m_gold, db.m_orderMoney, r.gifts.Count));
 		Assert.True(r.icons.Contains(41) && r.chars.ContainsKey(2) && r.guns.ContainsKey(2010) && r.statPoints == 3);
+
+		// Opened again two minutes later, the list counts from the server's times; a claim then keeps the others' countdown.
+		r.AddGift(9001);
+		r.AddGift(9002);
+		Engine.RunSeconds(120);
+		Play.Tap("UI/MailUI", "OnClose");
+		Play.Tap("UI/HomeUI", "OnMail");
+		See("UI/MailUI/grid/" + (r.nextGift - 1) + "/timeLabel: 6Day 23:59");
+		Engine.RunSeconds(120);
+		Play.Tap("UI/MailUI/grid/" + (r.nextGift - 2), "OnSelectMail");
+		Play.Tap("UI/MailUI", "OnShow");
+		Engine.RunSeconds(1);
+		Assert.Contains("UI/MailUI/grid/" + (r.nextGift - 1) + "/timeLabel: 6Day 23:57", Player.Show());
 	}
 
 	[Fact]
