@@ -1,4 +1,4 @@
-// Plain stand-in for the game's login and game server: PvP lobby, friend battles and ghosts (ref net.md §4.3).
+// Plain stand-in for the game's login and game server: PvP lobby, friend battles and ghosts.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 // Plain stand-in for the game's login and game server: one NetServer on loopback plays both roles, answering
 // each request of the game's SyncNetworkC2S.Stub with the SyncNetworkS2C.Proxy reply built from the request and
-// the player's in-memory record (ref net.md §4-§5). No persistence, no auth, no anti-cheat.
+// the player's in-memory record. No persistence, no auth, no anti-cheat.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// The main hub, home, shop and equipment (jobs 5, 6, 11-25), from Title against the server stand-in.
+// The main hub, home, shop and equipment, from Title against the server stand-in.
 public class HubTests
 {
 	const string Box = "UI/prefabMessageBox";

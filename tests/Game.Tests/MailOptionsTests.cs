@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// The hub's other jobs (3 jobs 7-10, 26, 42-53): mail, attendance, web pages, quests, flag, rankings, options, ads, exit.
+// The hub's other jobs: mail, attendance, web pages, quests, flag, rankings, options, ads, exit.
 public class MailOptionsTests
 {
 	static readonly List<string> log = new List<string>();

@@ -5,7 +5,7 @@ using Nettention.Proud;
 using UnityEngine;
 using Xunit;
 
-// Online play: ranked PvP, revenge, leaving, ghost matches, friends and friend battles (jobs 29-33, 36, 37).
+// Online play: ranked PvP, revenge, leaving, ghost matches, friends and friend battles.
 public class OnlineTests
 {
 	static readonly List<string> log = new List<string>();

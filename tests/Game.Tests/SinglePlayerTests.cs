@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The battle and the modes played alone: campaign, time attack, making a ghost, the mini game (jobs 27, 28, 34, 35, 38-41).
+// The battle and the modes played alone: campaign, time attack, making a ghost, the mini game.
 public class SinglePlayerTests
 {
 	static bool Active(string path) { return Engine.FindByPath(path)?.activeInHierarchy == true; }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Start-up, sign-in, login and the new player's way in (jobs 1-4).
+// Start-up, sign-in, login and the new player's way in.
 public class StartTests
 {
 	[Fact]
