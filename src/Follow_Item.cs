@@ -1,9 +1,7 @@
 using UnityEngine;
 
-// Token: 0x020006D9 RID: 1753
 public class Follow_Item : MonoBehaviour
 {
-	// Token: 0x06002668 RID: 9832 RVA: 0x0017DFA6 File Offset: 0x0017C1A6
 	public void Init(int _nIndex, GameObject _parent, FollowTable.FollowData _data)
 	{
 		this.nIndex = _nIndex;
@@ -12,7 +10,6 @@ public class Follow_Item : MonoBehaviour
 		this.SetLabel();
 	}
 
-	// Token: 0x06002669 RID: 9833 RVA: 0x0017DFC4 File Offset: 0x0017C1C4
 	private void SetLabel()
 	{
 		this.lv.text = this.nIndex.ToString();
@@ -36,13 +33,11 @@ public class Follow_Item : MonoBehaviour
 		this.grade.sprite2D = PrefabCacheMng.InstantiateSprite(string.Format("Image/Grade/{0}", gradeSpriteName), gradeSpriteName);
 	}
 
-	// Token: 0x0600266A RID: 9834 RVA: 0x00022945 File Offset: 0x00020B45
 	public void SelectState(bool select)
 	{
 		this.select.SetActive(select);
 	}
 
-	// Token: 0x0600266B RID: 9835 RVA: 0x0018E264 File Offset: 0x0018C464
 	public void OnSelectItem()
 	{
 		// The parent clears the old row's marker before this row turns its own marker on.
@@ -50,36 +45,25 @@ public class Follow_Item : MonoBehaviour
 		this.SelectState(true);
 	}
 
-	// Token: 0x0400334F RID: 13135
 	public UILabel lv;
 
-	// Token: 0x04003350 RID: 13136
 	public UILabel name;
 
-	// Token: 0x04003351 RID: 13137
 	public UILabel rank;
 
-	// Token: 0x04003352 RID: 13138
 	public UILabel win;
 
-	// Token: 0x04003353 RID: 13139
 	public UILabel lose;
 
-	// Token: 0x04003354 RID: 13140
 	public UILabel rate;
 
-	// Token: 0x04003355 RID: 13141
 	public GameObject select;
 
-	// Token: 0x04003356 RID: 13142
 	public UI2DSprite grade;
 
-	// Token: 0x04003357 RID: 13143
 	private FollowTable.FollowData followData;
 
-	// Token: 0x04003358 RID: 13144
 	private GameObject parent;
 
-	// Token: 0x04003359 RID: 13145
 	private int nIndex;
 }

@@ -4,28 +4,21 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 
-// Token: 0x020007C7 RID: 1991
 public class GradeTableUI : UiBase
 {
-	// Token: 0x04003AE0 RID: 15072
 	public UIGrid grid;
 
-	// Token: 0x04003AE1 RID: 15073
 	public GameObject gradePrefab;
 
-	// Token: 0x04003AE2 RID: 15074
 	public UIScrollView scrollView;
 
-	// Token: 0x04003AE3 RID: 15075
 	private List<GameObject> m_GradeList = new List<GameObject>();
 
-	// Token: 0x0600307B RID: 12411 RVA: 0x001A6E2D File Offset: 0x001A502D
 	private void Start()
 	{
 		this.SetList();
 	}
 
-	// Token: 0x0600307C RID: 12412 RVA: 0x001B0C5C File Offset: 0x001AEE5C
 	private void SetList()
 	{
 		this.m_GradeList.Clear();
@@ -52,7 +45,6 @@ public class GradeTableUI : UiBase
 		base.StartCoroutine(this.Reposition());
 	}
 
-	// Token: 0x0600307D RID: 12413 RVA: 0x001B0E54 File Offset: 0x001AF054
 	private void UpdateData()
 	{
 		// Rows are matched to the table by index, so the grade table must not shrink after SetList
@@ -72,7 +64,6 @@ public class GradeTableUI : UiBase
 		}
 	}
 
-	// Token: 0x0600307E RID: 12414 RVA: 0x001B102E File Offset: 0x001AF22E
 	private IEnumerator Reposition()
 	{
 		yield return new WaitForEndOfFrame();
@@ -81,7 +72,6 @@ public class GradeTableUI : UiBase
 		yield break;
 	}
 
-	// Token: 0x0600307F RID: 12415 RVA: 0x001B104D File Offset: 0x001AF24D
 	private void OnEnable()
 	{
 		this.UpdateData();
@@ -92,13 +82,11 @@ public class GradeTableUI : UiBase
 		base.StartCoroutine(this.Reposition());
 	}
 
-	// Token: 0x06003080 RID: 12416 RVA: 0x001B1082 File Offset: 0x001AF282
 	public void OnClose()
 	{
 		base.StartCoroutine(this.Close());
 	}
 
-	// Token: 0x06003081 RID: 12417 RVA: 0x001B1091 File Offset: 0x001AF291
 	private IEnumerator Close()
 	{
 		base.GetComponent<TweenAlpha>().Play(false);

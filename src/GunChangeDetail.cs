@@ -3,10 +3,8 @@ using System.Collections;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 
-// Token: 0x0200076D RID: 1901
 public class GunChangeDetail : UiBase
 {
-	// Token: 0x06002BF9 RID: 11257 RVA: 0x00198AF7 File Offset: 0x00196CF7
 	public void ShowDetail(int _gunID, string _buyGrade)
 	{
 		this.nGunID = _gunID;
@@ -15,7 +13,6 @@ public class GunChangeDetail : UiBase
 		this.SetInpo();
 	}
 
-	// Token: 0x06002BFA RID: 11258 RVA: 0x001A94F4 File Offset: 0x001A76F4
 	private void SetInpo()
 	{
 		this.gunName.text = Singleton<GunTable>.Instance.GetGunName(this.nGunID);
@@ -26,7 +23,6 @@ public class GunChangeDetail : UiBase
 		base.StartCoroutine(this.SetImage());
 	}
 
-	// Token: 0x06002BFB RID: 11259 RVA: 0x001A9570 File Offset: 0x001A7770
 	private IEnumerator SetImage()
 	{
 		string strGunSpritePath = Singleton<GunTable>.Instance.GetGunImagePath(this.nGunID);
@@ -54,32 +50,27 @@ public class GunChangeDetail : UiBase
 		yield break;
 	}
 
-	// Token: 0x06002BFC RID: 11260 RVA: 0x0002A222 File Offset: 0x00028422
 	private void SetBuyBtn()
 	{
 	}
 
-	// Token: 0x06002BFD RID: 11261 RVA: 0x00022368 File Offset: 0x00020568
 	public void OnClose()
 	{
 		base.StartCoroutine(this.Close());
 	}
 
-	// Token: 0x06002BFE RID: 11262 RVA: 0x000787F1 File Offset: 0x000769F1
 	public void OnBuy()
 	{
 		// Buying only closes this detail view.
 		this.OnClose();
 	}
 
-	// Token: 0x06002BFF RID: 11263 RVA: 0x0002A251 File Offset: 0x00028451
 	public override void OnEnable()
 	{
 		base.OnEnable();
 		base.GetComponent<TweenAlpha>().PlayForward();
 	}
 
-	// Token: 0x06002C00 RID: 11264 RVA: 0x0002A26A File Offset: 0x0002846A
 	private IEnumerator Close()
 	{
 		base.GetComponent<TweenAlpha>().Play(false);

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 
-// Token: 0x0200076E RID: 1902
 public class GunChangeUI : UiBase
 {
-	// Token: 0x06002C02 RID: 11266 RVA: 0x00198B17 File Offset: 0x00196D17
 	private void OnEnable()
 	{
 		base.OnEnable();
@@ -31,7 +29,6 @@ public class GunChangeUI : UiBase
 		GunChangeUI.g_GunChangeUI = this;
 	}
 
-	// Token: 0x06002C03 RID: 11267 RVA: 0x0002A281 File Offset: 0x00028481
 	private IEnumerator ResetPostionScrollView()
 	{
 		yield return new WaitForEndOfFrame();
@@ -42,7 +39,6 @@ public class GunChangeUI : UiBase
 		yield break;
 	}
 
-	// Token: 0x06002C04 RID: 11268 RVA: 0x0002A295 File Offset: 0x00028495
 	private void SetFirst()
 	{
 		// This needs curGun set by SetList, meaning the selected gun must be in m_gunList, or a
@@ -50,7 +46,6 @@ public class GunChangeUI : UiBase
 		this.gunList[this.curGun.m_gunID].OnSelectGun();
 	}
 
-	// Token: 0x06002C05 RID: 11269 RVA: 0x001A95BC File Offset: 0x001A77BC
 	private void SetList()
 	{
 		List<int> list = new List<int>();
@@ -93,7 +88,6 @@ public class GunChangeUI : UiBase
 		this.gunGrid.repositionNow = true;
 	}
 
-	// Token: 0x06002C06 RID: 11270 RVA: 0x0002A2B2 File Offset: 0x000284B2
 	public void OnSelectGun(GunTable.GunData _curGun)
 	{
 		// The old row is unselected before curGun is replaced, and the new row is then selected.
@@ -104,13 +98,11 @@ public class GunChangeUI : UiBase
 		base.StartCoroutine(this.SetInpo());
 	}
 
-	// Token: 0x06002C07 RID: 11271 RVA: 0x0002A2DE File Offset: 0x000284DE
 	public void OnBuyGun()
 	{
 		MainUI.GetInstance().GoBuyGun(this.curGun.m_gunID);
 	}
 
-	// Token: 0x06002C08 RID: 11272 RVA: 0x001A970C File Offset: 0x001A790C
 	private void ButtonState()
 	{
 		if (Singleton<GunTable>.Instance.HaveGun(this.curGun.m_gunID))
@@ -125,7 +117,6 @@ public class GunChangeUI : UiBase
 		}
 	}
 
-	// Token: 0x06002C09 RID: 11273 RVA: 0x001A977C File Offset: 0x001A797C
 	private void SetSelect(bool enable)
 	{
 		if (this.curGun != null)
@@ -136,7 +127,6 @@ public class GunChangeUI : UiBase
 		}
 	}
 
-	// Token: 0x06002C0A RID: 11274 RVA: 0x001A97D0 File Offset: 0x001A79D0
 	public void OnDetail()
 	{
 		GameObject gameObject = PrefabCacheMng.Instantiate("Prefab/UI/GunChangeDetail", "GunChangeDetail");
@@ -148,7 +138,6 @@ public class GunChangeUI : UiBase
 		gameObject.GetComponent<GunChangeDetail>().ShowDetail(this.curGun.m_gunID, Singleton<GradeTable>.Instance.GetGradeSpriteNameIndex(Singleton<ShopTable>.Instance.GetGunBuyGrade(this.curGun.m_gunID)));
 	}
 
-	// Token: 0x06002C0B RID: 11275 RVA: 0x0002A2F5 File Offset: 0x000284F5
 	private IEnumerator SetInpo()
 	{
 		this.gunName.text = this.curGun.m_name;
@@ -174,13 +163,11 @@ public class GunChangeUI : UiBase
 		yield break;
 	}
 
-	// Token: 0x06002C0C RID: 11276 RVA: 0x001A98AC File Offset: 0x001A7AAC
 	private void SetDesc()
 	{
 		this.gunDesc.text = this.curGun.GetGunInpo(false);
 	}
 
-	// Token: 0x06002C0D RID: 11277 RVA: 0x001A98D0 File Offset: 0x001A7AD0
 	public void OnChangeBtn()
 	{
 		if (Singleton<GunTable>.Instance.HaveGun(this.curGun.m_gunID))
@@ -197,13 +184,11 @@ public class GunChangeUI : UiBase
 		}
 	}
 
-	// Token: 0x06002C0E RID: 11278 RVA: 0x0002A304 File Offset: 0x00028504
 	public void OnClose()
 	{
 		MainUI.GetInstance().GoParent(MainUI.UITYPE.HOME);
 	}
 
-	// Token: 0x06002C0F RID: 11279 RVA: 0x0002A315 File Offset: 0x00028515
 	private void LateUpdate()
 	{
 		// Equip markers refresh once after an equip change, and the flag is then cleared.
@@ -214,7 +199,6 @@ public class GunChangeUI : UiBase
 		}
 	}
 
-	// Token: 0x06002C10 RID: 11280 RVA: 0x001A9924 File Offset: 0x001A7B24
 	private void EquipRefresh()
 	{
 		foreach (KeyValuePair<int, GunChange_Item> keyValuePair in this.gunList)
@@ -223,7 +207,6 @@ public class GunChangeUI : UiBase
 		}
 	}
 
-	// Token: 0x06002C11 RID: 11281 RVA: 0x001A9984 File Offset: 0x001A7B84
 	public void GunLevelRefresh()
 	{
 		this.SetDesc();
@@ -233,54 +216,37 @@ public class GunChangeUI : UiBase
 		}
 	}
 
-	// Token: 0x04003837 RID: 14391
 	private const int FirstItem = 0;
 
-	// Token: 0x04003838 RID: 14392
 	private const float SpriteSize = 1.6f;
 
-	// Token: 0x04003839 RID: 14393
 	public static GunChange_Item GunChangeSelectItem;
 
-	// Token: 0x0400383A RID: 14394
 	public static GunChangeUI g_GunChangeUI;
 
-	// Token: 0x0400383B RID: 14395
 	public UIScrollView GunScrollView;
 
-	// Token: 0x0400383C RID: 14396
 	public UIScrollView NoticeScrollView;
 
-	// Token: 0x0400383D RID: 14397
 	public GameObject gunPrefab;
 
-	// Token: 0x0400383E RID: 14398
 	public UI2DSprite gunSprite;
 
-	// Token: 0x0400383F RID: 14399
 	public UIGrid gunGrid;
 
-	// Token: 0x04003840 RID: 14400
 	public UILabel gunName;
 
-	// Token: 0x04003841 RID: 14401
 	public UILabel gunDesc;
 
-	// Token: 0x04003842 RID: 14402
 	public UILabel changeLabel;
 
-	// Token: 0x04003843 RID: 14403
 	public UIButton changeBtn;
 
-	// Token: 0x04003844 RID: 14404
 	public UIButton shopBtn;
 
-	// Token: 0x04003845 RID: 14405
 	private GunTable.GunData curGun;
 
-	// Token: 0x04003846 RID: 14406
 	private bool isInit;
 
-	// Token: 0x04003847 RID: 14407
 	private Dictionary<int, GunChange_Item> gunList = new Dictionary<int, GunChange_Item>();
 }

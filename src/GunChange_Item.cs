@@ -1,29 +1,24 @@
 using UnityEngine;
 
-// Token: 0x0200076F RID: 1903
 public class GunChange_Item : MonoBehaviour
 {
-	// Token: 0x06002C13 RID: 11283 RVA: 0x0000EB1C File Offset: 0x0000CD1C
 	private void Awake()
 	{
 		// The buy notice starts hidden, and nothing shown here turns it on.
 		this.buyNotice.gameObject.SetActive(false);
 	}
 
-	// Token: 0x06002C14 RID: 11284 RVA: 0x0002A33E File Offset: 0x0002853E
 	public void ReFreshData()
 	{
 		this.SetHave();
 		this.SetEquip();
 	}
 
-	// Token: 0x06002C15 RID: 11285 RVA: 0x001A99DC File Offset: 0x001A7BDC
 	public void OnGunLevelUp()
 	{
 		GameMng.GetInstance().ShowGunLevelUpUI(this.gunData.m_gunID);
 	}
 
-	// Token: 0x06002C16 RID: 11286 RVA: 0x0002A34C File Offset: 0x0002854C
 	public void Init(GunTable.GunData _gunData, GameObject _parent)
 	{
 		this.parent = _parent;
@@ -34,7 +29,6 @@ public class GunChange_Item : MonoBehaviour
 		this.SetEquip();
 	}
 
-	// Token: 0x06002C17 RID: 11287 RVA: 0x001A99F8 File Offset: 0x001A7BF8
 	public void SetEquip()
 	{
 		if (this.gunData.m_gunID == Singleton<PlayerData>.Instance.selectGun.m_gunID)
@@ -47,7 +41,6 @@ public class GunChange_Item : MonoBehaviour
 		}
 	}
 
-	// Token: 0x06002C18 RID: 11288 RVA: 0x001A9A44 File Offset: 0x001A7C44
 	private void SetResource()
 	{
 		this.gunSprite.sprite2D = (Resources.Load(this.gunData.GetGunImagePath(), typeof(Sprite)) as Sprite);
@@ -69,7 +62,6 @@ public class GunChange_Item : MonoBehaviour
 		this.shopButton.SetActive(false);
 	}
 
-	// Token: 0x06002C19 RID: 11289 RVA: 0x001A9B34 File Offset: 0x001A7D34
 	private void SetHave()
 	{
 		int gunLevel = Singleton<GunTable>.Instance.GetGunLevel(this.gunData.m_gunID);
@@ -90,13 +82,11 @@ public class GunChange_Item : MonoBehaviour
 		}
 	}
 
-	// Token: 0x06002C1A RID: 11290 RVA: 0x0002A37E File Offset: 0x0002857E
 	public void OnBuyGun()
 	{
 		MainUI.GetInstance().GoBuyGun(this.gunData.m_gunID);
 	}
 
-	// Token: 0x06002C1B RID: 11291 RVA: 0x001A9BFC File Offset: 0x001A7DFC
 	public void Select(bool enable)
 	{
 		this.select.SetActive(enable);
@@ -110,7 +100,6 @@ public class GunChange_Item : MonoBehaviour
 		}
 	}
 
-	// Token: 0x06002C1C RID: 11292 RVA: 0x001A9C74 File Offset: 0x001A7E74
 	public void OnSelectGun()
 	{
 		this.buyNotice.gameObject.SetActive(false);
@@ -128,45 +117,31 @@ public class GunChange_Item : MonoBehaviour
 		}
 	}
 
-	// Token: 0x04003848 RID: 14408
 	public GameObject select;
 
-	// Token: 0x04003849 RID: 14409
 	public UI2DSprite gunSprite;
 
-	// Token: 0x0400384A RID: 14410
 	public UISprite bgSprite;
 
-	// Token: 0x0400384B RID: 14411
 	public UILabel gunName;
 
-	// Token: 0x0400384C RID: 14412
 	public UILabel gunLabelLevel;
 
-	// Token: 0x0400384D RID: 14413
 	public UILabel gunLabelDamage;
 
-	// Token: 0x0400384E RID: 14414
 	public UILabel buyNotice;
 
-	// Token: 0x0400384F RID: 14415
 	public GameObject lockSprite;
 
-	// Token: 0x04003850 RID: 14416
 	public GameObject equip;
 
-	// Token: 0x04003851 RID: 14417
 	public UI2DSprite buyGrade;
 
-	// Token: 0x04003852 RID: 14418
 	public GameObject shopButton;
 
-	// Token: 0x04003853 RID: 14419
 	public GameObject gunLevelUpButton;
 
-	// Token: 0x04003854 RID: 14420
 	private GunTable.GunData gunData;
 
-	// Token: 0x04003855 RID: 14421
 	private GameObject parent;
 }
