@@ -68,17 +68,17 @@ public class FollowUI : MonoBehaviour
 		this.BtnState(false);
 		this.ClearList();
 		this.followCount.text = string.Format("{0}/{1}", Singleton<FollowTable>.Instance.followList.Count, Singleton<ConstData>.Instance.Follow_Max);
-		int num = 1;
+		int rowNo = 1;
 		foreach (KeyValuePair<string, FollowTable.FollowData> keyValuePair in Singleton<FollowTable>.Instance.followList)
 		{
-			GameObject gameObject = NGUITools.AddChild(this.grid.gameObject, this.followItem);
+			GameObject row = NGUITools.AddChild(this.grid.gameObject, this.followItem);
 			// Rows are named with three zero-padded digits, such as 001, 002 and 010, so that
 			// sorting by name keeps the list order up to 999 entries.
-			gameObject.name = string.Format("{0:d3}", num);
-			gameObject.GetComponent<Follow_Item>().Init(num, base.gameObject, keyValuePair.Value);
+			row.name = string.Format("{0:d3}", rowNo);
+			row.GetComponent<Follow_Item>().Init(rowNo, base.gameObject, keyValuePair.Value);
 			// Rows are keyed by friend name, so two friends with the same name would throw on Add.
-			this.gridList.Add(keyValuePair.Value.name, gameObject);
-			num++;
+			this.gridList.Add(keyValuePair.Value.name, row);
+			rowNo++;
 		}
 		base.StartCoroutine(this.GridRefresh());
 	}

@@ -24,22 +24,22 @@ public class GradeTableUI : UiBase
 		this.m_GradeList.Clear();
 		for (int i = 0; i < Singleton<GradeTable>.Instance.m_gradeList.Count; i++)
 		{
-			GameObject gameObject = NGUITools.AddChild(this.grid.gameObject, this.gradePrefab);
+			GameObject row = NGUITools.AddChild(this.grid.gameObject, this.gradePrefab);
 			// Rows are named with nPoint padded to ten digits so that name order follows the point
 			// order.
-			gameObject.name = string.Format("{0:d10}", Singleton<GradeTable>.Instance.m_gradeList[i].nPoint);
-			gameObject.transform.FindChild("Mark").FindChild("Label").GetComponent<UILabel>().text = Singleton<GradeTable>.Instance.m_gradeList[i].name;
-			gameObject.transform.FindChild("Mark").FindChild("GradeIcon").GetComponent<UI2DSprite>().sprite2D = PrefabCacheMng.InstantiateSprite(string.Format("Image/Grade/{0}", Singleton<GradeTable>.Instance.m_gradeList[i].sprite_name), Singleton<GradeTable>.Instance.m_gradeList[i].sprite_name);
+			row.name = string.Format("{0:d10}", Singleton<GradeTable>.Instance.m_gradeList[i].nPoint);
+			row.transform.FindChild("Mark").FindChild("Label").GetComponent<UILabel>().text = Singleton<GradeTable>.Instance.m_gradeList[i].name;
+			row.transform.FindChild("Mark").FindChild("GradeIcon").GetComponent<UI2DSprite>().sprite2D = PrefabCacheMng.InstantiateSprite(string.Format("Image/Grade/{0}", Singleton<GradeTable>.Instance.m_gradeList[i].sprite_name), Singleton<GradeTable>.Instance.m_gradeList[i].sprite_name);
 			// A zero nAccumPoint is shown as a dash rather than 0.
 			if (Singleton<GradeTable>.Instance.m_gradeList[i].nAccumPoint == 0)
 			{
-				gameObject.transform.FindChild("Mark").FindChild("PVPLabel").GetComponent<UILabel>().text = "-";
+				row.transform.FindChild("Mark").FindChild("PVPLabel").GetComponent<UILabel>().text = "-";
 			}
 			else
 			{
-				gameObject.transform.FindChild("Mark").FindChild("PVPLabel").GetComponent<UILabel>().text = Singleton<GradeTable>.Instance.m_gradeList[i].nAccumPoint.ToString();
+				row.transform.FindChild("Mark").FindChild("PVPLabel").GetComponent<UILabel>().text = Singleton<GradeTable>.Instance.m_gradeList[i].nAccumPoint.ToString();
 			}
-			this.m_GradeList.Add(gameObject);
+			this.m_GradeList.Add(row);
 		}
 		this.grid.repositionNow = true;
 		base.StartCoroutine(this.Reposition());

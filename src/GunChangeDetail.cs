@@ -18,8 +18,7 @@ public class GunChangeDetail : UiBase
 		this.gunName.text = Singleton<GunTable>.Instance.GetGunName(this.nGunID);
 		// The returned gun is not used.
 		Singleton<GunTable>.Instance.GetGun(this.nGunID);
-		string text = this.strBuyGradeSprite;
-		this.buyGrade.sprite2D = PrefabCacheMng.InstantiateSprite(string.Format("Image/Grade/{0}", text), text);
+		this.buyGrade.sprite2D = PrefabCacheMng.InstantiateSprite(string.Format("Image/Grade/{0}", this.strBuyGradeSprite), this.strBuyGradeSprite);
 		base.StartCoroutine(this.SetImage());
 	}
 

@@ -64,12 +64,12 @@ public class GunChangeUI : UiBase
 			if (gun != null)
 			{
 				int gunNo = Singleton<GunTable>.Instance.GetGunNo(gun.m_gunID);
-				GameObject gameObject = NGUITools.AddChild(this.gunGrid.gameObject, this.gunPrefab);
+				GameObject row = NGUITools.AddChild(this.gunGrid.gameObject, this.gunPrefab);
 				// The row name is gunNo*100 plus its position starting at 1; for example gunNo 3
 				// at position 5 gives "305". This groups rows by gun number in the grid.
-				gameObject.name = (gunNo * 100 + (i + 1)).ToString();
-				gameObject.GetComponent<GunChange_Item>().Init(gun, base.gameObject);
-				this.gunList.Add(gun.m_gunID, gameObject.GetComponent<GunChange_Item>());
+				row.name = (gunNo * 100 + (i + 1)).ToString();
+				row.GetComponent<GunChange_Item>().Init(gun, base.gameObject);
+				this.gunList.Add(gun.m_gunID, row.GetComponent<GunChange_Item>());
 				// This is a reference comparison, so curGun is set only when selectGun is the same
 				// object taken from the table.
 				if (Singleton<PlayerData>.Instance.selectGun == gun)
@@ -129,13 +129,13 @@ public class GunChangeUI : UiBase
 
 	public void OnDetail()
 	{
-		GameObject gameObject = PrefabCacheMng.Instantiate("Prefab/UI/GunChangeDetail", "GunChangeDetail");
-		Vector3 localScale = gameObject.transform.localScale;
+		GameObject detail = PrefabCacheMng.Instantiate("Prefab/UI/GunChangeDetail", "GunChangeDetail");
+		Vector3 localScale = detail.transform.localScale;
 		// The prefab's local scale is saved and restored, since reparenting changes it.
-		gameObject.transform.parent = base.transform.parent;
-		gameObject.transform.localScale = localScale;
-		gameObject.transform.localPosition = Vector3.zero;
-		gameObject.GetComponent<GunChangeDetail>().ShowDetail(this.curGun.m_gunID, Singleton<GradeTable>.Instance.GetGradeSpriteNameIndex(Singleton<ShopTable>.Instance.GetGunBuyGrade(this.curGun.m_gunID)));
+		detail.transform.parent = base.transform.parent;
+		detail.transform.localScale = localScale;
+		detail.transform.localPosition = Vector3.zero;
+		detail.GetComponent<GunChangeDetail>().ShowDetail(this.curGun.m_gunID, Singleton<GradeTable>.Instance.GetGradeSpriteNameIndex(Singleton<ShopTable>.Instance.GetGunBuyGrade(this.curGun.m_gunID)));
 	}
 
 	private IEnumerator SetInpo()

@@ -345,9 +345,9 @@ public class MainUI : MonoBehaviour
     {
         // Spawned from the TOUCH_SFX pool; the scale is set back to one because spawned objects
         // keep whatever scale they had.
-        Transform transform = PathologicalGames.PoolManager.Pools["TOUCH_SFX"].prefabs["SFX_MenuTouch"];
+        Transform prefab = PathologicalGames.PoolManager.Pools["TOUCH_SFX"].prefabs["SFX_MenuTouch"];
         PathologicalGames.SpawnPool spawnPool = PathologicalGames.PoolManager.Pools["TOUCH_SFX"];
-        Transform fieldinstance = spawnPool.Spawn(transform, pos, Quaternion.identity);
+        Transform fieldinstance = spawnPool.Spawn(prefab, pos, Quaternion.identity);
         fieldinstance.localScale = Vector3.one;
     }
 
