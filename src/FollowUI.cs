@@ -181,7 +181,7 @@ public class FollowUI : MonoBehaviour
 		}
 		else if (Singleton<FollowTable>.Instance.HaveFriend(this.m_Input.value))
 		{
-			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1068, new object[]
+			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Follow_Exist, new object[]
 			{
 				this.m_Input.value
 			}));

@@ -51,7 +51,7 @@ public class MiniGameUI : MonoBehaviour {
 			// When no play is left and no ad can be offered, the player is shown the time left
 			// until refill.
 			if(!UnityAds.GetInstance().MiniGameAdEnable())
-				GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1135, MiniGameTimer.GetInstance().GetRemainTime()));
+				GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_MiniGameErr, MiniGameTimer.GetInstance().GetRemainTime()));
 		}
 	}
 	

@@ -109,7 +109,7 @@ public class ResultUI_MiniGame : MonoBehaviour
         if (Singleton<ResouceDB>.Instance.MiniGameAble() == false)
         {
             if(UnityAds.GetInstance().MiniGameAdEnable() == false)
-                GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1135, MiniGameTimer.GetInstance().GetRemainTime()));
+                GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_MiniGameErr, MiniGameTimer.GetInstance().GetRemainTime()));
             return;
         }
         else
@@ -123,7 +123,7 @@ public class ResultUI_MiniGame : MonoBehaviour
     {
         if (GameMng.GetInstance().IsShowReview())
         {
-            GameMng.GetInstance().ShowMessageBoxResourceYesNo(Singleton<StringMng>.Instance.Get(1100), MessageBoxResource.TYPE.CRYSTAL, Singleton<ConstData>.Instance.Review_reward, GameMng.GetInstance().gameObject, "GoReview", GameMng.GetInstance().gameObject, "StartReviewChk");
+            GameMng.GetInstance().ShowMessageBoxResourceYesNo(Singleton<StringMng>.Instance.Get(STRING.WL_REVIEW), MessageBoxResource.TYPE.CRYSTAL, Singleton<ConstData>.Instance.Review_reward, GameMng.GetInstance().gameObject, "GoReview", GameMng.GetInstance().gameObject, "StartReviewChk");
         }
         else
             Singleton<DBControllerRefer>.Instance.GoMainScene();

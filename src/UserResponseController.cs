@@ -120,7 +120,7 @@ public class UserResponseController : Singleton<UserResponseController>
             }
             else if (error_id == 1000)
             {
-                GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1110), GameMng.GetInstance().gameObject, "ReStart");
+                GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Common_Err_Code), GameMng.GetInstance().gameObject, "ReStart");
             }   
         }
         else
@@ -178,7 +178,7 @@ public class UserResponseController : Singleton<UserResponseController>
         
         if (error_id == 1000)
         {
-            GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1110), GameMng.GetInstance().gameObject, "ReStart");
+            GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Common_Err_Code), GameMng.GetInstance().gameObject, "ReStart");
         }
         else if (error_id == 0)
         {
@@ -267,7 +267,7 @@ public class UserResponseController : Singleton<UserResponseController>
 		
         if (error_id == 1000)
         {
-            GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1110), GameMng.GetInstance().gameObject, "ReStart");
+            GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Common_Err_Code), GameMng.GetInstance().gameObject, "ReStart");
         }
         else if (error_id == 0)
         {
@@ -367,7 +367,7 @@ public class UserResponseController : Singleton<UserResponseController>
         }
         else if (error_code == 1000)
         {
-            GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1110), GameMng.GetInstance().gameObject, "ReStart");
+            GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Common_Err_Code), GameMng.GetInstance().gameObject, "ReStart");
         }
 
 		DBController.GetInstance().Disconnect();
@@ -546,7 +546,7 @@ public class UserResponseController : Singleton<UserResponseController>
 	{
 		if (error_code == 1000)
 		{
-			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1110), GameMng.GetInstance().gameObject, "ReStart");
+			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Common_Err_Code), GameMng.GetInstance().gameObject, "ReStart");
 		}
 		else if (error_code == 0)
 		{
@@ -810,7 +810,7 @@ public class UserResponseController : Singleton<UserResponseController>
         {
 			// Resetting the flag lets the login check run again. The OK button sends "GameExit".
 			DBController.GetInstance().ResetLoginCheckFlag();
-			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1110), GameMng.GetInstance().gameObject, "GameExit");
+			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Common_Err_Code), GameMng.GetInstance().gameObject, "GameExit");
         }
 
 		return true;
@@ -861,7 +861,7 @@ public class UserResponseController : Singleton<UserResponseController>
 		// unlocking the button.
 		if (error_code == 1000)
 		{
-			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1110), GameMng.GetInstance().gameObject, "ReStart");
+			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Common_Err_Code), GameMng.GetInstance().gameObject, "ReStart");
 		}
 		else if( error_code == 0)
 		{
@@ -904,7 +904,7 @@ public class UserResponseController : Singleton<UserResponseController>
 		CharUpgradeUI.bClickEnable = true;
 		if (error_code == 1000)
 		{
-			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(1110), GameMng.GetInstance().gameObject, "ReStart");
+			GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Common_Err_Code), GameMng.GetInstance().gameObject, "ReStart");
 		}
 		else if( error_code == 0)
 		{
