@@ -317,7 +317,7 @@ public class GameMng : MonoBehaviour
 	{
 		if (m_RecordUI == null)
 		{
-            UICamera mainUI = (UICamera)UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
+            UICamera mainUI = UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
             m_RecordUI = NGUITools.AddChild(mainUI.gameObject, prefabRecordUI);
 		}
 		m_RecordUI.GetComponent<RecordUI>().ShowMessageBox();
@@ -342,7 +342,7 @@ public class GameMng : MonoBehaviour
 			}
 
 			if (m_ShowURL == null) {
-				UICamera mainUI = (UICamera)UICamera.FindCameraForLayer (LayerMask.NameToLayer ("UI"));
+				UICamera mainUI = UICamera.FindCameraForLayer (LayerMask.NameToLayer ("UI"));
 				m_ShowURL = NGUITools.AddChild (mainUI.gameObject, prefabShowURL);
 			}
 			m_ShowURL.GetComponent<WebView> ().ShowWebView (strURL, bDate);
@@ -366,20 +366,20 @@ public class GameMng : MonoBehaviour
 
 	void AddServerSelectUI()
 	{
-        UICamera mainUI = (UICamera)UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
+        UICamera mainUI = UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
         m_ServerSelectUI = NGUITools.AddChild(mainUI.gameObject, prefabServerSelectUI);
 	}
 
 	void AddMessageBoxResource()
 	{
-		UICamera mainUI = (UICamera)UICamera.FindCameraForLayer (LayerMask.NameToLayer ("UI"));
+		UICamera mainUI = UICamera.FindCameraForLayer (LayerMask.NameToLayer ("UI"));
 		m_MessageBoxResource = NGUITools.AddChild (mainUI.gameObject, prefabMessageBoxResource);
 		m_MessageBoxResource.SetActive (false);
 	}
 
 	void AddMessageBox()
 	{
-		UICamera mainUI = (UICamera)UICamera.FindCameraForLayer (LayerMask.NameToLayer ("UI"));
+		UICamera mainUI = UICamera.FindCameraForLayer (LayerMask.NameToLayer ("UI"));
 		if (mainUI != null) {
 			m_MessageBox = NGUITools.AddChild (mainUI.gameObject, prefabMessageBox);
 			m_MessageBox.SetActive (false);
@@ -388,7 +388,7 @@ public class GameMng : MonoBehaviour
 
 	void AddExitMessageBox()
 	{
-		UICamera mainUI = (UICamera)UICamera.FindCameraForLayer (LayerMask.NameToLayer ("UI"));
+		UICamera mainUI = UICamera.FindCameraForLayer (LayerMask.NameToLayer ("UI"));
 		if (mainUI != null) {
 			m_exitMessageBox = NGUITools.AddChild (mainUI.gameObject, prefabExitMsgBox);
 			m_exitMessageBox.SetActive (false);
@@ -442,7 +442,7 @@ public class GameMng : MonoBehaviour
 		}
 
 		if (m_LoadingIndicator == null) {
-			UICamera mainUI = (UICamera)UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
+			UICamera mainUI = UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
 			m_LoadingIndicator = NGUITools.AddChild(mainUI.gameObject, prefabLoadingIndicator);
 		} else {
 			m_LoadingIndicator.SetActive(true);
@@ -484,7 +484,7 @@ public class GameMng : MonoBehaviour
 
 	public void ShowGunLevelUpUI(int nGunID)
 	{
-        UICamera mainUI = (UICamera)UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
+        UICamera mainUI = UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
 		// The instance's local scale is kept across the reparent, then it is centred under the UI
 		// camera.
 		GameObject go = PrefabCacheMng.Instantiate("Prefab/UI/GunUpgradeUI", "GunUpgradeUI");
@@ -497,7 +497,7 @@ public class GameMng : MonoBehaviour
 
 	public void ShowCharLevelUpUI(int nCharID)
 	{
-        UICamera mainUI = (UICamera)UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
+        UICamera mainUI = UICamera.FindCameraForLayer(LayerMask.NameToLayer("UI"));
 		GameObject go = PrefabCacheMng.Instantiate("Prefab/UI/CharUpgradeUI", "CharUpgradeUI");
 		Vector3 v = go.transform.localScale;
 		go.transform.parent = mainUI.transform;

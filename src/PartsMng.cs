@@ -48,7 +48,7 @@ public class PartsMng : MonoBehaviour
 		// m_startCount picks the layout table; a count outside 7 to 10 adds no positions, and
 		// SetReadyAction would then index an empty m_vPartsList.
 		m_vPartsList.Clear();
-		for(int i=0; i<(int)Singleton<PlayerData>.Instance.selectGunParts.m_startCount; ++i)
+		for(int i=0; i<Singleton<PlayerData>.Instance.selectGunParts.m_startCount; ++i)
 		{
 			if(Singleton<PlayerData>.Instance.selectGunParts.m_startCount == 7)
 			{
@@ -115,7 +115,7 @@ public class PartsMng : MonoBehaviour
 		{
 			// Objects past the start count are left hidden; they are later reused only through
 			// m_usePartsList, which holds just the first idx of them.
-			if(i >= (int)Singleton<PlayerData>.Instance.selectGunParts.m_startCount)
+			if(i >= Singleton<PlayerData>.Instance.selectGunParts.m_startCount)
 			{
 				partsList[i].gameObject.SetActive(false);
 			}

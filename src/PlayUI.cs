@@ -262,13 +262,13 @@ public class PlayUI : MonoBehaviour
             case PLAY_TYPE.PVP:
                 PlayMng.GetInstance().StopTimer();
                 Singleton<DBControllerRefer>.Instance.SendBattleAction(
-                    5, fRate, (float)TimeMng.m_playTime);
+                    5, fRate, TimeMng.m_playTime);
                 break;
 
             case PLAY_TYPE.GHOST:
                 PlayMng.GetInstance().StopTimer();
                 Singleton<DBControllerRefer>.Instance.SendBattleAction(
-                    5, fRate, (float)TimeMng.m_playTime);
+                    5, fRate, TimeMng.m_playTime);
                 break;
 
             case PLAY_TYPE.MAKE_GHOST:
@@ -286,7 +286,7 @@ public class PlayUI : MonoBehaviour
             case PLAY_TYPE.FOLLOW:
                 PlayMng.GetInstance().StopTimer();
                 Singleton<DBControllerRefer>.Instance.SendBattleAction(
-                    5, fRate, (float)TimeMng.m_playTime);
+                    5, fRate, TimeMng.m_playTime);
                 break;
 
         }
