@@ -60,9 +60,7 @@ public class SoundMng : MonoBehaviour {
 
         for (int i = 0; i < audioClip.Length; i++)
         {
-            AudioSource audioSource = new AudioSource();
-
-            audioSource = gameObject.AddComponent<AudioSource>();
+            AudioSource audioSource = gameObject.AddComponent<AudioSource>();
             audioSource.Stop();
 
             audioSource.clip = (AudioClip)audioClip[i];
@@ -173,16 +171,12 @@ public class SoundMng : MonoBehaviour {
             return;
         }
 
-        string musicName = strName;
-
         AudioSource audioSource;
         // Music clips are loaded on first request and cached by clip name, so each track gets
         // exactly one AudioSource on this object.
-        if (false == m_AudioMusicSources.TryGetValue(musicName, out audioSource))
+        if (false == m_AudioMusicSources.TryGetValue(strName, out audioSource))
         {
             Object musicClip = Resources.Load("Audio/Music/" + strName, typeof(AudioClip));
-
-            audioSource = new AudioSource();
 
             audioSource = gameObject.AddComponent<AudioSource>();
 
