@@ -140,9 +140,9 @@ public class OnlineTests
 		Until(peer, () => Play.Shows("The rematch begins!"));
 		int ap = Play.Server.Get("k-Avenger").ap;
 		peer.Net.Disconnect();
-		Thread.Sleep(300);
+		Play.Until(() => { Thread.Sleep(20); return Play.Shows("The rematch was declined."); }, 60);  // within the 1.5 s delay
 		Engine.RunSeconds(3);
-		Assert.True(Play.Shows("The rematch was declined.") && Player.Scene == "PVP_ResultUI");
+		Assert.Equal("PVP_ResultUI", Player.Scene);
 		Assert.Equal(ap, Play.Server.Get("k-Avenger").ap);
 	}
 
