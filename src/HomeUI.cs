@@ -340,7 +340,7 @@ public class HomeUI: MonoBehaviour
 
     void Update()
     {
-        // A static flag lets other screens ask for a level and HP redraw without holding a
+        // A static flag lets other screens ask for a level, HP and damage redraw without holding a
         // reference. Only these labels are updated, then the flag is cleared.
         if(REFRESH == true)
         {
@@ -350,6 +350,7 @@ public class HomeUI: MonoBehaviour
             m_labelCharHP.text = string.Format("HP {0}" , cData.GetTotalHP( lv ));
 
             m_labelGunLevel.text = string.Format("Lv {0}", Singleton<GunTable>.Instance.GetGunLevel(Singleton<PlayerData>.Instance.selectGun.m_gunID));
+            m_labelGunDamage.text = Singleton<StringMng>.Instance.Get(1150, Singleton<PlayerData>.Instance.selectGun.GetTotalMyDamage());
 
             REFRESH = false;
         }

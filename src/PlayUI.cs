@@ -447,15 +447,13 @@ public class PlayUI : MonoBehaviour
 
     public void ReadyFire()
     {
-        SoundMng.sharedManager.SetMusicVolume(0.2f);
-        SoundMng.sharedManager.PlaySoundLoop(strHeartBeat);
-
-        // The heartbeat and lowered music volume are set before the death check, so they apply
-        // even when the player is already dead.
         if (PlayMng.GetInstance().IsDeath())
         {
             return;
         }
+
+        SoundMng.sharedManager.SetMusicVolume(0.2f);
+        SoundMng.sharedManager.PlaySoundLoop(strHeartBeat);
 
         ChangeTimeLabel();
         TargetMng.GetInstance().SetController();

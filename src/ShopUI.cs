@@ -259,7 +259,7 @@ public class ShopUI : MonoBehaviour
 		{
 			m_SaleTimeLabel.gameObject.SetActive (true);
 			Tab1.gameObject.SetActive( true );
-			Tab2.gameObject.SetActive( false );
+			Tab2.gameObject.SetActive( true );
 			TabSelect( true, true );
 
 			// Premium guns follow the precomputed order_Gun display order instead of the table

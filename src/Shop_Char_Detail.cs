@@ -15,8 +15,7 @@ public class Shop_Char_Detail : UiBase
 	private ShopTable.ShopData	charData;
 	private Shop_Char			from;
 	/// <summary>
-	/// Not reset in ShowDetail, so arrows on a new character start from the last index, while the
-	/// image shown is pose 0.
+	/// Set back to 0 in ShowDetail, so the arrows start from the main pose on every open.
 	/// </summary>
 	private int					ncharIndex 	= 0;
 
@@ -30,6 +29,7 @@ public class Shop_Char_Detail : UiBase
 		charData = _gundata;
 		from = _from;
 		SetBuyBtn();
+		ncharIndex = 0;
 		SetInpo();
 	}
 

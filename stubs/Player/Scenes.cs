@@ -83,8 +83,10 @@ public static class Scenes
 			mini.m_ADText.transform.parent = mini.m_ADShow.transform;  // the ad button's caption
 			Go("UI/PVPUI").GetComponent<PVPUI>().SelectArray = Names(typeof(PVPUI.PVP_TYPE), 4)
 				.Select(t => Go("UI/PVPUI/" + t + "/Back2", typeof(TweenPosition)).transform.parent.gameObject).ToArray();
-			Go("UI/ShopUI").GetComponent<ShopUI>().toggleList =
-				Row<UIToggle>(Go("UI/ShopUI"), Names(typeof(ShopTable.Shop_Type), (int)ShopTable.Shop_Type.PREMIUM_CHAR + 1));
+			ShopUI shop = Go("UI/ShopUI").GetComponent<ShopUI>();
+			shop.toggleList = Row<UIToggle>(shop.gameObject, Names(typeof(ShopTable.Shop_Type), (int)ShopTable.Shop_Type.PREMIUM_CHAR + 1));
+			shop.Tab1.onClick.Add(new EventDelegate(shop, "OnTab1Press"));  // the list's two tabs
+			shop.Tab2.onClick.Add(new EventDelegate(shop, "OnTab2Press"));
 			// Each ranking board's widgets (PVP_*, TIMEATTACK_*, WINS_*) under its board object (*_RankUI), shown one at a time.
 			RankingUI rank = Go("UI/RankingUI").GetComponent<RankingUI>();
 			foreach (FieldInfo f in typeof(RankingUI).GetFields())

@@ -140,10 +140,12 @@ public class HubTests
 		Close();
 
 		Play.Tap("UI/ShopUI", "OnCharacterSelect");
-		Play.Tap("UI/ShopUI", "OnTab2Press");  // the skins
+		Play.Tap("UI/ShopUI/Tab2", "OnClick");  // the skins
 		Play.Until(() => Play.Shows("UI/ShopUI/grid/031/name: Desert Kid"));
 		Play.Tap("UI/ShopUI/grid/031", "OnDetailShow");
 		Assert.Contains("UI/ShopUI/charDetail/charName: Desert Kid", Player.Show());
+		Play.Tap("UI/ShopUI/charDetail", "RightButton");
+		Play.Tap("UI/ShopUI/charDetail", "RightButton");  // the assemble pose, left behind on buying
 		Play.Tap("UI/ShopUI/charDetail", "OnBuy");
 		Says("You bought Desert Kid.");
 		Assert.Equal(100, r.cash);
@@ -151,9 +153,11 @@ public class HubTests
 		Close();
 
 		Play.Tap("UI/ShopUI", "OnPremiumSelect");
-		Play.Tap("UI/ShopUI", "OnTab2Press");  // the premium characters
+		Play.Tap("UI/ShopUI/Tab2", "OnClick");  // the premium characters
 		Play.Until(() => Play.Shows("UI/ShopUI/grid/032/name: Lady Lola"));
 		Play.Tap("UI/ShopUI/grid/032", "OnDetailShow");
+		Play.Tap("UI/ShopUI/charDetail", "RightButton");  // from the main pose to the aim pose
+		Play.Until(() => Engine.FindByPath("UI/ShopUI/charDetail/charSprite").GetComponent<UI2DSprite>().sprite2D?.name == "Image/Character/3/aim", 60);
 		Play.Tap("UI/ShopUI/charDetail", "OnBuy");
 		Says("You bought Lady Lola.");
 		Assert.Contains("m_lbCash: 0\n", Player.Show());
@@ -289,6 +293,7 @@ public class HubTests
 		Play.Tap("UI/GunUpgradeUI", "OnUpgrade");
 		Play.Until(() => Play.Shows("m_UpgradeEffectUI/m_desc: ALL STAT +2.00% | DAMAGE 42"));
 		Assert.Contains("UI/HomeUI/m_labelGunLevel: Lv 1", Player.Show());
+		Assert.Contains("UI/HomeUI/m_labelGunDamage: DAMAGE 42", Player.Show());
 		Assert.Contains("m_lbGold: 900\n", Player.Show());
 		Assert.Equal(1, r.guns[1010]);
 		Play.Tap("UI/GunUpgradeUI", "OnClose");
