@@ -456,7 +456,7 @@ public class DBController : MonoBehaviour
         }
         else
         {
-           // Fail
+            GameMng.GetInstance().ShowMessageBoxOK(Singleton<StringMng>.Instance.Get(STRING.ID.ST_Common_Err_Code), GameMng.GetInstance().gameObject, "ReStart");
         }
     }
     

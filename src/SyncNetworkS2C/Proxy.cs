@@ -171,7 +171,7 @@ namespace SyncNetworkS2C
 		/// quest_list, gun_list and shop_order are written with Custom_Marshaler. Scalars use
 		/// Marshaler. The reader must use the matching reader for each position.
 		/// </summary>
-		public bool ResponseUserData(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext , Dictionary<int,CRemoteUserData_S> user, int error_id, List<int> chapter, List<int> chapter_level, List<int> chapter_rank, Dictionary<int,CRemoteCharacterData_S> character_list, List<int> icon_list, List<int> quest_list, int google_check, int rank_reward_time, Dictionary<int,CRemoteGunData_S> gun_list, int c_reward, int c_current, Dictionary<int,CRemoteOrderShopData_S> shop_order, int shop_time)
+		public bool ResponseUserData(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext , Dictionary<int,CRemoteUserData_S> user, int error_id, List<int> chapter, List<int> chapter_level, List<int> chapter_rank, Dictionary<int,CRemoteCharacterData_S> character_list, List<int> icon_list, List<int> quest_list, int google_check, int rank_reward_time, Dictionary<int,CRemoteGunData_S> gun_list, int c_reward, int c_current, Dictionary<int,CRemoteOrderShopData_S> shop_order, int shop_time, bool bHotTime)
 		{
 			Message __msg=new Message();
 			__msg.SimplePacketMode=base.core.IsSimplePacketMode();
@@ -192,6 +192,7 @@ namespace SyncNetworkS2C
 			Marshaler.Write(__msg, c_current);
 			Custom_Marshaler.Write(__msg, shop_order);
 			Marshaler.Write(__msg, shop_time);
+			Marshaler.Write(__msg, bHotTime);
 			HostID[] __remotes=new HostID[1];
 			__remotes[0]=remote;
 			return RmiSend(__remotes,rmiContext,__msg,RmiName_ResponseUserData,__rmiID);

@@ -139,4 +139,21 @@ public class StartTests
 		}
 		finally { Play.Server.Check = 0; }
 	}
+
+	// No login server at its port: the failed join shows the error, and its OK goes back to Title.
+	[Fact]
+	public void UnreachableServerTellsTheErrorAndRestarts()
+	{
+		Play.Boot();
+		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"));
+		var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		free.Start();
+		ushort port = (ushort)((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+		System.Array.Fill((ushort[])typeof(DBController).GetField("serverLoginPort", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(DBController.GetInstance()), port);
+		Play.Tap("UI/Title", "OnTouch");
+		Play.Until(() => Play.Shows("m_Label: A server error occurred. The game will restart."), 600);
+		Play.Tap("UI/prefabMessageBox", "OnClose");
+		Play.Until(() => Play.Shows("UI/Title/m_TouchLabel"), 600);
+	}
 }
